@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class planeHoldZ : MonoBehaviour {
+	private float posZHold;
+
+	public virtual void Awake () {
+		posZHold= transform.position.z;
+	}
+
+	public virtual void Update () {
+		var  newPos= transform.position;
+		newPos.z= 0;
+		transform.position= newPos;
+	}
+
+	public virtual void Main () {
+	}
+}

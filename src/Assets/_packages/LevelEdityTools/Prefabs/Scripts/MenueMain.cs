@@ -1,0 +1,107 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+public partial class MenueMain : MonoBehaviour
+{
+    public virtual void OnTut_2_FinishStep1()
+    {
+        if (curTutorialLesson != 3)
+        {
+            HoldPositionExtended component = null;
+            component = (HoldPositionExtended)Globals.Obj01.GetComponent(typeof(HoldPositionExtended));
+            if ((bool)component)
+                component.enableHoldPosition = false;
+            tut_01_FinishStep1 = true;
+        }
+    }
+
+    public virtual void OnTut_1_FinishStep1()
+    {
+        if (curTutorialLesson != 3)
+            tut_01_FinishStep1 = true;
+    }
+
+    public virtual void OnTut_1_FinishStep2()
+    {
+        tut_01_FinishStep2 = true;
+    }
+
+    public virtual void OnTut_1_FinishStep3()
+    {
+        Globals.Obj01.rigidbody.velocity = Vector3.zero;
+        tut_01_FinishStep3 = true;
+    }
+
+    public virtual void OnTut_1_FinishStep4()
+    {
+        var tut_01_FinishStep53 = true;
+        if (curTutorialLesson != 4)
+        {
+            Globals.Obj01.rigidbody.velocity = Vector3.zero;
+            Globals.Obj01.rigidbody.angularVelocity = Vector3.zero;
+
+            ((HoldPositionExtended)Globals.Obj01.GetComponent(typeof (HoldPositionExtended))).hold_position_x_val =
+                Globals.Obj01.transform.position.x;
+            ((HoldPositionExtended)Globals.Obj01.GetComponent(typeof (HoldPositionExtended))).hold_position_y_val =
+                Globals.Obj01.transform.position.y;
+        }
+        if (tut_01_FinishStep5 != tut_01_FinishStep53)
+            tut_01_FinishStep4 = true;
+    }
+
+    public virtual void OnTut_1_FinishStep5()
+    {
+        Globals.Obj00.rigidbody.velocity = Vector3.zero;
+        Globals.Obj00.rigidbody.angularVelocity = Vector3.zero;
+        tut_01_FinishStep5 = true;
+        Globals.Obj00.rigidbody.AddForce(
+            Vector3.up*Time.deltaTime*1000);
+        Globals.isEditMode = true;
+    }
+
+    public virtual void OnTut_2_FinishStep4()
+    {
+        if (_ignoreA)
+            return;
+        tut_01_FinishStep4 = true;
+    }
+
+    public virtual void ShowLevelInfos()
+    {
+        var width = 200;
+        var height = 28;
+        var x = Screen.width/2 - width/2;
+        var y = Screen.height - height - 13;
+        GUI.skin.label.fontSize = 14;
+        GUI.skin.label.fontStyle = FontStyle.Bold;
+        GUI.color = Color.black;
+        GUI.Label(
+            new Rect(x + 3, y, width, height),
+            RuntimeServices.op_Addition(
+                RuntimeServices.op_Addition(
+                    RuntimeServices.op_Addition(
+                        RuntimeServices.op_Addition(
+                            RuntimeServices.op_Addition(
+                                RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, sLevel), ": "),
+                                _curLevelID), ", "), sTime), ": "), FormatSeconds(_secondsCurPlayed)));
+        GUI.skin.label.fontStyle = FontStyle.Normal;
+        GUI.color = Color.white;
+    }
+
+    public virtual System.Collections.IEnumerator CountSeconds()
+    {
+        while (_countingSeconds)
+        {
+            _secondsCurPlayed++;
+            yield return new WaitForSeconds(1);
+        }
+    }
+
+    public virtual string FormatSeconds(int sec)
+    {
+        var num = sec;
+        var num2 = num/60;
+        var num3 = num%60;
+        return string.Format("{0:00}:{1:00}", num2, num3);
+    }
+}

@@ -1,0 +1,280 @@
+using UnityEngine;
+using System.Collections;
+
+public partial class MenueMain : MonoBehaviour {
+	
+	IEnumerator _yieldTutCurFinishDelay (float secondsWait, int tutNumFinish) {
+		yield return new WaitForSeconds (secondsWait);
+		
+		if (tutNumFinish == 1) {
+			tut_01_FinishStep1 = true;
+		}
+		else if (tutNumFinish == 2) {
+			tut_01_FinishStep2 = true;	
+		}
+		else if (tutNumFinish == 3) {
+			tut_01_FinishStep3 = true;	
+		}
+		else if (tutNumFinish == 4) {
+			tut_01_FinishStep4 = true;	
+		}
+		else if (tutNumFinish == 5) {
+			tut_01_FinishStep5 = true;	
+		}
+		else if (tutNumFinish == 6) {
+			tut_01_FinishStep6 = true;	
+			
+			GameObject goG;
+			goG = GameObject.Find ("Play-Gelb");
+			goG.renderer.enabled = true;
+			
+			goG = GameObject.Find ("Pause-Gelb");
+			goG.renderer.enabled = true;
+			
+			goG = GameObject.Find ("ICONS-PLayPauseYellows");
+			goG.transform.animation.Play ("aniGelb");
+			
+		}
+		else if (tutNumFinish == 7) {
+			tut_01_FinishStep7 = true;
+			
+			if (curTutorialLesson == 2) yield break;
+			
+			GameObject go;
+			go = GameObject.FindGameObjectWithTag ("ANI_SPIRALE");
+			go.renderer.enabled = true;
+			go.animation.Play ("aniXComeIn");
+			
+			go = GameObject.FindGameObjectWithTag ("ANI_SPIRALE_MITTE");
+			go.renderer.enabled = true;
+			go.animation.Play ("aniXComeIn");
+		}
+		else if (tutNumFinish == 8) {
+			tut_01_FinishStep8 = true;	
+		}
+		else if (tutNumFinish == 9) {
+			tut_01_FinishStep9 = true;	
+		}
+		else if (tutNumFinish == 10) {
+			tut_01_FinishStep10 = true;	
+		}
+		else if (tutNumFinish == 11) {
+			tut_01_FinishStep11 = true;			
+			
+			GameObject goT;
+			goT = GameObject.FindGameObjectWithTag ("LED_GRUEN");
+			goT.transform.animation.Play ("aniBlinkRotate");
+			
+			goT = GameObject.FindGameObjectWithTag ("LED_AUS");
+			goT.transform.animation.Play ("aniBlinkScale");
+			
+			goT = GameObject.FindGameObjectWithTag ("LED_ROT");
+			goT.transform.animation.Play ("aniBlinkMove");
+
+		}
+		else if (tutNumFinish == 12) {
+			tut_01_FinishStep12 = true;	
+		}
+		else if (tutNumFinish == 13) {
+			tut_01_FinishStep13 = true;		
+		}
+		else if (tutNumFinish == 14) {
+			tut_01_FinishStep14 = true;		
+		}
+		else if (tutNumFinish == 15) {
+			tut_01_FinishStep15 = true;		
+		}
+		else if (tutNumFinish == 16) {
+			tut_01_FinishStep16 = true;		
+		}
+		else if (tutNumFinish == 17) {
+			tut_01_FinishStep17 = true;		
+		}
+		else if (tutNumFinish == 18) {
+			tut_01_FinishStep18 = true;		
+		}
+		else if (tutNumFinish == 19) {
+			tut_01_FinishStep19 = true;		
+		}
+		else if (tutNumFinish == 20) {
+			tut_01_FinishStep20 = true;		
+		}
+		else if (tutNumFinish == 21) {
+			
+			GameObject go33;
+			go33 = GameObject.FindGameObjectWithTag ("TUT_ANZAHL");
+			go33.renderer.enabled = true;
+			go33.animation.Play ("aniBlinkAnzahl");
+			
+			tut_01_FinishStep21 = true;		
+		}
+		else print ("MenueMain._yieldTutCurFinishDelay:: <tutNumFinish> unbekannt - TutNumFinish: " + tutNumFinish);
+	}
+
+  // replaces inspector's switching main light due to .scene views
+  public virtual IEnumerator  _yield_ES_Hauptbeleuchtung( float wait  )  {
+		yield return new WaitForSeconds (wait);
+		
+    GameObject go;
+    go = GameObject.FindGameObjectWithTag ("LIGHT_LEVEL");
+    go.SetActive ( false );
+  }
+  // replaces inspector's switching mainlight of easterlights due to .scene views
+  public virtual IEnumerator  _yield_ES_Spotlights( float wait  )  {
+		yield return new WaitForSeconds (wait);
+		
+		GameObject go;
+		go = GameObject.FindGameObjectWithTag ("PIVOT_SCHWUNGHAMMER");
+		
+		go.light.enabled = true;
+		go.animation.Play ("aniDiscoLight");
+		
+		go = GameObject.FindGameObjectWithTag ("CONNECTOR");
+		
+		go.light.enabled = true;
+		go.animation.Play ("aniDiscoLight");
+  }
+  // replaces inspector's switching weisslicht due to .scene views
+  public virtual IEnumerator  _yield_ES_SpotlightWeiss( float wait  )  {
+		yield return new WaitForSeconds (wait);
+		
+    GameObject go;
+    go = GameObject.FindGameObjectWithTag ("TAG_SHOWROOM");
+    if ( (bool)go ) {
+      go.light.enabled = true;
+    }
+  }
+  // replaces inspector's switching blender due to .scene views
+  public virtual IEnumerator  _yield_ES_BallGelbL( float wait  )  {
+		yield return new WaitForSeconds (wait);
+		
+    GameObject go;
+    go = GameObject.FindGameObjectWithTag ("TAG_SR_RIGHT");
+    Vector3 pos = go.transform.position;
+    pos.z = 0;
+    go.transform.position = pos;
+    go.animation[ "aniBallGelb_Jump" ].layer = 1;
+    go.animation[ "aniBallGelb_Jump" ].speed = 0.94f;
+    go.animation.Play ("aniBallGelb_Jump");
+    go.animation[ "aniBallRotationB" ].speed = 1.9f;
+    go.animation[ "aniBallRotationB" ].layer = 2;
+    go.animation.Play ("aniBallRotationB");
+  }
+  // replaces inspector's switching blender due to .scene views
+  public virtual IEnumerator  _yield_ES_BallGelbR( float wait  )  {
+		yield return new WaitForSeconds (wait);
+		
+    GameObject go;
+    go = GameObject.FindGameObjectWithTag ("TAG_SR_LEFT");
+    Vector3 pos = go.transform.position;
+    pos.z = 0;
+    go.transform.position = pos;
+    go.animation[ "aniBallGelb_Jump" ].layer = 1;
+    go.animation.Play ("aniBallGelb_Jump");
+    go.animation[ "aniBallRotationA" ].layer = 2;
+    go.animation[ "aniBallRotationA" ].speed = 2.3f;
+    go.animation.Play ("aniBallRotationA");
+  }
+  // replaces inspector's switching face due to .scene views
+  public virtual IEnumerator  _yield_ES_Ball( float wait  )  {
+		yield return new WaitForSeconds (wait);
+		
+		GameObject go;
+    Globals.Obj00.animation[ "aniBallGroove" ].speed = 1.3f;
+    Quaternion rot = Globals.Obj03.transform.rotation;
+    rot.z = 0;
+    Globals.Obj03.transform.rotation = rot;
+    Globals.Obj00.animation[ "aniBallGroove" ].layer = 1;
+    Globals.Obj00.animation.Play ("aniBallGroove");
+    Globals.Obj00.animation[ "aniFaceRed" ].speed = 1.7f;
+    Globals.Obj00.animation[ "aniFaceRed" ].layer = 2;
+    Globals.Obj00.animation.Play ("aniFaceRed");
+    go = GameObject.FindGameObjectWithTag ("TUT_FACE_MITTE");
+    go.renderer.enabled = true;
+		
+		goFocusCam_InTutorial.animation.Play ("aniFocusCam");
+  }
+
+  public static IEnumerator _yield_MenueMain_Main_16118 (int nLevel) {
+    GameObject goCur;
+    goCur = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+    SoundManager scrSM = goCur.GetComponent("SoundManager") as SoundManager;
+    scrSM.PlaySound(1);
+    
+    goCur = GameObject.FindGameObjectWithTag("MUSIC_MANAGER");
+		MusicManager scrMM = goCur.GetComponent("MusicManager") as MusicManager;
+		scrMM.Mute(true);
+		
+    enableShowGUI=false;
+    Fade scrFad;
+    scrFad = Camera.main.GetComponent("Fade") as Fade;
+    scrFad.fadeOut();
+    yield return new WaitForSeconds (0.2f);
+    Camera.main.audio.volume=0;
+    yield return new WaitForSeconds (1.1f);
+    if ( nLevel<=levelMaxInLevelMenue ) {
+      for (; ; ) {
+        if ( Application.CanStreamedLevelBeLoaded (nLevel) ) {
+          break;
+        }
+      }
+      Application.LoadLevel(nLevel);
+    }
+    else {
+      print("unknown Level");
+      for (; ; ) {
+        if ( Application.CanStreamedLevelBeLoaded ("ROBOX_LEVELVIEW") ) {
+          break;
+        }
+      }
+      Application.LoadLevel("ROBOX_LEVELVIEW");
+      yield break;
+    }
+  }
+
+  public virtual IEnumerator _yield_MenueMain_Main_16118 () {
+    yield return new WaitForSeconds ( 0.58f);
+    isShowingOptionMenue=false;
+    _seqenceEndOptionMenue=false;
+    GameObject go;
+    go = null;
+    go = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
+    if ( (bool)go ) {
+      go.transform.animation.Play("aniShadowShadow");
+    }
+    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_START");
+    go.transform.animation.Stop();
+    go.transform.animation.Play("aniButtonButlerCall");
+    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_TUTORIAL");
+    go.transform.animation.Stop();
+    go.transform.animation.Play("aniButtonButlerCall");
+    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_OPTIONEN");
+    go.transform.animation.Stop();
+    go.transform.animation.Play("aniButtonButlerCall");
+    go.renderer.material=matButtonUnpressed;
+    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_BEENDEN");
+    go.transform.animation.Stop();
+    go.transform.animation.Play("aniButtonButlerCall");
+    isButtonPressed=false;
+    reVV = new Rect (Screen.width/2-Screen.width/2/2-13+5,0,Screen.width/2+26-10,(Screen.height-6)/5*1.33f);
+    enableBlendeOptionMenue=false;
+    __ut_panelPlayed=false;
+    __playOnceSound=false;
+    initialOptionMenueSectionsHeigths();
+  }
+
+  public static IEnumerator _yield_MenueMain_playOnesSound_1491 () {
+    __ut_panelPlayed=true;
+    yield return new WaitForSeconds ( 0.2f);
+    GameObject go;
+    go = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
+    if ( go==null ) {
+      print("MenueMain(1497): kein Soundmanager gefunden");
+    }
+    SoundManager scrSM = go.GetComponent("SoundManager") as SoundManager;
+    scrSM.PlaySound(2);
+  }
+
+  public virtual void  Main (  )  {
+  }
+}
