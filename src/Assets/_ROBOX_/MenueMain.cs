@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-[System.SerializableAttribute]
 public partial class MenueMain : MonoBehaviour {
     [System.NonSerialized]
     public static bool  running;
