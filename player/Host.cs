@@ -164,7 +164,7 @@ public class Host
 
 	GameObject Object(string name)
 	{
-		var found = Engine.objects.LastOrDefault(o => o.name == name);
+		var found = Engine.objects.LastOrDefault(o => o.name == name) ?? Engine.objects.FirstOrDefault(o => o.tag == name);
 		if (found == null) throw new ArgumentException("no object " + name);
 		return found;
 	}

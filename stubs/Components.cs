@@ -60,14 +60,15 @@ namespace UnityEngine
 
 	public sealed class Physics
 	{
-		// the nearest object with an enabled collider or a rigidbody whose box (position, localScale) the ray crosses
+		// the nearest object with an enabled collider, or a rigidbody and no disabled collider, whose box (position,
+		// localScale) the ray crosses
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
 		{
 			hitInfo = new RaycastHit();
 			float best = float.MaxValue;
 			foreach (var o in Engine.objects)
 			{
-				if (!o.activeInHierarchy || (o.rigidbody == null && (o.collider == null || !o.collider.enabled))) continue;
+				if (!o.activeInHierarchy || (o.collider == null ? o.rigidbody == null : !o.collider.enabled)) continue;
 				float t;
 				if (Crosses(ray, o.transform.position, o.transform.localScale, out t) && t < best)
 				{

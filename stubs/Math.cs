@@ -117,7 +117,7 @@ namespace UnityEngine
 		static float Deg(double rad)
 		{
 			double d = Math.Round(rad * 180.0 / Math.PI, 4) % 360.0;
-			return (float)(d < 0 ? d + 360.0 : d);
+			return (float)(d < 0 ? d + 360.0 : d + 0.0);
 		}
 
 		public override string ToString() { return eulerAngles.ToString(); }

@@ -459,6 +459,7 @@ public partial class MenueMain : MonoBehaviour
 				{
 					_secondsCurPlayed = 0;
 					_countingSeconds = true;
+					StartCoroutine(CountSeconds());
 				}
 				
 				ShowLevelInfos();
