@@ -127,7 +127,7 @@ public class Host
 			case "screen":
 				foreach (var c in GUI.drawn) Engine.Print(c.ToString());
 				foreach (var o in Engine.objects.Where(o => o.activeInHierarchy && o.GetComponent<TextMesh>() != null && (o.renderer == null || o.renderer.enabled)))
-					Engine.Print("text " + o.name + " \"" + o.GetComponent<TextMesh>().text + "\"");
+					Engine.Print("text " + o.name + " \"" + o.GetComponent<TextMesh>().text + "\"" + (o.renderer == null || o.renderer.material.color == Color.white ? "" : " " + o.renderer.material.color));
 				break;
 			case "show":
 				var s = Object(w[1]);

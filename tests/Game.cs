@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -18,7 +20,20 @@ public class Game : IDisposable
 		PlayerPrefs.FilePath = prefs;
 		File.WriteAllText(prefs, presetPrefs ?? "");
 		Engine.Output = output;
+		ResetStatics();
 		Host.Start(scene);
+	}
+
+	// each game starts as a new process would: the scripts' static fields as they were first
+	static Dictionary<FieldInfo, object> initial;
+
+	static void ResetStatics()
+	{
+		var fields = typeof(MenueMain).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition)
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly);
+		if (initial == null) initial = fields.ToDictionary(f => f, f => f.GetValue(null));
+		else foreach (var kv in initial) kv.Key.SetValue(null, kv.Value);
 	}
 
 	public string Output { get { return output.ToString(); } }
@@ -31,6 +46,13 @@ public class Game : IDisposable
 	public void Run(params string[] lines)
 	{
 		foreach (string line in lines) Host.Run(line);
+	}
+
+	// clicks the n-th control (from 0) drawn in the last frame with that text
+	public void Click(string text, int n)
+	{
+		var r = GUI.drawn.Where(c => c.text == text).ElementAt(n).rect;
+		Run("click " + (int)((r.xMin + r.xMax) / 2) + " " + (int)((r.yMin + r.yMax) / 2));
 	}
 
 	public T Script<T>(string name) where T : Component
