@@ -86,7 +86,14 @@ public class Host
 			case "event":
 				var state = Object(w[1]).animation[w[2]];
 				if (w[0] == "event") state.events.Add(new KeyValuePair<float, string>(F(w[3]), w[4]));
-				else { state.length = F(w[3]); state.loop = w.Contains("loop"); if (Object(w[1]).animation.defaultClip == null) Object(w[1]).animation.defaultClip = w[2]; }
+				else
+				{
+					Animation animation = Object(w[1]).animation;
+					state.length = F(w[3]);
+					state.loop = w.Contains("loop");
+					if (animation.defaultClip == null || w.Contains("auto")) animation.defaultClip = w[2];
+					animation.playAutomatically |= w.Contains("auto");
+				}
 				break;
 			case "hide":
 				Object(w[1]).SetActive(false);
@@ -128,6 +135,8 @@ public class Host
 				foreach (var c in GUI.drawn) Engine.Print(c.ToString());
 				foreach (var o in Engine.objects.Where(o => o.activeInHierarchy && o.GetComponent<TextMesh>() != null && (o.renderer == null || o.renderer.enabled)))
 					Engine.Print("text " + o.name + " \"" + o.GetComponent<TextMesh>().text + "\"" + (o.renderer == null || o.renderer.material.color == Color.white ? "" : " " + o.renderer.material.color));
+				foreach (var o in Engine.objects.Where(o => o.activeInHierarchy && o.guiText != null && o.guiText.enabled))
+					Engine.Print("guitext " + o.name + " \"" + o.guiText.text + "\"");
 				break;
 			case "show":
 				var s = Object(w[1]);

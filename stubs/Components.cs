@@ -211,6 +211,7 @@ namespace UnityEngine
 	{
 		internal readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		internal string defaultClip;
+		internal bool playAutomatically, autoPlayed;
 
 		public AnimationState this[string name]
 		{

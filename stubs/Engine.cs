@@ -182,6 +182,12 @@ namespace UnityEngine
 		// one frame of the player loop
 		internal static void Frame()
 		{
+			foreach (var o in objects.ToList())
+				if (o.activeInHierarchy && o.animation != null && o.animation.playAutomatically && !o.animation.autoPlayed)
+				{
+					o.animation.autoPlayed = true;
+					o.animation.Play();
+				}
 			foreach (var b in Live())
 				if (Runs(b) && !b.started)
 				{

@@ -112,7 +112,7 @@ public class ButtonLevelViewAds : MonoBehaviour
 		}
 		if ((Input.GetButtonDown("Fire1") && !MenueMain.isButtonPressed && Physics.Raycast(ray, out ray_hit)) && ray_hit.rigidbody && ray_hit.rigidbody == rigidbody)
 		{
-			if (!isLevelButtonClickable())
+			if (!isLevelButtonClickable() || scrLockingStation.isLocked(nText))
 			{
 				return;
 			}
