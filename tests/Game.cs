@@ -55,6 +55,14 @@ public class Game : IDisposable
 		Run("click " + (int)((r.xMin + r.xMax) / 2) + " " + (int)((r.yMin + r.yMax) / 2));
 	}
 
+	// drags from where the object shows on the screen now, by dx, dy pixels
+	public void Drag(string name, int dx, int dy)
+	{
+		float x, y;
+		Camera.main.WorldToGuiPoint(GameObject.Find(name).transform.position, out x, out y);
+		Run("drag " + (int)x + " " + (int)y + " " + ((int)x + dx) + " " + ((int)y + dy));
+	}
+
 	public T Script<T>(string name) where T : Component
 	{
 		return GameObject.Find(name).GetComponent<T>();
