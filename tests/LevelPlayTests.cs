@@ -15,6 +15,24 @@ public class LevelPlayTests
 	}
 
 	[Fact]
+	public void TheEditablesTourShowsEachPieceOnceTheHudIsInThenEnds()
+	{
+		using (var game = new Game(1))
+		{
+			game.Run("frames 110");
+			Transform marker = GameObject.Find("Editables").transform;
+			Assert.Equal(new[] { 4f, -2f, -10f }, new[] { marker.position.x, marker.position.y, marker.position.z });
+			Assert.Contains(game.Screen, c => c.Contains("\"buttonPauseYellow\""));
+			Assert.Contains(game.Screen, c => c.Contains("\"button1\""));
+			Assert.DoesNotContain("sound10", game.Output);
+			game.Run("frames 200");
+			Assert.Equal(0f, marker.position.z);
+			Assert.False(Globals.isAnimEditablesCurRunning);
+			Assert.Contains("sound: SoundManager sound10", game.Output);
+		}
+	}
+
+	[Fact]
 	public void ASelectedPieceGetsTheHandlesAndTheMoveHandleDragsIt()
 	{
 		using (var game = Level())
