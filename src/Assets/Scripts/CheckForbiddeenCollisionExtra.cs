@@ -52,14 +52,12 @@ public class CheckForbiddenCollisionExtra : MonoBehaviour
 				obj.guiText.material.color = new Color(1,0,0);	
 				obj.animation.Play("Ani_ForbiddenCollisionText");						
 
-				MenueMain.SetStop();
 				
 				if(!Globals.isEditMode)
 				{
 					if(gameObject.animation)
 						gameObject.animation.Stop();
 				
-					MenueMain.SetStop();
 					
 					GameObject errorLight = null;
 				
@@ -78,6 +76,7 @@ public class CheckForbiddenCollisionExtra : MonoBehaviour
 					isError = true;
 					enableTextError = true;			
 				}						
+				MenueMain.SetStop();
 			}
 		}
 	}

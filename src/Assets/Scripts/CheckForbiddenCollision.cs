@@ -68,7 +68,6 @@ public class CheckForbiddenCollision : MonoBehaviour
 				if(gameObject.animation)
 					gameObject.animation.Stop();
 				
-				MenueMain.SetStop();
 				
 				GameObject errorLight = null;
 				
@@ -85,6 +84,7 @@ public class CheckForbiddenCollision : MonoBehaviour
 				}
 		
 		
+				MenueMain.SetStop();
 				isError = true;
 				enableTextError = true;
 			}
