@@ -118,13 +118,14 @@ public class Host
 				break;
 			case "collide":
 				GameObject a = Object(w[1]), b = Object(w[2]);
-				string message = w.Count > 3 && w[3] == "exit" ? "OnCollisionExit" : "OnCollisionEnter";
-				Engine.SendMessage(a, message, new Collision(b));
-				Engine.SendMessage(b, message, new Collision(a));
+				bool exit = w.Count > 3 && w[3] == "exit";
+				touching.RemoveAll(pair => pair[0] == a && pair[1] == b);
+				if (!exit) touching.Add(new[] { a, b });
+				Touch(a, b, exit ? "OnCollisionExit" : "OnCollisionEnter");
 				Frames(1);
 				break;
 			case "send":
-				Engine.SendMessage(Object(w[1]), w[2], w.Count > 3 ? Value(typeof(string), w[3]) : null);
+				Engine.SendMessage(Object(w[1]), w[2], w.Count < 4 ? null : Engine.objects.Any(o => o.name == w[3]) ? (object)Object(w[3]) : w[3]);
 				Frames(1);
 				break;
 			case "load":
@@ -155,9 +156,23 @@ public class Host
 		}
 	}
 
+	// objects that touch, as the physics engine reports it: enter, stay every frame, exit
+	readonly List<GameObject[]> touching = new List<GameObject[]>();
+
+	static void Touch(GameObject a, GameObject b, string message)
+	{
+		Engine.SendMessage(a, message, new Collision(b));
+		Engine.SendMessage(b, message, new Collision(a));
+	}
+
 	public void Frames(int n)
 	{
-		for (int i = 0; i < n && !Engine.quit; i++) Engine.Frame();
+		for (int i = 0; i < n && !Engine.quit; i++)
+		{
+			touching.RemoveAll(pair => !pair[0] || !pair[1]);
+			foreach (var pair in touching.ToList()) Touch(pair[0], pair[1], "OnCollisionStay");
+			Engine.Frame();
+		}
 	}
 
 	// the GUI control drawn in the last frame with that text or texture, else the object of that name, else X Y
