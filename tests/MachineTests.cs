@@ -101,6 +101,26 @@ public class MachineTests
 	}
 
 	[Fact]
+	public void TheTurntableRampsUpInPlayAndConstrainedPiecesFreezeInEditMode()
+	{
+		using (var game = new Game(1))
+		{
+			game.Run("new Rondell", "add Rondell Animation", "clip Rondell aniRondell 4 loop", "add Rondell Rondell animationClip=aniRondell stepSpeed=0.1",
+				"add Brett RBConstraints", "frames 150");
+			Assert.Equal(RigidbodyConstraints.FreezeAll, GameObject.Find("Brett").rigidbody.constraints);
+			game.Run("click ZoomButtonPlay", "frames 2");
+			Assert.True(Playing("Rondell", "aniRondell"));
+			Assert.InRange(GameObject.Find("Rondell").animation["aniRondell"].speed, 0.05f, 0.5f);
+			Assert.Equal(8 | 16 | 32, (int)GameObject.Find("Brett").rigidbody.constraints);
+			game.Run("frames 20");
+			Assert.Equal(1f, GameObject.Find("Rondell").animation["aniRondell"].speed);
+			game.Run("click ZoomButtonPause", "frames 2");
+			Assert.False(Playing("Rondell", "aniRondell"));
+			Assert.Equal(RigidbodyConstraints.FreezeAll, GameObject.Find("Brett").rigidbody.constraints);
+		}
+	}
+
+	[Fact]
 	public void AConnectorHoldsALockedPieceWhileTouchingAndLetsGoOnExit()
 	{
 		using (var game = new Game(1))
