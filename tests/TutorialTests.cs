@@ -33,6 +33,25 @@ public class TutorialTests
 	}
 
 	[Fact]
+	public void TheTutorialButtonBlinksRedOnlyDuringTheFirstSessions()
+	{
+		using (var game = new Game(0, "sessionCount\ti\t2\n"))
+		{
+			game.Run("frames 40");
+			Color first = GameObject.Find("TutorialText").renderer.material.color;
+			game.Run("frames 100");
+			Assert.NotEqual(first, GameObject.Find("TutorialText").renderer.material.color);
+		}
+		using (var game = new Game(0, "sessionCount\ti\t4\n"))
+		{
+			game.Run("frames 40");
+			Assert.Equal(Color.white, GameObject.Find("TutorialText").renderer.material.color);
+			game.Run("frames 100");
+			Assert.Equal(Color.white, GameObject.Find("TutorialText").renderer.material.color);
+		}
+	}
+
+	[Fact]
 	public void LessonOneSteppedToItsEndRaisesTheLessonIndexAndReloadsTheList()
 	{
 		using (var game = new Game(26))
