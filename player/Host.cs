@@ -110,7 +110,7 @@ public class Host
 			case "drag":
 				float x1 = F(w[1]), y1 = F(w[2]), x2 = F(w[3]), y2 = F(w[4]);
 				Input.Press(x1, y1); Frames(1);
-				for (int i = 1; i <= 10; i++) { Input.Move(x1 + (x2 - x1) * i / 10, y1 + (y2 - y1) * i / 10); Frames(1); }
+				for (int i = 1; i <= 20; i++) { Input.Move(x1 + (x2 - x1) * i / 20, y1 + (y2 - y1) * i / 20); Frames(1); }
 				Input.Release(x2, y2); Frames(1);
 				break;
 			case "key":
