@@ -62,7 +62,7 @@ public class Host
 		List<string> w = Words(line.Trim());
 		if (w.Count == 0 || w[0].StartsWith("#")) return !Engine.quit;
 		try { Do(w); }
-		catch (Exception e) when (e is ArgumentException || e is FormatException || e is InvalidOperationException || e is MissingMemberException)
+		catch (Exception e) when (!(e is IOException))
 		{
 			Engine.Print("? " + line + ": " + e.Message);
 		}
@@ -94,9 +94,6 @@ public class Host
 					if (animation.defaultClip == null || w.Contains("auto")) animation.defaultClip = w[2];
 					animation.playAutomatically |= w.Contains("auto");
 				}
-				break;
-			case "hide":
-				Object(w[1]).SetActive(false);
 				break;
 			case "frames":
 				Frames(int.Parse(w[1]));
@@ -220,7 +217,7 @@ public class Host
 	{
 		if (type.IsArray)
 		{
-			string[] items = text.Length == 0 ? new string[0] : text.Split(',');
+			string[] items = text.Length == 0 ? new string[0] : text.Split(text.Contains(";") ? ';' : ',');
 			Array array = Array.CreateInstance(type.GetElementType(), items.Length);
 			for (int i = 0; i < items.Length; i++) array.SetValue(Value(type.GetElementType(), items[i]), i);
 			return array;

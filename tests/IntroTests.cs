@@ -11,11 +11,15 @@ public class IntroTests
 	{
 		using (var game = new Game(1))
 		{
-			game.Run("frames 50");
+			game.Run("new Soon", "add Soon TextMesh", "add Soon MeshRenderer", "add Soon Animation", "add Soon aniTextSoon", "frames 50");
 			Assert.Equal("LEVEL 1", GameObject.Find("LevelText").guiText.text);
 			Assert.False(HudShown(game));
 			game.Run("frames 60");
 			Assert.True(HudShown(game));
+			Assert.False(GameObject.Find("Soon").renderer.enabled);
+			game.Run("frames 600");
+			Assert.True(GameObject.Find("Soon").renderer.enabled);
+			Assert.Equal(Color.yellow, GameObject.Find("Soon").renderer.material.color);
 		}
 	}
 

@@ -76,6 +76,30 @@ public class LevelPlayTests
 	}
 
 	[Fact]
+	public void ThePieceLimitScriptsKeepADraggedPieceInItsRangeAndShowTheirLines()
+	{
+		string lines = "";
+		foreach (string side in new[] { "L", "R", "O", "U" })
+			lines += "new Line_" + side + ";new Laser_" + side + ";add Laser_" + side + " Transform parent=Line_" + side + ";add Laser_" + side + " Animation;";
+		using (var game = new Game(1))
+		{
+			game.Run(lines.Split(';'));
+			game.Run("add Brett HoldPositionRect rangeHorizontal=2 rangeVertical=2 goLine_L=Line_L goLine_R=Line_R goLine_O=Line_O goLine_U=Line_U animClipLaserH=aniLaserH animClipLaserV=aniLaserV",
+				"add Brett CheckRotationExtra goCheck=Brett rotation_z_max_val=0.2 rotation_z_min_val=-0.2",
+				"frames 150", "click Obj01", "frames 2");
+			Assert.Null(GameObject.Find("Line_R"));
+			game.Drag("Edit-Move-Knopf", 100, 0);
+			Assert.Equal(6f, Piece.position.x, 3);
+			Assert.NotNull(GameObject.Find("Line_R"));
+			Assert.True(GameObject.Find("Laser_R").animation["aniLaserV"].playing);
+			game.Run("click Obj01", "frames 2");
+			game.Drag("Edit-Rotate-Knopf", 0, -300);
+			Assert.InRange(Piece.rotation.z, 0.19f, 0.26f);
+			Assert.Contains("sound: SoundManager sound15 volume 0.5 pitch 2", game.Output);
+		}
+	}
+
+	[Fact]
 	public void PlayRunsTheBallAndPausePutsThePiecesBackWhereThePlayerLeftThem()
 	{
 		using (var game = Level())
