@@ -52,7 +52,7 @@ namespace UnityEngine
 			Call(b, "Awake", null, false);
 		}
 
-		internal static void WakePending(GameObject root)
+		internal static void WakePending()
 		{
 			if (loading) return;
 			foreach (var b in pendingAwake.ToList())
@@ -70,7 +70,7 @@ namespace UnityEngine
 			loading = true;
 			try { SceneBuilder(buildList[index]); }
 			finally { loading = false; }
-			WakePending(null);
+			WakePending();
 		}
 
 		internal static void DestroyObject(GameObject o)

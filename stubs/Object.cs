@@ -98,7 +98,7 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			activeSelf = value;
-			if (value && activeInHierarchy) Engine.WakePending(this);
+			if (value && activeInHierarchy) Engine.WakePending();
 		}
 
 		// the host adds components; Awake runs once the object is active (after the whole scene is built while loading)
