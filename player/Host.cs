@@ -111,7 +111,7 @@ public class Host
 				Input.Release(x2, y2); Frames(1);
 				break;
 			case "key":
-				Input.Key(w[1]); Frames(1);
+				Input.Key(string.Join(" ", w.Skip(1))); Frames(1);
 				break;
 			case "collide":
 				GameObject a = Object(w[1]), b = Object(w[2]);
@@ -217,9 +217,11 @@ public class Host
 	{
 		if (type.IsArray)
 		{
-			string[] items = text.Length == 0 ? new string[0] : text.Split(text.Contains(";") ? ';' : ',');
-			Array array = Array.CreateInstance(type.GetElementType(), items.Length);
-			for (int i = 0; i < items.Length; i++) array.SetValue(Value(type.GetElementType(), items[i]), i);
+			Type item = type.GetElementType();
+			bool commas = text.Contains(";") || (item.IsValueType && !item.IsPrimitive && !item.IsEnum); // vectors, rects, colours
+			string[] items = text.Length == 0 ? new string[0] : text.Split(commas ? ';' : ',');
+			Array array = Array.CreateInstance(item, items.Length);
+			for (int i = 0; i < items.Length; i++) array.SetValue(Value(item, items[i]), i);
 			return array;
 		}
 		float[] n = text.Split(',').Select(s => { float v; return float.TryParse(s, NumberStyles.Float, Inv, out v) ? v : float.NaN; }).ToArray();

@@ -49,6 +49,7 @@ namespace UnityEngine
 		{
 			if (b.awoken || b.destroyed) return;
 			b.awoken = true;
+			Call(b, "Main", null, false); // a UnityScript class's code outside functions, when it loads
 			Call(b, "Awake", null, false);
 		}
 

@@ -68,25 +68,24 @@ public class DevToolsTests
 			Assert.Equal(-3.9f, GameObject.Find("Ball").transform.position.x, 3);
 			game.Run("key y", "click +");
 			Assert.Equal(6.1f, GameObject.Find("Ball").transform.position.y, 3);
-			game.Run("key \"left ctrl\"");
+			game.Run("key left ctrl");
 			Assert.DoesNotContain(game.Screen, c => c.Contains("DevMonitor"));
 		}
 	}
 
 	[Fact]
-	public void TheSchaltliftEditorMovesAndRotatesTheSelectedPiece()
+	public void TheSchaltliftEditorMovesAndRotatesTheSelectedPieceByItsOwnSteps()
 	{
 		using (var game = new Game(1))
 		{
-			game.Run("frames 110", "new Menu", "add Menu Menu obj=Brett stepLength=1 rotateLength=0.1 lastObjID=1 zoomLength=1", "frames 2",
-				"click <<", "click Right", "click Oben", "click R", "frames 1");
+			game.Run("frames 110", "new Editor", "add Editor Menu", "frames 2", "click Right", "click Oben", "click R", "frames 1");
 			Transform brett = GameObject.Find("Brett").transform;
-			Assert.Equal(3f, brett.position.x);
-			Assert.Equal(-1f, brett.position.y);
+			Assert.Equal(3.7f, brett.position.x, 3);
+			Assert.Equal(-1.7f, brett.position.y, 3);
 			Assert.True(brett.rotation.z > 0.09f);
 			Assert.Equal(brett.rotation.z, GameObject.Find("Edit-Move").transform.rotation.z, 2);
 			game.Run("click --");
-			Assert.Equal(-19f, Camera.main.transform.position.z);
+			Assert.Equal(-19.3f, Camera.main.transform.position.z, 3);
 		}
 	}
 

@@ -154,6 +154,17 @@ public class MachineTests
 	}
 
 	[Fact]
+	public void ARotationListInAutoLoopGoesThroughItsEntriesInTurn()
+	{
+		using (var game = new Game(1))
+		{
+			game.Run("new Rot", "add Rot myRotation autoModeList=true autoLoopList=true rotateTargetSinList=0,0,0.2;0,0,0.5 rotateSpeedList=0.05,0.05,0.05;0.05,0.05,0.05", "frames 60");
+			var order = game.Output.Split('\n').Where(l => l.Contains("curIndex: ")).Select(l => l.Substring(l.IndexOf("curIndex: ") + 10, 1));
+			Assert.Equal("0 0 1 0 1 0 1", string.Join(" ", order.Take(7)));
+		}
+	}
+
+	[Fact]
 	public void EachSoundScriptPlaysAtTheVolumeTheSoundOptionGives()
 	{
 		string[] scripts = { "soundBrueckenarm", "soundDrehbruecke", "soundModulGabel", "soundSiFi", "soundLogoParty", "ObjEditables", "xBlende", "xxx",

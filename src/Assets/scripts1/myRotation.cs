@@ -45,7 +45,7 @@ if(this.rotateTargetSinList.Length <= indexList)
 	{
 	if(this.autoModeList && this.autoLoopList)
 		{
-		indexList = 0;
+		indexList = this.indexList = 0;
 		}
 	else
 		{
