@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,10 +16,12 @@ public class Game : IDisposable
 	readonly StringWriter output = new StringWriter();
 	readonly string prefs = Path.GetTempFileName();
 
-	public Game(int scene = 0, string presetPrefs = null)
+	// a session in progress (the splash logo shown) on an English machine, unless a test says otherwise
+	public Game(int scene = 0, string presetPrefs = null, bool newSession = false, string machineLanguage = "en")
 	{
+		CultureInfo.CurrentUICulture = new CultureInfo(machineLanguage);
 		PlayerPrefs.FilePath = prefs;
-		File.WriteAllText(prefs, presetPrefs ?? "");
+		File.WriteAllText(prefs, (newSession ? "" : "LOGO_SHOWED_SESSION\ts\t1\n") + presetPrefs);
 		Engine.Output = output;
 		ResetStatics();
 		Host.Start(scene);

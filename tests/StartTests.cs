@@ -16,6 +16,45 @@ public class StartTests
 	}
 
 	[Fact]
+	public void ASessionsFirstStartShowsTheLogoAndAStartAfterExitOnlyOnceTheCountIsReached()
+	{
+		using (var game = new Game(0, null, true))
+		{
+			game.Run("frames 1");
+			Assert.Equal(28, Application.loadedLevel);
+			game.Run("frames 200");
+			Assert.Equal(0, Application.loadedLevel);
+			game.Run("frames 100", "click Beenden", "frames 200");
+			Assert.True(Engine.quit);
+			game.Host.Start();
+			game.Run("frames 1");
+			Assert.Equal(0, Application.loadedLevel);
+			Assert.Equal(2, PlayerPrefs.GetInt("LOGO_SHOWED"));
+		}
+		using (var game = new Game(0, "LOGO_SHOWED\ti\t9\n", true))
+		{
+			game.Run("frames 1");
+			Assert.Equal(0, Application.loadedLevel);
+			PlayerPrefs.DeleteKey("LOGO_SHOWED_SESSION");
+			game.Host.Start();
+			game.Run("frames 1");
+			Assert.Equal(28, Application.loadedLevel);
+		}
+	}
+
+	[Fact]
+	public void AnItalianMachineGetsTheEnglishLabelsAndTheButtonsReact()
+	{
+		using (var game = new Game(0, null, false, "it"))
+		{
+			game.Run("frames 100");
+			Assert.Equal("start", game.Script<TextMesh>("StartText").text);
+			game.Run("click Optionen", "frames 200");
+			Assert.True(MenueMain.isShowingOptionMenue);
+		}
+	}
+
+	[Fact]
 	public void SoundManagerPlaysTheAskedClipAtTheOptionVolume()
 	{
 		using (var game = new Game(0, "SOUND_SENSIBILITY\ti\t80\n"))

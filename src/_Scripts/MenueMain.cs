@@ -99,7 +99,10 @@ public partial class MenueMain : MonoBehaviour
 
 
 			if(!PlayerPrefs.HasKey("LOGO_SHOWED_SESSION"))
+			{
 				PlayerPrefs.SetString("LOGO_SHOWED_SESSION", "1");
+				SetCheckLogoLevel();
+			}
 			
 			//Force show optionmneu
 			if(PlayerPrefs.HasKey("KEY_LOAD_WITH_OPTIONS")==separatorCheck){

@@ -128,7 +128,6 @@ public partial class MenueMain : MonoBehaviour {
 	            else if (Application.systemLanguage == SystemLanguage.English)SetLanguage((int)Language.EN);
 	            else if (Application.systemLanguage == SystemLanguage.Korean)SetLanguage((int)Language.KO);
 	            else if (Application.systemLanguage == SystemLanguage.French)SetLanguage((int)Language.FR);
-	            else if (Application.systemLanguage == SystemLanguage.Italian)SetLanguage((int)Language.IT);
 	            else if (Application.systemLanguage == SystemLanguage.Spanish)SetLanguage((int)Language.SP);
 	            else if (Application.systemLanguage == SystemLanguage.Russian)SetLanguage((int)Language.RU);
 	            else SetLanguage(10);
