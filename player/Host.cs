@@ -21,7 +21,7 @@ public class Host
 	static Host()
 	{
 		for (int i = 1; i <= LevelCount; i++) BuildList.Add("ROBOX_LEVEL_" + i.ToString("00"));
-		BuildList.AddRange(new[] { "ROBOX_LEVELVIEW", "ROBOX_TUTORIAL", "ROBOX_CREDITS", "ROBOX_Logo" });
+		BuildList.AddRange(new[] { "ROBOX_LEVELVIEW", "ROBOX_TUTORIAL", "ROBOX_CREDITS", "ROBOX_Logo", "ROBOX_TRANSLEVEL", "ROBOX_PARTY" });
 	}
 
 	static string Find(string folder)

@@ -10,7 +10,7 @@ public class LevelClassTests
 	}
 
 	[Fact]
-	public void BallInTheGoalFinishesTheLevelAndGoesOnToTheLevelView()
+	public void BallInTheGoalFinishesTheLevelAndGoesOnToTheTransitionWhoseNextLoadsTheNextLevel()
 	{
 		using (var game = new Game(1))
 		{
@@ -21,7 +21,9 @@ public class LevelClassTests
 			Assert.Equal(2, PlayerPrefs.GetInt("KEY_TRANSLEVEL_NEXT"));
 			Assert.Contains(game.Screen, c => c.Contains("\"ZoomButtonReplay\""));
 			game.Run("frames 300");
-			Assert.Equal(25, Application.loadedLevel);
+			Assert.Equal(29, Application.loadedLevel);
+			game.Run("click Next", "frames 60");
+			Assert.Equal(2, Application.loadedLevel);
 		}
 	}
 

@@ -1,36 +1,27 @@
 using UnityEngine;
 using Xunit;
 
-// The level's end: the finish and what follows it, forbidden collisions, the win scene and the outro.
+// The level's end: the finish and what follows it (the transition, the win scene), forbidden collisions and the outro.
 public class LevelEndTests
 {
 	[Fact]
-	public void AFinishedLevelShowsFinishedInTheLevelViewThatFollowsAndOpensTheNextLevels()
+	public void AFinishedLevelSilencesTheMachinesAndTheTransitionsMenuLeadsToTheLevelViewShowingIt()
 	{
-		using (var game = new Game(1, "KEY_ENABLE_LEVEL_PROGRESS\ti\t1\n"))
+		using (var game = new Game(0, "KEY_ENABLE_LEVEL_PROGRESS\ti\t1\n"))
 		{
-			game.Run("new Motor", "add Motor AudioSource", "add Motor Animation", "add Motor FBReceiver animationClip=aniMotor",
+			game.Run("frames 100", "load 1", "new Motor", "add Motor AudioSource", "add Motor Animation", "add Motor FBReceiver animationClip=aniMotor",
 				"frames 150", "click ZoomButtonPlay", "frames 10", "collide Ball Ziel", "frames 2");
 			Assert.Equal(0f, GameObject.Find("Motor").audio.volume);
 			game.Run("frames 300");
-			Assert.Equal(25, Application.loadedLevel);
-			game.Run("frames 150");
+			Assert.Equal(29, Application.loadedLevel);
+			Assert.Equal("menu", game.Script<TextMesh>("MenuText").text);
+			game.Run("click Menu", "frames 60");
+			Assert.Equal(0, Application.loadedLevel);
+			game.Run("frames 100", "click Start", "frames 350");
 			var green = GameObject.Find("Button01").renderer.material.color;
 			Assert.Equal(new[] { 0.9f, 0.5f, 0.5f }, new[] { green.r, green.g, green.b });
 			for (int n = 2; n <= 4; n++) Assert.Equal(1f, GameObject.Find("Button0" + n).renderer.material.color.g);
 			Assert.Equal(0.33f, GameObject.Find("Button05").renderer.material.color.g);
-		}
-	}
-
-	[Fact]
-	public void TheNextButtonOfATransitionLevelLoadsTheNextLevel()
-	{
-		using (var game = new Game(1, "KEY_TRANSLEVEL_NEXT\ti\t7\n"))
-		{
-			game.Run("new MaskPlane GUI_MASK_PLANE", "add MaskPlane Animation", "new NextText", "add NextText MeshRenderer", "add NextText TextMesh",
-				"new Next", "pos Next 0 0 0", "add Next Rigidbody useGravity=false", "add Next MeshRenderer", "add Next Animation", "add Next nextTranslevel goText=NextText",
-				"frames 150", "click Next", "frames 60");
-			Assert.Equal(7, Application.loadedLevel);
 		}
 	}
 
@@ -81,20 +72,17 @@ public class LevelEndTests
 	}
 
 	[Fact]
-	public void TheWinSceneWinsPlaysAtTheMusicVolumeAndGoesBackToTheStartMenu()
+	public void TheLastLevelFinishedShowsTheWinSceneAtTheMusicVolumeThenTheStartMenu()
 	{
-		using (var game = new Game(1, "MUSIC_SENSIBILITY\ti\t80\n"))
+		using (var game = new Game(24, "MUSIC_SENSIBILITY\ti\t80\n"))
 		{
-			game.Run("new Party", "add Party AudioSource", "add Party gamePartyLevel", "new WinText", "add WinText GUIText", "add WinText aniLevelTextParty");
+			game.Run("frames 150", "click ZoomButtonPlay", "frames 10", "collide Ball Ziel", "frames 300");
+			Assert.Equal(30, Application.loadedLevel);
 			Assert.Equal(0.409f * 2 * 80 / 100, GameObject.Find("Party").audio.volume, 3);
 			Assert.Equal("YOU WIN", GameObject.Find("WinText").guiText.text);
-			game.Run("frames 5");
-			Assert.False(MenueMain.enableShowGUI);
-			game.Run("send WinText OnEndShowLevelText");
-			Assert.True(MenueMain.enableShowGUI);
-			game.Run("frames 2000");
-			Assert.Equal(1, Application.loadedLevel);
-			game.Run("frames 300");
+			game.Run("frames 2100");
+			Assert.Equal(30, Application.loadedLevel);
+			game.Run("frames 150");
 			Assert.Equal(0, Application.loadedLevel);
 		}
 	}

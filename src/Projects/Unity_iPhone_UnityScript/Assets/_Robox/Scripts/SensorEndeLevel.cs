@@ -3,7 +3,8 @@ using System.Collections;
 
 // The level's goal sensor: the ball reaching it in play, or CmdFinish(), finishes the level once -
 // the HUD shows Replay, the machines stop their sounds, the progress is kept for the level view,
-// and after the finish has shown a few seconds the game goes on to the level view.
+// and after the finish has shown a few seconds the game goes on to the transition scene (Next, Menu),
+// after the last level to the win scene.
 [System.Serializable]
 public class SensorEndeLevel : MonoBehaviour {
 	public float secondsShowFinish = 4.0f;
@@ -35,6 +36,7 @@ public class SensorEndeLevel : MonoBehaviour {
 		yield return new WaitForSeconds(secondsShowFinish);
 		Fade scrFade = Camera.main.GetComponent("Fade") as Fade;
 		scrFade.fadeOut();
-		yield return StartCoroutine(MenueMain._yieldLevels());
+		yield return new WaitForSeconds(1.3f);
+		Application.LoadLevel(MenueMain._curLevelID < MenueMain.levelMaxInLevelMenue ? "ROBOX_TRANSLEVEL" : "ROBOX_PARTY");
 	}
 }
