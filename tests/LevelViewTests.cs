@@ -52,14 +52,27 @@ public class LevelViewTests
 		}
 	}
 
-	[Fact]
-	public void TheViewOpensOnThePageOfTheCurrentProgress()
+	[Theory]
+	[InlineData(11, "1", 0)]
+	[InlineData(12, "13", 1)]
+	[InlineData(24, "13", 1)]
+	public void TheViewOpensOnThePageThatHoldsTheNextLevelOrTheLastPage(int finished, string firstButton, int page)
 	{
-		using (var game = new Game(25, "KEY_AKTUELL_ABGESCHLOSSEN\ti\t14\n"))
+		using (var game = new Game(25, "KEY_AKTUELL_ABGESCHLOSSEN\ti\t" + finished + "\n"))
 		{
 			game.Run("frames 150");
-			Assert.Equal("13", ButtonText(1));
-			Assert.Equal(1, MenueMain.levelSetCurr);
+			Assert.Equal(firstButton, ButtonText(1));
+			Assert.Equal(page, MenueMain.levelSetCurr);
+		}
+	}
+
+	[Fact]
+	public void ATapOnTheCoinDisplayLeavesTheLevelButtonsWorking()
+	{
+		using (var game = new Game(25))
+		{
+			game.Run("frames 150", "click Geld", "frames 30", "click Button01", "frames 100");
+			Assert.Equal(1, Application.loadedLevel);
 		}
 	}
 

@@ -31,11 +31,11 @@ public partial class startLevelView : MonoBehaviour {
 		if (MenueMain.enableShowGUI) {
 			tryOnce = true;
 			var levelAbgeschlossen= getLevelAktuellAbgeschlossen ();
-			if (levelAbgeschlossen > 1) {
+			if (levelAbgeschlossen > 1 && levelAbgeschlossen < MenueMain.levelMaxInLevelMenue) {
 				levelAbgeschlossen += 1;
 			}
 			var counter= 0;
-			while (levelAbgeschlossen >= 12) {
+			while (levelAbgeschlossen > 12) {
 				counter += 1;
 				MenueMain.levelSetCurr += 1;
 				levelAbgeschlossen -= 12;
