@@ -15,5 +15,6 @@ public class ErrorTextAus : MonoBehaviour {
 	
 	public void DisableErrorText () {
         CheckForbiddenCollision.enableTextError=false;
+        CheckForbiddenCollisionExtra.enableTextError=false;
     }
 }

@@ -56,7 +56,7 @@ public class LevelEndTests
 	}
 
 	[Fact]
-	public void TheExtraCheckStopsTheRunOnlyForTheListedObjects()
+	public void TheExtraCheckStopsTheRunOnlyForTheListedObjectsAndItsBandGoesWithTheErrorText()
 	{
 		using (var game = new Game(1))
 		{
@@ -68,6 +68,9 @@ public class LevelEndTests
 			Assert.True(Globals.isEditMode);
 			Assert.True(CheckForbiddenCollisionExtra.isError);
 			Assert.Equal(y, GameObject.Find("ErrorLight").transform.position.y, 1);
+			Assert.Contains(game.Screen, c => c.StartsWith("box [0 245 960x150]"));
+			game.Run("frames 100");
+			Assert.DoesNotContain(game.Screen, c => c.StartsWith("box [0 245 960x150]"));
 		}
 	}
 

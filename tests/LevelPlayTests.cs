@@ -130,6 +130,8 @@ public class LevelPlayTests
 			Assert.Matches(": 00:0[56]", game.Screen.Single(c => c.Contains("Level:")));
 			game.Run("click ZoomButtonPause", "frames 2", "click ZoomButtonPlay", "frames 2");
 			Assert.Contains(": 00:01", game.Screen.Single(c => c.Contains("Level:")));
+			game.Run("frames 150");
+			Assert.Contains(": 00:04", game.Screen.Single(c => c.Contains("Level:")));
 		}
 	}
 

@@ -76,6 +76,7 @@ public partial class MenueMain : MonoBehaviour {
 
         private int _secondsCurPlayed = 0;
         private bool _countingSeconds = false;
+        private int _countingSecondsRun = 0;
 
     public MenueMain() {
         yStart = (int)(yEnd - cxyAreaIcon);

@@ -90,7 +90,8 @@ public partial class MenueMain : MonoBehaviour
 
     public virtual System.Collections.IEnumerator CountSeconds()
     {
-        while (_countingSeconds)
+        int run = ++_countingSecondsRun;
+        while (_countingSeconds && run == _countingSecondsRun)
         {
             _secondsCurPlayed++;
             yield return new WaitForSeconds(1);
