@@ -92,20 +92,21 @@ public class TutorialTests
 	}
 
 	[Fact]
-	public void LessonFourEndsInTheLightShowAndHandsOverToTheOptions()
+	public void LessonFourRunsByItsCameraClipsIntoTheLightShowAtTheMusicVolumeAndHandsOverToTheOptions()
 	{
-		using (var game = new Game(26, "CUR_TUT_INDEX\ti\t4\n"))
+		using (var game = new Game(26, "CUR_TUT_INDEX\ti\t4\nMUSIC_SENSIBILITY\ti\t10\n"))
 		{
 			game.Run("frames 120", "click \"" + MenueMain.sTutLess4 + "\"", "frames 5");
 			Ok(game);
-			game.Run("send \"Main Camera\" OnTut_1_FinishStep2");
+			game.Run("frames 110");
 			Ok(game); Ok(game);
-			game.Run("send \"Main Camera\" OnTut_1_FinishStep4");
+			game.Run("frames 110");
 			Ok(game); Ok(game); Ok(game);
 			game.Run("frames 60");
 			Ok(game); Ok(game); Ok(game);
 			game.Run("frames 300");
 			Assert.True(GameObject.Find("Connector").light.enabled);
+			Assert.Contains("sound: Main Camera - volume 0.2 ", game.Output);
 			game.Run("frames 400");
 			Assert.Contains(game.Screen, c => c.Contains(MenueMain.sTutLess4_Step10));
 			Ok(game);
