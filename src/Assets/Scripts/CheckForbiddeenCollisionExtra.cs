@@ -52,12 +52,10 @@ public class CheckForbiddenCollisionExtra : MonoBehaviour
 				obj.guiText.material.color = new Color(1,0,0);	
 				obj.animation.Play("Ani_ForbiddenCollisionText");						
 
-				
 				if(!Globals.isEditMode)
 				{
 					if(gameObject.animation)
 						gameObject.animation.Stop();
-				
 					
 					GameObject errorLight = null;
 				

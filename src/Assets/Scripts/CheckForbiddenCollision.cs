@@ -68,7 +68,6 @@ public class CheckForbiddenCollision : MonoBehaviour
 				if(gameObject.animation)
 					gameObject.animation.Stop();
 				
-				
 				GameObject errorLight = null;
 				
 				errorLight = GameObject.FindGameObjectWithTag("ErrorLight");
