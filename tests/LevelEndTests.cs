@@ -25,9 +25,20 @@ public class LevelEndTests
 		}
 	}
 
-	static void Forbidden(Game game, string script)
+	const string Band = "box [0 245 960x150]";
+
+	// the check on a zone in play: a hit by the piece (allowed or not listed) runs on, the ball's hit stops the run,
+	// places the error light at the hit and shows the red band
+	static void ForbiddenHit(Game game, string script)
 	{
 		game.Run("new Zone", "pos Zone 0 -5 0", "add Zone Collider", "add Zone " + script, "frames 150", "click ZoomButtonPlay", "frames 30");
+		game.Run("collide Brett Zone");
+		Assert.False(Globals.isEditMode);
+		float y = GameObject.Find("Ball").transform.position.y;
+		game.Run("collide Ball Zone");
+		Assert.True(Globals.isEditMode);
+		Assert.Equal(y, GameObject.Find("ErrorLight").transform.position.y, 1);
+		Assert.Contains(game.Screen, c => c.StartsWith(Band));
 	}
 
 	[Fact]
@@ -35,20 +46,13 @@ public class LevelEndTests
 	{
 		using (var game = new Game(1))
 		{
-			Forbidden(game, "CheckForbiddenCollision AllowCollWithGO_00=Brett");
-			game.Run("collide Brett Zone");
-			Assert.False(Globals.isEditMode);
-			float y = GameObject.Find("Ball").transform.position.y;
-			game.Run("collide Ball Zone");
-			Assert.True(Globals.isEditMode);
+			ForbiddenHit(game, "CheckForbiddenCollision AllowCollWithGO_00=Brett");
 			Assert.False(MenueMain.running);
 			Assert.Equal("Forbidden Collision !", GameObject.Find("ErrorText").guiText.text);
 			Assert.True(GameObject.Find("ErrorText").animation["Ani_ForbiddenCollisionText"].playing);
-			Assert.Equal(y, GameObject.Find("ErrorLight").transform.position.y, 1);
-			Assert.Contains(game.Screen, c => c.StartsWith("box [0 245 960x150]"));
 			game.Run("frames 100");
 			Assert.False(CheckForbiddenCollision.enableTextError);
-			Assert.DoesNotContain(game.Screen, c => c.StartsWith("box [0 245 960x150]"));
+			Assert.DoesNotContain(game.Screen, c => c.StartsWith(Band));
 			game.Run("click ZoomButtonPlay");
 			Assert.False(CheckForbiddenCollision.isError);
 			Assert.Equal(16f, GameObject.Find("ErrorLight").transform.position.z);
@@ -60,17 +64,10 @@ public class LevelEndTests
 	{
 		using (var game = new Game(1))
 		{
-			Forbidden(game, "CheckForbiddenCollisionExtra ForbiddenCollWithGO_00=Ball");
-			game.Run("collide Brett Zone");
-			Assert.False(Globals.isEditMode);
-			float y = GameObject.Find("Ball").transform.position.y;
-			game.Run("collide Ball Zone");
-			Assert.True(Globals.isEditMode);
+			ForbiddenHit(game, "CheckForbiddenCollisionExtra ForbiddenCollWithGO_00=Ball");
 			Assert.True(CheckForbiddenCollisionExtra.isError);
-			Assert.Equal(y, GameObject.Find("ErrorLight").transform.position.y, 1);
-			Assert.Contains(game.Screen, c => c.StartsWith("box [0 245 960x150]"));
 			game.Run("frames 100");
-			Assert.DoesNotContain(game.Screen, c => c.StartsWith("box [0 245 960x150]"));
+			Assert.DoesNotContain(game.Screen, c => c.StartsWith(Band));
 		}
 	}
 
