@@ -68,6 +68,12 @@ public class DevToolsTests
 			Assert.Equal(-3.9f, GameObject.Find("Ball").transform.position.x, 3);
 			game.Run("key y", "click +");
 			Assert.Equal(6.1f, GameObject.Find("Ball").transform.position.y, 3);
+			game.Run("click DevCam", "click L", "frames 1");
+			Transform cam = GameObject.Find("MonitorCam(Clone)").transform;
+			Assert.Equal(-13.9f, cam.position.x, 3);
+			Assert.Equal(90f, cam.eulerAngles.y, 1);
+			game.Click("5+", 1);
+			Assert.Equal(new Vector3(0, 0.5f, 0).ToString(), GameObject.Find("Ball").transform.eulerAngles.ToString());
 			game.Run("key left ctrl");
 			Assert.DoesNotContain(game.Screen, c => c.Contains("DevMonitor"));
 		}
@@ -86,6 +92,8 @@ public class DevToolsTests
 			Assert.Equal(brett.rotation.z, GameObject.Find("Edit-Move").transform.rotation.z, 2);
 			game.Run("click --");
 			Assert.Equal(-19.3f, Camera.main.transform.position.z, 3);
+			game.Run("click <<", "frames 1", "click Right");
+			Assert.DoesNotContain("error:", game.Output);
 		}
 	}
 

@@ -47,7 +47,7 @@ public class DevMonitor : MonoBehaviour
         }
     }
 
-    public void FixedUpdate()
+    public void Update()
     {        
         if (Input.GetKeyUp("left ctrl"))
             activeMonitor = ! activeMonitor;
@@ -113,6 +113,7 @@ public class DevMonitor : MonoBehaviour
         GUI.skin.textField.fontStyle = FontStyle.Normal;          
         
         string distanceCamStr;
+        float parsedValue;
         
         for(;;){if ( useCam = GUI.Toggle(new Rect(x, y, 80, 15), useCam, "DevCam") )
         {
@@ -125,25 +126,25 @@ public class DevMonitor : MonoBehaviour
                 _camR=false;
                 _camO=false;
                 _camU=false;
-                GUI.Toggle(new Rect(x + 30 + 80, y, 30, 15), false, "L");
-                GUI.Toggle(new Rect(x + 60 + 80, y, 30, 15), false, "R");
+                _camL = GUI.Toggle(new Rect(x + 30 + 80, y, 30, 15), false, "L");
+                _camR = GUI.Toggle(new Rect(x + 60 + 80, y, 30, 15), false, "R");
                 GUI.Toggle(new Rect(x + 90 + 80, y, 30, 15), false, "O");
                 GUI.Toggle(new Rect(x + 120 + 80, y, 30, 15), false, "U");
                 
                 distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), RuntimeServices.op_Addition(string.Empty, distanceCam));    
-                distanceCam = float.Parse(distanceCamStr);
+                if (float.TryParse(distanceCamStr, out parsedValue)) distanceCam = parsedValue;
                 
                 monitorCam.transform.position = goCurSelected.transform.position;
                 
                 // for L and R necessary consider once a rotation
                 if (_camRotatedL)
                 {
-                    monitorCam.transform.Rotate(Time.deltaTime,-90,0);   
+                    monitorCam.transform.Rotate(0,-90,0);   
                     _camRotatedL = false;
                 }
                 else if (_camRotatedR)
                 {
-                    monitorCam.transform.Rotate(Time.deltaTime,90,0);   
+                    monitorCam.transform.Rotate(0,90,0);   
                     _camRotatedR = false;
                 }
                                 
@@ -165,12 +166,12 @@ public class DevMonitor : MonoBehaviour
                 _camO=false;
                 _camU=false;
                 GUI.Toggle(new Rect(x +  80, y, 30, 15), false, "V");
-                GUI.Toggle(new Rect(x + 60 + 80, y, 30, 15), false, "R");
+                _camR = GUI.Toggle(new Rect(x + 60 + 80, y, 30, 15), false, "R");
                 GUI.Toggle(new Rect(x + 90 + 80, y, 30, 15), false, "O");
                 GUI.Toggle(new Rect(x + 120 + 80, y, 30, 15), false, "U");
                 
                 distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), RuntimeServices.op_Addition(string.Empty, distanceCam));   
-                distanceCam = float.Parse(distanceCamStr);
+                if (float.TryParse(distanceCamStr, out parsedValue)) distanceCam = parsedValue;
                 
                 monitorCam.transform.position = goCurSelected.transform.position;
                 
@@ -182,9 +183,9 @@ public class DevMonitor : MonoBehaviour
                 if (!_camRotatedL)
                 {
                     if (_camRotatedR)
-                        monitorCam.transform.Rotate(Time.deltaTime,180,0);
+                        monitorCam.transform.Rotate(0,180,0);
                     else
-                        monitorCam.transform.Rotate(Time.deltaTime,90,0);   
+                        monitorCam.transform.Rotate(0,90,0);   
                     
                     _camRotatedL = true;
                     _camRotatedR = false;
@@ -207,7 +208,7 @@ public class DevMonitor : MonoBehaviour
                 GUI.Toggle(new Rect(x + 120 + 80, y, 30, 15), false, "U");
                 
                 distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), RuntimeServices.op_Addition(string.Empty, distanceCam));   
-                distanceCam = float.Parse(distanceCamStr);
+                if (float.TryParse(distanceCamStr, out parsedValue)) distanceCam = parsedValue;
                 
                 monitorCam.transform.position = goCurSelected.transform.position;
                 
@@ -219,9 +220,9 @@ public class DevMonitor : MonoBehaviour
                 if (!_camRotatedR)
                 {
                     if (_camRotatedL)
-				        monitorCam.transform.Rotate(Time.deltaTime,-180,0);
+				        monitorCam.transform.Rotate(0,-180,0);
 			        else 
-                        monitorCam.transform.Rotate(Time.deltaTime,-90,0);
+                        monitorCam.transform.Rotate(0,-90,0);
                     
                     _camRotatedR = true;
                     _camRotatedL = false;
@@ -264,7 +265,7 @@ public class DevMonitor : MonoBehaviour
 
         string lenghtTransformStr;
         lenghtTransformStr = GUI.TextField(new Rect(rectMonitor.xMin + 5 + 100 + 40, y + 10 + 51+1, 50, 20), RuntimeServices.op_Addition(string.Empty, _lenghtTransform));
-        _lenghtTransform = float.Parse(lenghtTransformStr);  
+        if (float.TryParse(lenghtTransformStr, out parsedValue)) _lenghtTransform = parsedValue;  
                
         GUI.Box(new Rect(rectMonitor.xMin + 3, y + 15 + 68, widthMonitor - 6, 60), string.Empty);
         // position
@@ -420,144 +421,90 @@ public class DevMonitor : MonoBehaviour
         {
             if (_axis == "X")
             {   
-                Quaternion setGORotationX = goCurSelected.transform.rotation;
-                float setGORotationXFloat = goCurSelected.transform.rotation.x + _lenghtTransform;
-                setGORotationX.x = setGORotationXFloat;
-                goCurSelected.transform.rotation = setGORotationX;
+                goCurSelected.transform.Rotate(_lenghtTransform, 0, 0);
             }
             else if (_axis == "Y")
             {
-                Quaternion setGORotationY = goCurSelected.transform.rotation;
-                float setGORotationYFloat = goCurSelected.transform.rotation.y + _lenghtTransform;
-                setGORotationY.y = setGORotationYFloat;
-                goCurSelected.transform.rotation = setGORotationY;
+                goCurSelected.transform.Rotate(0, _lenghtTransform, 0);
             }
             else if (_axis == "Z")
             {
-                Quaternion setGORotationZ = goCurSelected.transform.rotation;
-                float setGORotationZFloat = goCurSelected.transform.rotation.z + _lenghtTransform;
-                setGORotationZ.z = setGORotationZFloat;
-                goCurSelected.transform.rotation = setGORotationZ;
+                goCurSelected.transform.Rotate(0, 0, _lenghtTransform);
             }
         }   
         if (GUI.Button(new Rect(rectMonitor.xMin + (widthMonitor/2) + 100, y + 15+ 68+ 2 + 2, 30, 25), "3+"))
         {
             if (_axis == "X")
             {   
-                Quaternion setGORotationX = goCurSelected.transform.rotation;
-                float setGORotationXFloat = goCurSelected.transform.rotation.x + (_lenghtTransform * 3);
-                setGORotationX.x = setGORotationXFloat;
-                goCurSelected.transform.rotation = setGORotationX;
+                goCurSelected.transform.Rotate((_lenghtTransform * 3), 0, 0);
             }
             else if (_axis == "Y")
             {
-                Quaternion setGORotationY = goCurSelected.transform.rotation;
-                float setGORotationYFloat = goCurSelected.transform.rotation.y + (_lenghtTransform * 3);
-                setGORotationY.y = setGORotationYFloat;
-                goCurSelected.transform.rotation = setGORotationY;
+                goCurSelected.transform.Rotate(0, (_lenghtTransform * 3), 0);
             }
             else if (_axis == "Z")
             {
-                Quaternion setGORotationZ = goCurSelected.transform.rotation;
-                float setGORotationZFloat = goCurSelected.transform.rotation.z + (_lenghtTransform * 3);
-                setGORotationZ.z = setGORotationZFloat;
-                goCurSelected.transform.rotation = setGORotationZ;
+                goCurSelected.transform.Rotate(0, 0, (_lenghtTransform * 3));
             }
         }
         if (GUI.Button(new Rect(rectMonitor.xMin + (widthMonitor/2) + 130, y + 15+ 68+ 2 + 2, 30, 25), "5+"))
         {
             if (_axis == "X")
             {   
-                Quaternion setGORotationX = goCurSelected.transform.rotation;
-                float setGORotationXFloat = goCurSelected.transform.rotation.x + (_lenghtTransform * 5);
-                setGORotationX.x = setGORotationXFloat;
-                goCurSelected.transform.rotation = setGORotationX;
+                goCurSelected.transform.Rotate((_lenghtTransform * 5), 0, 0);
             }
             else if (_axis == "Y")
             {
-                Quaternion setGORotationY = goCurSelected.transform.rotation;
-                float setGORotationYFloat = goCurSelected.transform.rotation.y + (_lenghtTransform * 5);
-                setGORotationY.y = setGORotationYFloat;
-                goCurSelected.transform.rotation = setGORotationY;
+                goCurSelected.transform.Rotate(0, (_lenghtTransform * 5), 0);
             }
             else if (_axis == "Z")
             {
-                Quaternion setGORotationZ = goCurSelected.transform.rotation;
-                float setGORotationZFloat = goCurSelected.transform.rotation.z + (_lenghtTransform * 5);
-                setGORotationZ.z = setGORotationZFloat;
-                goCurSelected.transform.rotation = setGORotationZ;
+                goCurSelected.transform.Rotate(0, 0, (_lenghtTransform * 5));
             }                       
         }        
         if (GUI.Button(new Rect(rectMonitor.xMin + (widthMonitor/2) + 70, y + 15+ 68+ 2 + 2 + 25, 30, 25), "-"))
         {
             if (_axis == "X")
             {   
-                Quaternion setGORotationX = goCurSelected.transform.rotation;
-                float setGORotationXFloat = goCurSelected.transform.rotation.x - _lenghtTransform;
-                setGORotationX.x = setGORotationXFloat;
-                goCurSelected.transform.rotation = setGORotationX;
+                goCurSelected.transform.Rotate(-_lenghtTransform, 0, 0);
             }
             else if (_axis == "Y")
             {
-                Quaternion setGORotationY = goCurSelected.transform.rotation;
-                float setGORotationYFloat = goCurSelected.transform.rotation.y - _lenghtTransform;
-                setGORotationY.y = setGORotationYFloat;
-                goCurSelected.transform.rotation = setGORotationY;
+                goCurSelected.transform.Rotate(0, -_lenghtTransform, 0);
             }
             else if (_axis == "Z")
             {
-                Quaternion setGORotationZ = goCurSelected.transform.rotation;
-                float setGORotationZFloat = goCurSelected.transform.rotation.z - _lenghtTransform;
-                setGORotationZ.z = setGORotationZFloat;
-                goCurSelected.transform.rotation = setGORotationZ;
+                goCurSelected.transform.Rotate(0, 0, -_lenghtTransform);
             }
         }   
         if (GUI.Button(new Rect(rectMonitor.xMin + (widthMonitor/2) + 100, y + 15+ 68+ 2 + 2 + 25, 30, 25), "3-"))
         {
             if (_axis == "X")
             {   
-                Quaternion setGORotationX = goCurSelected.transform.rotation;
-                float setGORotationXFloat = goCurSelected.transform.rotation.x - (_lenghtTransform * 3);
-                setGORotationX.x = setGORotationXFloat;
-                goCurSelected.transform.rotation = setGORotationX;
+                goCurSelected.transform.Rotate(-(_lenghtTransform * 3), 0, 0);
             }
             else if (_axis == "Y")
             {
-                Quaternion setGORotationY = goCurSelected.transform.rotation;
-                float setGORotationYFloat = goCurSelected.transform.rotation.y - (_lenghtTransform * 3);
-                setGORotationY.y = setGORotationYFloat;
-                goCurSelected.transform.rotation = setGORotationY;
+                goCurSelected.transform.Rotate(0, -(_lenghtTransform * 3), 0);
             }
             else if (_axis == "Z")
             {
-                Quaternion setGORotationZ = goCurSelected.transform.rotation;
-                float setGORotationZFloat = goCurSelected.transform.rotation.z - (_lenghtTransform * 3);
-                setGORotationZ.z = setGORotationZFloat;
-                goCurSelected.transform.rotation = setGORotationZ;
+                goCurSelected.transform.Rotate(0, 0, -(_lenghtTransform * 3));
             }
         }
         if (GUI.Button(new Rect(rectMonitor.xMin + (widthMonitor/2) + 130, y + 15+ 68+ 2 + 2 + 25, 30, 25), "5-"))
         {
             if (_axis == "X")
             {   
-                Quaternion setGORotationX = goCurSelected.transform.rotation;
-                float setGORotationXFloat = goCurSelected.transform.rotation.x - (_lenghtTransform * 5);
-                setGORotationX.x = setGORotationXFloat;
-                goCurSelected.transform.rotation = setGORotationX;
+                goCurSelected.transform.Rotate(-(_lenghtTransform * 5), 0, 0);
             }
             else if (_axis == "Y")
             {
-                Quaternion setGORotationY = goCurSelected.transform.rotation;
-                float setGORotationYFloat = goCurSelected.transform.rotation.y - (_lenghtTransform * 5);
-                setGORotationY.y = setGORotationYFloat;
-                goCurSelected.transform.rotation = setGORotationY;
+                goCurSelected.transform.Rotate(0, -(_lenghtTransform * 5), 0);
             }
             else if (_axis == "Z")
             {
-                Quaternion setGORotationZ = goCurSelected.transform.rotation;
-                float setGORotationZFloat = goCurSelected.transform.rotation.z - (_lenghtTransform * 5);
-                setGORotationZ.z = setGORotationZFloat;
-                goCurSelected.transform.rotation = setGORotationZ;
+                goCurSelected.transform.Rotate(0, 0, -(_lenghtTransform * 5));
             }               
         }
     }   

@@ -5,7 +5,7 @@ public class LiftStopControl : MonoBehaviour
 {
 	private string status; // "oben", "unten"
 	[System.NonSerialized]
-	private static GameObject obj;
+	private GameObject obj;
     public bool useSchlagbolzenLong = false;
 	
 	

@@ -72,7 +72,7 @@ public class Menu : MonoBehaviour
 		else if(curSelectedObjID == 8)
 			obj = GameObject.Find("Holzbrett8");
 
-		if(objEditMove != null)
+		if(objEditMove != null && obj != null)
 		{
 		   Vector3 editPos = objEditMove.transform.position;
 		   editPos.x = obj.transform.position.x;
