@@ -100,6 +100,18 @@ public class LevelPlayTests
 	}
 
 	[Fact]
+	public void TheExtraRotationCheckKeepsItsCheckedObjectInsideBothLimits()
+	{
+		using (var game = new Game(1))
+		{
+			game.Run("new Arm", "add Brett CheckRotationExtra goCheck=Arm rotation_z_max_val=0.2 rotation_z_min_val=-0.2", "frames 150", "click Obj01", "frames 2");
+			game.Drag("Edit-Rotate-Knopf", 0, 300);
+			Assert.True(Piece.rotation.z < -0.5f);
+			Assert.InRange(GameObject.Find("Arm").transform.rotation.z, -0.26f, -0.19f);
+		}
+	}
+
+	[Fact]
 	public void PlayRunsTheBallAndPausePutsThePiecesBackWhereThePlayerLeftThem()
 	{
 		using (var game = Level())

@@ -148,6 +148,8 @@ public class MachineTests
 			game.Run("pos Brett 7 7 0", "frames 1");
 			Assert.Equal(4f, At("Brett").x);
 			Assert.Equal(-2f, At("Brett").y);
+			game.Run("new Plane", "pos Plane 0 0 2", "add Plane planeHoldZ", "pos Plane 1 1 5", "frames 1");
+			Assert.Equal(2f, At("Plane").z);
 			game.Run("click ZoomButtonPlay", "frames 20");
 			Assert.True(At("Brett").y < -3);
 		}
@@ -161,6 +163,20 @@ public class MachineTests
 			game.Run("new Rot", "add Rot myRotation autoModeList=true autoLoopList=true rotateTargetSinList=0,0,0.2;0,0,0.5 rotateSpeedList=0.05,0.05,0.05;0.05,0.05,0.05", "frames 60");
 			var order = game.Output.Split('\n').Where(l => l.Contains("curIndex: ")).Select(l => l.Substring(l.IndexOf("curIndex: ") + 10, 1));
 			Assert.Equal("0 0 1 0 1 0 1", string.Join(" ", order.Take(7)));
+		}
+	}
+
+	[Fact]
+	public void ARotationListEntryStepsToItsTargetAndAnAxisWithoutSpeedDoesNotHoldTheList()
+	{
+		using (var game = new Game(1))
+		{
+			game.Run("new Rot", "add Rot myRotation autoModeList=true rotateTargetSinList=-0.2,0,0;0.12,0,0;0,0,0 rotateSpeedList=0.05,0,0;0.05,0,0;0.05,0,0", "frames 1");
+			Assert.Equal(-0.05f, GameObject.Find("Rot").transform.rotation.x, 2);
+			game.Run("frames 60");
+			var order = game.Output.Split('\n').Where(l => l.Contains("curIndex: ")).Select(l => l.Substring(l.IndexOf("curIndex: ") + 10, 1));
+			Assert.Equal("0 0 1 2", string.Join(" ", order));
+			Assert.Equal(0f, GameObject.Find("Rot").transform.rotation.x, 2);
 		}
 	}
 

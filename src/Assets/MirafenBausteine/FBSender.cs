@@ -68,7 +68,7 @@ public class FBSender : MonoBehaviour
 		}
 		
 		// fade out sound, right before level end - It hurts my ears!
-		if (Globals.isSequenceFinishLevel)
+		if (Globals.isSequenceFinishLevel && audio)
 		{
 			audio.Stop();
 		}

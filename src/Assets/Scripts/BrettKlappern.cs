@@ -46,7 +46,7 @@ public class BrettKlappern : MonoBehaviour
 			// kein SoundPlay im Editor, falls deactivated
 			if(Globals.isEditMode && this.disableSoundInEditMode)
 				return;
-			if(this._curAnzahlHitAndSound > this.maxAnzahlHitAndSound)
+			if(this._curAnzahlHitAndSound >= this.maxAnzahlHitAndSound)
 				return;
 			this._curAnzahlHitAndSound++;
 			

@@ -47,9 +47,9 @@ public class BrettSound : MonoBehaviour
 			else if(this.soundId == 1)
 				this.countSoundId1++;
 		
-			if(this.soundId == 0 && this.countSoundId0 == 2)
+			if(this.soundId == 0 && this.countSoundId0 >= 2)
 				return;
-			if(this.soundId == 1 && this.countSoundId1 == 2)
+			if(this.soundId == 1 && this.countSoundId1 >= 2)
 				return;
 		
 			this.scrSoundManager.PlaySound(this.soundId, true);

@@ -16,7 +16,7 @@ public class CheckForbiddenCollisionExtra : MonoBehaviour
 	private string textError;
 	public static bool enableTextError = false;
 			
-	public void OnStart()
+	public void Start()
 	{					
 		obj = GameObject.FindGameObjectWithTag("ForbittenCollision");		
 

@@ -47,11 +47,11 @@ public class CheckRotationExtra : MonoBehaviour
 					scrSoundManager.PlaySound(15, false, pitchSound);		
 			}
 				
-			if((gameObject.transform.rotation.z < rotation_z_min_val))
+			if((goCheck.transform.rotation.z < rotation_z_min_val))
 			{
-				Quaternion minRotation = gameObject.transform.rotation;
+				Quaternion minRotation = goCheck.transform.rotation;
 				minRotation.z = rotation_z_min_val;  							
-				gameObject.transform.rotation = minRotation;
+				goCheck.transform.rotation = minRotation;
 				if(!disableSoundInEditMode)
 					scrSoundManager.PlaySound(15, false, pitchSound);
 			}

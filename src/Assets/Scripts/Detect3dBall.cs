@@ -8,7 +8,7 @@ public class Detect3dBall : MonoBehaviour
 	public double secondsTimeOutGravityVelocity = 1;
 	private bool isTimeOutRunning = false;
 	[System.NonSerialized]
-	private static double lastTime;
+	private double lastTime;
 	
 	// Use this for initialization
 	public void Start () 

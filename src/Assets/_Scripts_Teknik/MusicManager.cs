@@ -24,7 +24,7 @@ public class MusicManager : UnityEngine.MonoBehaviour
 	{
 		
 	if(enableRandomID) {
-		musicIDPlayLevel = UnityEngine.Random.Range(0,audioClips.Length-1);
+		musicIDPlayLevel = UnityEngine.Random.Range(0,audioClips.Length);
 		}
 	selectVolume();
 	

@@ -71,6 +71,7 @@ if(this.rotateSpeed.x != 0)
 			curRotation.x = this.rotateTargetSin.x;
 			this.transform.rotation = curRotation;
 			__self__.OnEndAnimation_X();
+			return;
 			}
 		curRotation = this.transform.rotation;
 		curRotation.x = this.transform.rotation.x + this.rotateSpeed.x;
@@ -83,12 +84,13 @@ if(this.rotateSpeed.x != 0)
 	else
 		if(this.rotateTargetSin.x - this.transform.rotation.x < 0)
 			{
-			if(this.rotateTargetSin.x - this.transform.rotation.x < -this.rotateSpeed.x)
+			if(this.rotateTargetSin.x - this.transform.rotation.x > -this.rotateSpeed.x)
 				{
 				curRotation = this.transform.rotation;
 				curRotation.x = this.rotateTargetSin.x;
 				this.transform.rotation = curRotation;
 				__self__.OnEndAnimation_X();
+				return;
 				}
 			curRotation = this.transform.rotation;
 			curRotation.x = this.transform.rotation.x - this.rotateSpeed.x;
@@ -102,6 +104,10 @@ if(this.rotateSpeed.x != 0)
 			{
 			__self__.OnEndAnimation_X();
 			}
+	}
+else
+	{
+	__self__.OnEndAnimation_X();
 	}
 }
 private void update_Y()
@@ -136,6 +142,10 @@ if(this.rotateSpeed.y != 0)
 			__self__.OnEndAnimation_Y();
 			}
 	}
+else
+	{
+	__self__.OnEndAnimation_Y();
+	}
 }
 private void update_Z()
 {
@@ -168,6 +178,10 @@ if(this.rotateSpeed.z != 0)
 			{
 			__self__.OnEndAnimation_Z();
 			}
+	}
+else
+	{
+	__self__.OnEndAnimation_Z();
 	}
 }
 public virtual void Update ()

@@ -10,7 +10,7 @@ public partial class planeHoldZ : MonoBehaviour {
 
 	public virtual void Update () {
 		var  newPos= transform.position;
-		newPos.z= 0;
+		newPos.z= posZHold;
 		transform.position= newPos;
 	}
 

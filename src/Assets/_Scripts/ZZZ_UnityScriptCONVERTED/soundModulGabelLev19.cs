@@ -12,7 +12,7 @@ public partial class soundModulGabelLev19 : MonoBehaviour {
 			volumeUserOptionmenue = PlayerPrefs.GetInt ("SOUND_SENSIBILITY");
 		else
 			volumeUserOptionmenue = 50;
-		if (audio)
+		if (goGabelModul.audio)
 			goGabelModul.audio.volume = volumePrefabBasic * 2 * volumeUserOptionmenue / 100;
 	}
 
