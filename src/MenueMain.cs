@@ -9,8 +9,8 @@ public partial class MenueMain : MonoBehaviour {
 		GUI.Box (reBox, string.Empty);
 		GUI.Box (reBox2, string.Empty);
 		//die rote Box
-		int notVisibleFillment = 0;/**/
-		notVisibleFillment = (int)(3 * (100 * Time.deltaTime));
+		float notVisibleFillment = 0;/**/
+		notVisibleFillment = 3 * (100 * Time.deltaTime);
 		GUI.Box (new Rect (reBox2.xMin + 5, reBox2.yMin + 5, reBox2.width - 10, reBox.height / 5 * 1.33f), string.Empty);
 		//die blaue Box
 		bool blueBoxFilled = false;

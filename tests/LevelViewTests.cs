@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -110,6 +113,36 @@ public class LevelViewTests
 		{
 			game.Run("frames 150", "click Forward", "frames 30", "click Button01", "frames 100", "click Backward", "frames 30", "click Button01", "frames 100");
 			Assert.Equal(1, Application.loadedLevel);
+		}
+	}
+
+	[Fact]
+	public void ALevelButtonsIntroMovePlaysBackFromTheEndOfItsOwnClip()
+	{
+		using (var game = new Game(25))
+		{
+			foreach (string kind in new[] { "ButtonLevelView", "ButtonLevelViewAds" })
+			{
+				game.Run("new B" + kind, "add B" + kind + " MeshRenderer", "add B" + kind + " Animation", "clip B" + kind + " aniButtonMoveTopDown 0.8",
+					"add B" + kind + " " + kind + " goText=Text01");
+				Assert.Equal(0.8f, GameObject.Find("B" + kind).animation["aniButtonMoveTopDown"].time);
+			}
+		}
+	}
+
+	[Fact]
+	public void TheLevelViewWithoutAdsPagesBackInTheFreeVersion()
+	{
+		string[] scene = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "../../../../player/scenes/ROBOX_LEVELVIEW.txt"))
+			.Where(l => !l.Contains(" LockingStation ")).Select(l => l.Replace("ButtonLevelViewAds", "ButtonLevelView").Replace("LOCKING_STATION", "NoStation")).ToArray();
+		using (var game = new Game(28, NoLimit + "$F$r$e$e$V$W$A%\ti\t1\n"))
+		{
+			Engine.SceneBuilder = name => game.Run(scene);
+			Engine.LoadScene(25);
+			game.Run("frames 150", "click Forward", "frames 30", "click Backward", "frames 30");
+			Assert.DoesNotContain("error: buttonLevelViewBackward", game.Output);
+			Assert.Equal("1", ButtonText(1));
+			Assert.False(GameObject.Find("SellLight").light.enabled);
 		}
 	}
 

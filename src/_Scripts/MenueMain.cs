@@ -293,7 +293,7 @@ public partial class MenueMain : MonoBehaviour
 		if(enableSunBlendBox&&enableShowGUI)
 		{
 			if(cdif==-1)
-					cdif=dif;
+					cdif=dif=(int)(Screen.height/2) - 6;
 			GUI.Box(new Rect(3+cdif,3+cdif,Screen.width-6-cdif*2,Screen.height-6-cdif*2),"");
 			if(cdif>0)
 				cdif = (int)(cdif-(100)*Time.deltaTime);
@@ -330,11 +330,11 @@ public partial class MenueMain : MonoBehaviour
 
 		
 		if(nLevel<=levelMaxInLevelMenue){
-			for (;;) if (Application.CanStreamedLevelBeLoaded(nLevel)){break;};
+			for (;;) {if (Application.CanStreamedLevelBeLoaded(nLevel)){break;} yield return null;}
 			Application.LoadLevel(nLevel);
 		}else{
 			print("unknown Level");
-			for (;;) if (Application.CanStreamedLevelBeLoaded("ROBOX_LEVELVIEW")){break;};
+			for (;;) {if (Application.CanStreamedLevelBeLoaded("ROBOX_LEVELVIEW")){break;} yield return null;}
 			Application.LoadLevel("ROBOX_LEVELVIEW");		
 		}
 	}
@@ -342,7 +342,7 @@ public partial class MenueMain : MonoBehaviour
 	public static IEnumerator _yieldLevelId(int id)
 	{
 		yield return new WaitForSeconds (1.3f);
-		for (;;) if (Application.CanStreamedLevelBeLoaded(id)){break;};
+		for (;;) {if (Application.CanStreamedLevelBeLoaded(id)){break;} yield return null;}
 		Application.LoadLevel(id);
 	}
 	
@@ -352,21 +352,21 @@ public partial class MenueMain : MonoBehaviour
 		
 		GameObject go = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
 		go.audio.volume = 0;//ausgetont..
-		for (;;) if (Application.CanStreamedLevelBeLoaded(0)){break;};
+		for (;;) {if (Application.CanStreamedLevelBeLoaded(0)){break;} yield return null;}
 		Application.LoadLevel(0);
 	}
 	
 	public static IEnumerator _yieldLevels()
 	{
 		yield return new WaitForSeconds (1.3f);
-		for (;;) if (Application.CanStreamedLevelBeLoaded(levelMaxInLevelMenue+1)){break;};
+		for (;;) {if (Application.CanStreamedLevelBeLoaded(levelMaxInLevelMenue+1)){break;} yield return null;}
 		Application.LoadLevel(levelMaxInLevelMenue+1);
 	}
 	
 	public static IEnumerator _yieldTutorial()
 	{
 		yield return new WaitForSeconds (1.3f);
-		for (;;) if (Application.CanStreamedLevelBeLoaded("ROBOX_TUTORIAL")){break;};
+		for (;;) {if (Application.CanStreamedLevelBeLoaded("ROBOX_TUTORIAL")){break;} yield return null;}
 		Application.LoadLevel("ROBOX_TUTORIAL");
 	}
 	
@@ -396,7 +396,7 @@ public partial class MenueMain : MonoBehaviour
 	IEnumerator _yieldCredits()
 	{
 		yield return new WaitForSeconds (1.3f);
-		for (;;) if (Application.CanStreamedLevelBeLoaded("ROBOX_CREDITS")){break;};
+		for (;;) {if (Application.CanStreamedLevelBeLoaded("ROBOX_CREDITS")){break;} yield return null;}
 		Application.LoadLevel("ROBOX_CREDITS");
 	}
 }

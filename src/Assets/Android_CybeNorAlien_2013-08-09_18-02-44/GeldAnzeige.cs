@@ -54,7 +54,7 @@ public class GeldAnzeige : MonoBehaviour
 		goText.renderer.enabled = false;
 	}
 	
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		RaycastHit hit = default(RaycastHit);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

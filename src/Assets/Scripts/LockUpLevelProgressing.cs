@@ -9,7 +9,7 @@ public class LockUpLevelProgressing : MonoBehaviour {
 	float startTime;
 	bool _messeZeit = false;
 	int _countings = 0;
-	public virtual void  FixedUpdate (){
+	public virtual void  Update (){
 		RaycastHit hit;
 		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		if (Input.GetButtonDown("Fire1")) {

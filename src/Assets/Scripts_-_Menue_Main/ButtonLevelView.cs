@@ -41,7 +41,7 @@ public class ButtonLevelView : MonoBehaviour
 		animation["aniButtonRotation"].time = animation["aniButtonRotation"].length;
 		animation["aniButtonMoveTopDown"].speed = -1f;
 		animation["aniButtonMoveTopDown"].layer = 2;
-		animation["aniButtonMoveTopDown"].time = animation["aniButtonLVMoveRtoL"].length;
+		animation["aniButtonMoveTopDown"].time = animation["aniButtonMoveTopDown"].length;
 		animation["aniBlinkGreenButton"].layer = 3;
 		animation["aniButtonBackNew"].layer = 4;
 		colorYellow.r = 1f;
@@ -81,7 +81,7 @@ public class ButtonLevelView : MonoBehaviour
 		tm.text = tm.text.ToLower();
 	}
 
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		RaycastHit ray_hit;
 		ray_hit = new RaycastHit();

@@ -61,7 +61,7 @@ public class ButtonLevelViewAds : MonoBehaviour
 		animation["aniButtonRotation"].time = animation["aniButtonRotation"].length;
 		animation["aniButtonMoveTopDown"].speed = -1f;
 		animation["aniButtonMoveTopDown"].layer = 2;
-		animation["aniButtonMoveTopDown"].time = animation["aniButtonLVMoveRtoL"].length;
+		animation["aniButtonMoveTopDown"].time = animation["aniButtonMoveTopDown"].length;
 		animation["aniBlinkGreenButton"].layer = 3;
 		animation["aniButtonBackNew"].layer = 4;
 		colorYellow.r = 1f;
@@ -101,7 +101,7 @@ public class ButtonLevelViewAds : MonoBehaviour
 		tm.text = tm.text.ToLower();
 	}
 
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		RaycastHit ray_hit;
 		ray_hit = new RaycastHit();

@@ -431,7 +431,7 @@ public partial class MenueMain : MonoBehaviour {
     public static bool  __ut_panelPlayed = false;
 
     [System.NonSerialized]
-    public static int dif = (int)(Screen.height/2) - 6;
+    public static int dif;
     [System.NonSerialized]
     public static int cdif = -1;
     [System.NonSerialized]

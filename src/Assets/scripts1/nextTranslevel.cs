@@ -25,7 +25,7 @@ this.renderer.enabled = true;
 this.goText.renderer.enabled = true;
 this.tm = this.goText.GetComponent("TextMesh") as UnityEngine.TextMesh;
 }
-public virtual void FixedUpdate ()
+public virtual void Update ()
 {
 nextTranslevel __self__ = this;
 UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);

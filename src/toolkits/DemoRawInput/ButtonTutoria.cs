@@ -107,7 +107,7 @@ public class buttonTutoria : MonoBehaviour
 		}
 	}
 
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		RaycastHit hit = default(RaycastHit);
 		Ray r = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -20,7 +20,7 @@ public partial class unlockSet : MonoBehaviour {
 		}
 	}
 
-	public virtual void FixedUpdate () {
+	public virtual void Update () {
 		if (renderer.enabled == false) {
 			return ;
 		}

@@ -47,7 +47,7 @@ public class buttonBeenden : MonoBehaviour {
         }
     }
 
-    public void FixedUpdate() {
+    public void Update() {
 
         RaycastHit hit = new RaycastHit();
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

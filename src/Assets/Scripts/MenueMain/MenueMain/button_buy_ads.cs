@@ -43,7 +43,7 @@ public class buttonBuyAds : MonoBehaviour {
         goText.renderer.enabled = false;
     }
 
-    public void FixedUpdate() {
+    public void Update() {
 
         RaycastHit hit = new RaycastHit();
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

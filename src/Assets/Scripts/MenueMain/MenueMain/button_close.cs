@@ -27,7 +27,7 @@ public class buttonClose : MonoBehaviour {
         tm.text = MenueMain.sClose;
         tm.text = tm.text.ToLower();
     }
-    public void FixedUpdate() {
+    public void Update() {
 
         RaycastHit hit = new RaycastHit();
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -36,7 +36,7 @@ public class buttonHauptmenue : MonoBehaviour {
         tm.text = MenueMain.sTutorial;
         tm.text = tm.text.ToLower();
     }
-    public void FixedUpdate() {
+    public void Update() {
 
         RaycastHit hit = new RaycastHit();
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -107,6 +107,7 @@ public class buttonHauptmenue : MonoBehaviour {
         for (; ; ) {
             if (Application.CanStreamedLevelBeLoaded((int)enuScenes.level1))
                 break;
+            yield return null;
         }
 
         Application.LoadLevel((int)enuScenes.level1);

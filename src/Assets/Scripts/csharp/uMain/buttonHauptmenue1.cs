@@ -41,7 +41,7 @@ public class buttonHauptmenue1 : MonoBehaviour
         this.goText.renderer.enabled = false;
     }
 
-    public virtual void FixedUpdate()
+    public virtual void Update()
     {
         buttonHauptmenue1 g = this;
         RaycastHit a = default(RaycastHit);

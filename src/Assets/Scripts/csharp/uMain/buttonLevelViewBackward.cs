@@ -88,9 +88,9 @@ public class buttonLevelViewBackward : MonoBehaviour
             this._isAdsLevelView = false;
             print("buttonLevelViewBackward.js.Awake(): Fehler in Scriptlogik!");
         }
+        this.theLight = this.goLight.GetComponent("Light") as Light;
         if (this._isAdsLevelView == true)
         {
-            this.theLight = this.goLight.GetComponent("Light") as Light;
             this.theLight.enabled = false;
         }
     }
@@ -109,7 +109,7 @@ public class buttonLevelViewBackward : MonoBehaviour
         a.text = a.text.ToLower();
     }
 
-    public virtual void FixedUpdate()
+    public virtual void Update()
     {
         bool r = true;
         buttonLevelViewBackward g = this;

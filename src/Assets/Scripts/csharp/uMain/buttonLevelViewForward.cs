@@ -109,7 +109,7 @@ public class buttonLevelViewForward : MonoBehaviour
         a.text = a.text.ToLower();
     }
 
-    public virtual void FixedUpdate()
+    public virtual void Update()
     {
         bool r = true;
         buttonLevelViewForward g = this;

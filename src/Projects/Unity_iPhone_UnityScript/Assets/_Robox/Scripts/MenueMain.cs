@@ -181,9 +181,9 @@ public partial class MenueMain : MonoBehaviour {
 		
 		GameObject go;
     Globals.Obj00.animation[ "aniBallGroove" ].speed = 1.3f;
-    Quaternion rot = Globals.Obj03.transform.rotation;
+    Vector3 rot = Globals.Obj03.transform.eulerAngles;
     rot.z = 0;
-    Globals.Obj03.transform.rotation = rot;
+    Globals.Obj03.transform.eulerAngles = rot;
     Globals.Obj00.animation[ "aniBallGroove" ].layer = 1;
     Globals.Obj00.animation.Play ("aniBallGroove");
     Globals.Obj00.animation[ "aniFaceRed" ].speed = 1.7f;
@@ -217,6 +217,7 @@ public partial class MenueMain : MonoBehaviour {
         if ( Application.CanStreamedLevelBeLoaded (nLevel) ) {
           break;
         }
+        yield return null;
       }
       Application.LoadLevel(nLevel);
     }
@@ -226,6 +227,7 @@ public partial class MenueMain : MonoBehaviour {
         if ( Application.CanStreamedLevelBeLoaded ("ROBOX_LEVELVIEW") ) {
           break;
         }
+        yield return null;
       }
       Application.LoadLevel("ROBOX_LEVELVIEW");
       yield break;

@@ -12,7 +12,7 @@ public class ResetLevelProgress : MonoBehaviour {
 	private bool _messeZeit = false;
 	private int _countings = 0;
 	
-	public virtual void FixedUpdate () {
+	public virtual void Update () {
 		RaycastHit hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay( Input.mousePosition );
 		if( Input.GetButtonDown("Fire1") && Physics.Raycast (ray, out hit) && (bool)hit.rigidbody && hit.rigidbody == this.rigidbody ) {

@@ -65,7 +65,7 @@ public class buttonOptionen: MonoBehaviour
 	}
 	
 	
-	public virtual void FixedUpdate () 
+	public virtual void Update () 
 	{
 		RaycastHit hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

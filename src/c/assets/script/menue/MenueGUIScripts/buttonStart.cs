@@ -72,7 +72,7 @@ public class buttonStart: MonoBehaviour
 		
 	}
 	
-	public virtual void FixedUpdate () 
+	public virtual void Update () 
 	{
 		RaycastHit hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -39,7 +39,7 @@ public class buttonTrailerAds: MonoBehaviour
 	}
 	
 	
-	public virtual void FixedUpdate () 
+	public virtual void Update () 
 	{
 		RaycastHit hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -110,7 +110,7 @@ public class buttonTrailerAds: MonoBehaviour
 	public virtual void ON_INFO_ANI_END()
 	{
 		countBlinkButtonPressed++;
-		if(countBlinkButtonPressed == 1)
+		if(countBlinkButtonPressed >= 1)
 			animation.Stop ("aniButtonPressedNeu");
 	}
 	
