@@ -8,6 +8,12 @@ public class MachineTests
 	static bool Playing(string name, string clip) { return GameObject.Find(name).animation[clip].playing; }
 	static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
 
+	// the list entries that myRotation started, in turn, as it prints them
+	static System.Collections.Generic.IEnumerable<string> ListIndices(Game game)
+	{
+		return game.Output.Split('\n').Where(l => l.Contains("curIndex: ")).Select(l => l.Substring(l.IndexOf("curIndex: ") + 10, 1));
+	}
+
 	[Fact]
 	public void TheCannonTakesTheBallInAndFiresItTowardTheAimPointAndTheQuestCountsTheShot()
 	{
@@ -161,7 +167,7 @@ public class MachineTests
 		using (var game = new Game(1))
 		{
 			game.Run("new Rot", "add Rot myRotation autoModeList=true autoLoopList=true rotateTargetSinList=0,0,0.2;0,0,0.5 rotateSpeedList=0.05,0.05,0.05;0.05,0.05,0.05", "frames 60");
-			var order = game.Output.Split('\n').Where(l => l.Contains("curIndex: ")).Select(l => l.Substring(l.IndexOf("curIndex: ") + 10, 1));
+			var order = ListIndices(game);
 			Assert.Equal("0 0 1 0 1 0 1", string.Join(" ", order.Take(7)));
 		}
 	}
@@ -174,7 +180,7 @@ public class MachineTests
 			game.Run("new Rot", "add Rot myRotation autoModeList=true rotateTargetSinList=-0.2,0,0;0.12,0,0;0,0,0 rotateSpeedList=0.05,0,0;0.05,0,0;0.05,0,0", "frames 1");
 			Assert.Equal(-0.05f, GameObject.Find("Rot").transform.rotation.x, 2);
 			game.Run("frames 60");
-			var order = game.Output.Split('\n').Where(l => l.Contains("curIndex: ")).Select(l => l.Substring(l.IndexOf("curIndex: ") + 10, 1));
+			var order = ListIndices(game);
 			Assert.Equal("0 0 1 2", string.Join(" ", order));
 			Assert.Equal(0f, GameObject.Find("Rot").transform.rotation.x, 2);
 		}
