@@ -9,12 +9,10 @@ public partial class MenueMain : MonoBehaviour
 
 	public virtual void Awake ()
 	{
-		bool separatorCheck = true;		
-		
 		PlayerPrefs.SetString("KEY_NEWFREQ","777");
 		PlayerPrefs.SetString("KEY_RIHU", "3*3=>9R9E9I9C9H9T9U9M");
 		PlayerPrefs.SetString("KEY_MATRE","2*5=>10M10A10T10E10R10I10E");
-		Screen.sleepTimeout = (int)-1;
+		Screen.sleepTimeout = -1;
 		
 		
 		Camera.main.backgroundColor = Color.grey;
@@ -105,7 +103,7 @@ public partial class MenueMain : MonoBehaviour
 			}
 			
 			//Force show optionmneu
-			if(PlayerPrefs.HasKey("KEY_LOAD_WITH_OPTIONS")==separatorCheck){
+			if(PlayerPrefs.HasKey("KEY_LOAD_WITH_OPTIONS")){
 				isShowingOptionMenue=true;
 				PlayerPrefs.DeleteKey("KEY_LOAD_WITH_OPTIONS");
 			}
@@ -114,20 +112,13 @@ public partial class MenueMain : MonoBehaviour
 			if(!PlayerPrefs.HasKey("TOUCH_SENSIBILITY_NEW"))
 			{
 				PlayerPrefs.SetString("TOUCH_SENSIBILITY_NEW","50");
-				_oldSliderVal1 = (int)Convert.ToDouble("50");
+				_oldSliderVal1 = 50;
 				((Globals)Camera.main.GetComponent(typeof(Globals))).factorUserMove = _oldSliderVal1;
 			}
 			else 
 			{
-				string sSensi=null;
-				int sensi1;
-				double sensi2;
-				sSensi=PlayerPrefs.GetString("TOUCH_SENSIBILITY_NEW");
-				sensi1=default(int);
-				sensi2=default(double);
-				sensi2 = Convert.ToDouble(sSensi);			
-				sensi1 = (int)sensi2;
-				((Globals)Camera.main.GetComponent(typeof(Globals))).factorUserMove = sensi1;
+				int sensi = (int)Convert.ToDouble(PlayerPrefs.GetString("TOUCH_SENSIBILITY_NEW"));
+				((Globals)Camera.main.GetComponent(typeof(Globals))).factorUserMove = sensi;
 			}
 			
 			if(!PlayerPrefs.HasKey("MUSIC_SENSIBILITY"))
@@ -208,11 +199,9 @@ public partial class MenueMain : MonoBehaviour
 
 		LoadLanguageStrings(curLanguage);
 	
-		GameObject goCurLevel;
 		if(_curLevelID==-1)
 		{
-			goCurLevel = null;
-			goCurLevel = GameObject.FindGameObjectWithTag("TextLevelCur");
+			GameObject goCurLevel = GameObject.FindGameObjectWithTag("TextLevelCur");
 			if(goCurLevel!=null)
 				goCurLevel.guiText.text = sLevelView;
 		}
@@ -253,22 +242,20 @@ public partial class MenueMain : MonoBehaviour
 
 		if(_curLevelID==-2)//Tutorial -> Hardfixing Lower Right Corner "guards" TAG_SR_RIGHT/TAG_SR_LEFT
 		{
-			GameObject guard=null;
-			guard = GameObject.FindGameObjectWithTag("TAG_SR_RIGHT");
+			GameObject guard = GameObject.FindGameObjectWithTag("TAG_SR_RIGHT");
 			if(guard!=null)
 			{
-				Vector3 gcl2 = guard.transform.position;
-				gcl2.z = 30;
-				guard.transform.position = gcl2;
+				Vector3 guardPos = guard.transform.position;
+				guardPos.z = 30;
+				guard.transform.position = guardPos;
 			}
 			
-			guard=null;
 			guard = GameObject.FindGameObjectWithTag("TAG_SR_LEFT");
 			if(guard!=null)
 			{
-				Vector3 gcl22 = guard.transform.position;
-				gcl22.z = 30;
-				guard.transform.position = gcl22;
+				Vector3 guardPos = guard.transform.position;
+				guardPos.z = 30;
+				guard.transform.position = guardPos;
 			}
 			guard = GameObject.FindGameObjectWithTag("PIVOT_SCHWUNGHAMMER");
 			if(guard!=null)
@@ -325,7 +312,7 @@ public partial class MenueMain : MonoBehaviour
 		Fade scrFade = Camera.main.GetComponent("Fade") as Fade;
 		scrFade.fadeOut();
 		yield return new WaitForSeconds (.2f);
-		(Camera.main).audio.volume = 0;
+		Camera.main.audio.volume = 0;
 		yield return new WaitForSeconds (1.1f);
 
 		
@@ -378,8 +365,7 @@ public partial class MenueMain : MonoBehaviour
 	
 	public virtual void muteMusic ()
 	{
-		GameObject goMusicManager = null;
-		goMusicManager = GameObject.FindGameObjectWithTag("MUSIC_MANAGER");
+		GameObject goMusicManager = GameObject.FindGameObjectWithTag("MUSIC_MANAGER");
 		if(goMusicManager == null)
 			 MonoBehaviour.print("MenuMain: ERROR: Finde MUSIC_MANAGER nicht (Tag)");
 		MusicManager scriptMM = goMusicManager.GetComponent("MusicManager") as MusicManager;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 public partial class MenueMain : MonoBehaviour {
     [System.NonSerialized]
@@ -20,7 +19,7 @@ public partial class MenueMain : MonoBehaviour {
     [System.NonSerialized]
     public static int  levelMaxInLevelMenue = 24;
     [System.NonSerialized]
-    public static int  curLanguage = 15;
+    public static int  curLanguage = (int)Language.DE;
     public Texture2D playTextureButton = null;
     public Texture2D pauseTextureButton = null;
     private double timeLastPlayIcon = 0;
@@ -131,7 +130,7 @@ public partial class MenueMain : MonoBehaviour {
 	            else if (Application.systemLanguage == SystemLanguage.French)SetLanguage((int)Language.FR);
 	            else if (Application.systemLanguage == SystemLanguage.Spanish)SetLanguage((int)Language.SP);
 	            else if (Application.systemLanguage == SystemLanguage.Russian)SetLanguage((int)Language.RU);
-	            else SetLanguage(10);
+	            else SetLanguage((int)Language.EN);
 			}else SetLanguage(curLanguage);
         }else curLanguage = PlayerPrefs.GetInt("KEY_LANG");
         LoadLanguageStrings(curLanguage);
@@ -342,7 +341,7 @@ public partial class MenueMain : MonoBehaviour {
     private float volumeUserOptionmenue = 50;
 
     [System.NonSerialized]
-    public static int  screenHeight;
+    public static int  screenLongSide;
 
 
 
@@ -428,7 +427,7 @@ public partial class MenueMain : MonoBehaviour {
     private bool enableBlendeOptionMenue = false;
 
     [System.NonSerialized]
-    public static bool  __ut_panelPlayed = false;
+    public static bool  _panelSoundPlayed = false;
 
     [System.NonSerialized]
     public static int dif;
@@ -441,7 +440,7 @@ public partial class MenueMain : MonoBehaviour {
     [System.NonSerialized]
     public static float fact = 1;
 
-    private bool __playOnceSound = false;
+    private bool _blendeSoundPlayed = false;
 
     private bool _musicTutPlayed = false;
 

@@ -3,7 +3,7 @@ public partial class MenueMain : UnityEngine.MonoBehaviour
 {
     public virtual void LoadLanguageStrings(int lang)
     {
-        if (lang == 15) {
+        if (lang == (int)Language.DE) {
             sellText0 = "über 84 level";
             sellText1 = "mehr als 70 verschiedene Objekte";
             sellText2 = "mehr als 100 Animationen";
@@ -163,7 +163,7 @@ public partial class MenueMain : UnityEngine.MonoBehaviour
             s_SR_Barke_F2 = "Hindernis sein. Die Bake wird stets duch einen";
             s_SR_Barke_F3 = "Sender ferngesteuert.";
             texLangCurrent = texLang_DE;
-        } else if (lang == 10) {
+        } else if (lang == (int)Language.EN) {
             sellText0 = "more than 84 level";
             sellText1 = "more than 70 diffrent objects";
             sellText2 = "more than 100 animations";
@@ -323,7 +323,7 @@ public partial class MenueMain : UnityEngine.MonoBehaviour
             s_SR_Barke_F2 = "used as a trapdoor or as an obstacle. The";
             s_SR_Barke_F3 = "Pillar is always triggered by a Remote Control";
             texLangCurrent = texLang_EN;
-        } else if (lang == 34) {
+        } else if (lang == (int)Language.SP) {
             sellText0 = "más de 84 Nivel";
             sellText1 = "más de 70 objetos diferentes";
             sellText2 = "más de 100 animaciones";
@@ -483,7 +483,7 @@ public partial class MenueMain : UnityEngine.MonoBehaviour
             s_SR_Barke_F2 = "obstaculo. La barca está siempre ";
             s_SR_Barke_F3 = "teleguiada por un emisor.";
             texLangCurrent = texLang_SP;
-        } else if (lang == 14) {
+        } else if (lang == (int)Language.FR) {
             sellText0 = "Plus de 84 niveaux";
             sellText1 = "Plus de 70 objets différents";
             sellText2 = "Plus de 100 animations";
@@ -643,7 +643,7 @@ public partial class MenueMain : UnityEngine.MonoBehaviour
             s_SR_Barke_F2 = "barrière. La barque est toujours télécommandé";
             s_SR_Barke_F3 = "par un émetteur.";
             texLangCurrent = texLang_FR;
-        } else if (lang == 30) {
+        } else if (lang == (int)Language.RU) {
             sellText0 = "Более 84 Уровень";
             sellText1 = "Более 70 различных объектов";
             sellText2 = "Более 100 анимаций";
@@ -803,7 +803,7 @@ public partial class MenueMain : UnityEngine.MonoBehaviour
             s_SR_Barke_F2 = "или барьер. The Pillar постоянно ";
             s_SR_Barke_F3 = "управляется только с помощью Remote Control.";
             texLangCurrent = texLang_RU;
-        } else if (lang == 23) {
+        } else if (lang == (int)Language.KO) {
             sellText0 = "more than 94 level";
             sellText1 = "more than 70 diffrent objects";
             sellText2 = "more than 100 animations";

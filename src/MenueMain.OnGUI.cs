@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 
 public partial class MenueMain : MonoBehaviour
@@ -28,11 +27,8 @@ public partial class MenueMain : MonoBehaviour
 		}
 		else if( curLevelID==0 && isBlendOut==false )
 		{
-			float curFontSize;
-			curFontSize =GUI.skin.label.fontSize;
-			float curFixedHeight = 0;
-			GUI.skin.label.fontSize = (int)curFontSize;
-			GUI.skin.label.fixedHeight = curFixedHeight;
+			float curFontSize = GUI.skin.label.fontSize;
+			GUI.skin.label.fixedHeight = 0;
 
 			Globals.isEditMode = false;
 			
@@ -137,7 +133,7 @@ public partial class MenueMain : MonoBehaviour
 
 			
 				reFlaggeCredits.yMax += (offDisp2-offDisp);
-				reFlaggeCredits.yMin += (offDisp2-offDisp);;
+				reFlaggeCredits.yMin += (offDisp2-offDisp);
 
 				
 				reLangButton = new Rect(reLangIcon_DE);
@@ -155,7 +151,7 @@ public partial class MenueMain : MonoBehaviour
 				if( showFlaggen == false && GUI.Button( new Rect(reFlaggeCredits), texFlaggeCredits , emptyGUIStyle ) ) 
 				{
 					soundManager.PlaySound ( 6);
-					( Camera.main.audio as AudioSource ).volume = 0;
+					Camera.main.audio.volume = 0;
 					
 					var fade = Camera.main.GetComponent("Fade") as Fade;
                     fade.fadeOut();
@@ -176,7 +172,7 @@ public partial class MenueMain : MonoBehaviour
 					if( GUI.Button( new Rect(reLangIcon_DE), texFlagge_DE, emptyGUIStyle ) ) 
 					{
 						soundManager.PlaySound ( 7);
-						curLanguage = 15;
+						curLanguage = (int)Language.DE;
 						SetLanguage( curLanguage );
 						LoadLanguageStrings( curLanguage );
 						showFlaggen = false;
@@ -188,7 +184,7 @@ public partial class MenueMain : MonoBehaviour
 					if( GUI.Button( new Rect(reLangIcon_RU), texFlagge_RU, emptyGUIStyle ) ) 
 					{
 						soundManager.PlaySound ( 7);
-						curLanguage = 30;
+						curLanguage = (int)Language.RU;
 						SetLanguage( curLanguage );
 						LoadLanguageStrings( curLanguage );
 						showFlaggen = false;
@@ -199,7 +195,7 @@ public partial class MenueMain : MonoBehaviour
 					if( GUI.Button( new Rect(reLangIcon_EN), texFlagge_EN, emptyGUIStyle ) ) 
 					{
 						soundManager.PlaySound ( 7);
-						curLanguage = 10;
+						curLanguage = (int)Language.EN;
 						SetLanguage( curLanguage );
 						LoadLanguageStrings( curLanguage );
 						showFlaggen = false;
@@ -209,7 +205,7 @@ public partial class MenueMain : MonoBehaviour
 					if( GUI.Button( new Rect(reLangIcon_SP), texFlagge_SP, emptyGUIStyle ) ) 
 					{
 						soundManager.PlaySound ( 7);
-						curLanguage = 34;
+						curLanguage = (int)Language.SP;
 						SetLanguage( curLanguage );
 						LoadLanguageStrings( curLanguage );
 						showFlaggen = false;
@@ -220,7 +216,7 @@ public partial class MenueMain : MonoBehaviour
 					if( GUI.Button( new Rect(reLangIcon_FR), texFlagge_FR, emptyGUIStyle ) ) 
 					{
 						soundManager.PlaySound ( 7);
-						curLanguage = 14;
+						curLanguage = (int)Language.FR;
 						SetLanguage( curLanguage );
 						LoadLanguageStrings( curLanguage );
 						showFlaggen = false;
@@ -236,7 +232,7 @@ public partial class MenueMain : MonoBehaviour
 					if( GUI.Button( new Rect(reLangIcon_KO), texFlagge_KO, emptyGUIStyle ) ) 
 					{
 						soundManager.PlaySound ( 7);
-						curLanguage = 23;
+						curLanguage = (int)Language.KO;
 						SetLanguage( curLanguage );
 						LoadLanguageStrings( curLanguage );
 						showFlaggen = false;
@@ -734,20 +730,12 @@ public partial class MenueMain : MonoBehaviour
 					soundManager.PlaySound ( 0);
 			}
 		}
-		GameObject goErrorLight = null;
-		goErrorLight = GameObject.FindGameObjectWithTag( "ErrorLight" );
+		GameObject goErrorLight = GameObject.FindGameObjectWithTag( "ErrorLight" );
 		if( goErrorLight )
-									{
-										int	newValue = 0;
-										Vector3 newPos = goErrorLight.transform.position;
-										newPos.x = newValue;
-										newValue = 0;
-										newPos.y = newValue;
-										newValue = 16;
-										newPos.z = newValue;
-										goErrorLight.transform.position = newPos;
-										goErrorLight.animation.Stop();
-									}
+		{
+			goErrorLight.transform.position = new Vector3(0, 0, 16);
+			goErrorLight.animation.Stop();
+		}
 		
 		CheckForbiddenCollision.isError = false;
 	
@@ -816,8 +804,8 @@ public partial class MenueMain : MonoBehaviour
 				reVV = new Rect(Screen.width / 2 - Screen.width / 2/2 - 13 +5 ,0 , Screen.width / 2 + 26 - 10  , (Screen.height-6) / 5 * 1.33f );
 				enableBlendeOptionMenue = false;
 				
-				__ut_panelPlayed = false;
-				__playOnceSound = false;
+				_panelSoundPlayed = false;
+				_blendeSoundPlayed = false;
 				
 			
 		}
@@ -827,7 +815,7 @@ public partial class MenueMain : MonoBehaviour
 	
 	private IEnumerator _yieldSoundPanels()
 	{
-		__ut_panelPlayed  = true;
+		_panelSoundPlayed  = true;
  		
         yield return new WaitForSeconds(0.2f);
 		

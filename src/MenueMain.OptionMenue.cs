@@ -1,22 +1,20 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 public partial class MenueMain : MonoBehaviour {
 	public virtual void ShowOptionMenue () {
-		if (!__ut_panelPlayed) StartCoroutine(_yieldSoundPanels());
+		if (!_panelSoundPlayed) StartCoroutine(_yieldSoundPanels());
 
 		GUI.Box (reBox, string.Empty);
 		GUI.Box (reBox2, string.Empty);
 		//die rote Box
-		float notVisibleFillment = 0;/**/
-		notVisibleFillment = 3 * (100 * Time.deltaTime);
+		float notVisibleFillment = 3 * (100 * Time.deltaTime);
 		GUI.Box (new Rect (reBox2.xMin + 5, reBox2.yMin + 5, reBox2.width - 10, reBox.height / 5 * 1.33f), string.Empty);
 		//die blaue Box
 		bool blueBoxFilled = false;
 		if (enableBlendeOptionMenue) {
-			if (!__playOnceSound) {
-				__playOnceSound = true;
+			if (!_blendeSoundPlayed) {
+				_blendeSoundPlayed = true;
 				GameObject go = GameObject.FindGameObjectWithTag ("SOUND_MANAGER2");
 				if (go == null)
 					print ("MenueMain(1489): kein Soundmanager gefunden");
@@ -71,7 +69,7 @@ public partial class MenueMain : MonoBehaviour {
 			offDisp = 333;
 			offDisp2 = 432.9f;
 			_seqenceEndOptionMenue = true;
-			__ut_panelPlayed = true;
+			_panelSoundPlayed = true;
 			StartCoroutine(_yieldEndOptionMenue());
 			buttonPressed = true;
 			
@@ -126,8 +124,6 @@ public partial class MenueMain : MonoBehaviour {
 			posY_SectionC = (int)(posY_SectionC + 500 * Time.deltaTime);
 		}
 
-		int touchSliderVal;
-		double sliderVal2;
 		initialRectsOptionButtons();
 
 		
@@ -205,9 +201,7 @@ public partial class MenueMain : MonoBehaviour {
 			_reLabelC.yMax -= 7;
 		}
 
-		sliderVal2 = Convert.ToDouble(PlayerPrefs.GetString("TOUCH_SENSIBILITY_NEW"));
-		touchSliderVal = (int)sliderVal2;
-		sliderVal = touchSliderVal;
+		sliderVal = (int)Convert.ToDouble(PlayerPrefs.GetString("TOUCH_SENSIBILITY_NEW"));
 		GUI.skin.label.fontStyle = FontStyle.Bold;
 		_slider = (int)(100 - sliderVal);
 		if (!_seqenceEndOptionMenue) {
@@ -426,9 +420,8 @@ public partial class MenueMain : MonoBehaviour {
 			sm.PlaySound (4);
 			go = GameObject.FindGameObjectWithTag ("XXX");
 			if (go) {
-				xxx __xxx = null;
-				__xxx = go.GetComponent ("xxx") as xxx;
-				__xxx.UpdateVolume (sliderVal);
+				xxx scriptXXX = go.GetComponent ("xxx") as xxx;
+				scriptXXX.UpdateVolume (sliderVal);
 			}
 
 			isButtonPressedCMinus = true;
@@ -453,9 +446,8 @@ public partial class MenueMain : MonoBehaviour {
 			sm.PlaySound (5);
 			go = GameObject.FindGameObjectWithTag ("XXX");
 			if (go) {
-				xxx __xxx = null;
-				__xxx = go.GetComponent ("xxx") as xxx;
-				__xxx.UpdateVolume (sliderVal);
+				xxx scriptXXX = go.GetComponent ("xxx") as xxx;
+				scriptXXX.UpdateVolume (sliderVal);
 			}
 			isButtonPressedCPlus = true;
 			isButtonPressedGeneral = true;
@@ -506,15 +498,15 @@ public partial class MenueMain : MonoBehaviour {
 
 	public static void initialRectsOptionButtons() {
 		if (Screen.width >= Screen.height)
-			screenHeight = Screen.width;
+			screenLongSide = Screen.width;
 		else
-			screenHeight = Screen.height;
-		if (screenHeight >= 1024) {
-			fact = screenHeight / 800;
+			screenLongSide = Screen.height;
+		if (screenLongSide >= 1024) {
+			fact = screenLongSide / 800;
 			fact *= 1.3f;
 		}
-		if (screenHeight >= 1800)
-			fact = screenHeight / 800;
+		if (screenLongSide >= 1800)
+			fact = screenLongSide / 800;
 		re = new Rect (Screen.width / 2 - Screen.width / 2 / 2, 70, Screen.width / 2, Screen.height);
 		reBox = new Rect (3, 3, Screen.width - 6, Screen.height - 6);
 		reBox2 = new Rect (Screen.width / 2 - Screen.width / 2 / 2 - 13, 0, Screen.width / 2 + 26, Screen.height);

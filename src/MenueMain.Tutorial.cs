@@ -1,25 +1,19 @@
 using UnityEngine;
 
-public partial class
-MenueMain : MonoBehaviour
+public partial class MenueMain : MonoBehaviour
 {
-	void
-ShowLevelTutorial()
+	void ShowLevelTutorial()
 	{
 		float cyFontsizeTit = 20.25f;
-		MenueMain _d = this;
 		
-		GameObject oM0 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-		if (oM0 == null) print("Globals(1180): kein Soundmanager gefunden");
-		SoundManager SndMngM = oM0.GetComponent("SoundManager") as SoundManager;
+		GameObject goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+		if (goSoundManager == null) print("Globals(1180): kein Soundmanager gefunden");
+		SoundManager SndMngM = goSoundManager.GetComponent("SoundManager") as SoundManager;
 		
 		if (!_musicTutPlayed)
 		{
 			_musicTutPlayed = true;
-			GameObject oM1 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-			if (oM1 == null) print("Globals(1180): kein Soundmanager gefunden");
-			SoundManager SndMngM1 = oM1.GetComponent("SoundManager") as SoundManager;
-			SndMngM1.PlaySound(12);
+			SndMngM.PlaySound(12);
 		}
 		
 		// Set:
@@ -78,13 +72,10 @@ ShowLevelTutorial()
 				enableShowGUI = false;
 				objectsHidden = false;
 				curTutorialLesson = 0;
-				_d.flushTutSteps();
+				flushTutSteps();
 
 				
-				GameObject oM2 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-				if (oM2 == null) print("Globals(1180): kein Soundmanager gefunden");
-				SoundManager SndMngM2 = oM2.GetComponent("SoundManager") as SoundManager;
-				SndMngM2.PlaySound(9);
+				SndMngM.PlaySound(9);
 				
 				StartCoroutine(_yieldTutorial());
 			}
@@ -111,13 +102,10 @@ ShowLevelTutorial()
 			{
 				curTutorialLesson = 0;
 				objectsHidden = false;
-				_d.flushTutSteps();
+				flushTutSteps();
 				SetStop();
 				
-				GameObject oM3 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-				if (oM3 == null) print("Globals(1180): kein Soundmanager gefunden");
-				SoundManager SndMngM3 = oM3.GetComponent("SoundManager") as SoundManager;
-				SndMngM3.PlaySound(9);
+				SndMngM.PlaySound(9);
 
 				Fade _FadeScript = Camera.main.GetComponent("Fade") as Fade;				
 				_FadeScript.fadeOut();
@@ -128,12 +116,10 @@ ShowLevelTutorial()
 		
 		
 		//Menueslot Tutorial:
-		Rect myRect2 = new Rect();
-		myRect2 = new Rect(Screen.width / 2 - cxArea*2 / 2, Screen.height / 5 * 1.5f, cxArea*2, Screen.height);
+		Rect myRect2 = new Rect(Screen.width / 2 - cxArea*2 / 2, Screen.height / 5 * 1.5f, cxArea*2, Screen.height);
 		myRect2.yMax = Screen.height;
 		
-		Rect myRect4 = new Rect();
-		myRect4 = new Rect(myRect2);
+		Rect myRect4 = new Rect(myRect2);
 		myRect4.xMin += 13;
 		myRect4.xMax -= 13;
 		
@@ -148,16 +134,14 @@ ShowLevelTutorial()
 		myRect2_play = new Rect(myRect4);
 		myRect2_play.yMax = myRect2_play.yMin + cyHeightBtns;
 		
-		Rect myRect2_lvl = new Rect();
-		myRect2_lvl = new Rect(myRect2_play);
+		Rect myRect2_lvl = new Rect(myRect2_play);
 		myRect2_lvl.xMin -= 13;
 		myRect2_lvl.xMax += 13;
 		myRect2_lvl.yMin += cyHeightBtns * 1.1f * 0.7f;
 		myRect2_lvl.yMax = myRect2_lvl.yMin + cyHeightBtns * 1.1f * 4.5f;
 		
 		//Design-Slot:
-		Rect myRect2_des = new Rect();
-		myRect2_des = new Rect(myRect2_play);
+		Rect myRect2_des = new Rect(myRect2_play);
 		myRect2_des.xMin -= 13;
 		myRect2_des.xMax += 13;
 		myRect2_des.yMin += cyHeightBtns * 1.1f * 6;
@@ -229,8 +213,7 @@ ShowLevelTutorial()
 			
 			//PlayerPrefs:
 			if (!PlayerPrefs.HasKey("CUR_TUT_INDEX")) PlayerPrefs.SetInt("CUR_TUT_INDEX", 1);
-			int tutIndex = 0;
-			tutIndex = PlayerPrefs.GetInt("CUR_TUT_INDEX");
+			int tutIndex = PlayerPrefs.GetInt("CUR_TUT_INDEX");
 			
 
 			
@@ -385,10 +368,7 @@ ShowLevelTutorial()
 					
 					
 					
-					GameObject oM4 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-					if (oM4 == null) print("Globals(1180): kein Soundmanager gefunden");
-					SoundManager SndMngM4 = oM4.GetComponent("SoundManager") as SoundManager;
-					SndMngM4.PlaySound(11);
+					SndMngM.PlaySound(11);
 
 				}
 				else if (tut_01_FinishStep1)
@@ -401,7 +381,7 @@ ShowLevelTutorial()
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom /2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
 						SndMngM.PlaySound(13);
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						Globals.Obj00.animation.Play("Tut_1_Obj00_Positioning2");
 						Globals.Obj06.animation.Play("Tut_1_Obj06_Positioning2");
@@ -436,7 +416,7 @@ ShowLevelTutorial()
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
 						SndMngM.PlaySound(13);
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						Globals.Obj01.animation.Play("Tut_1_Obj01_Positioning2");
 					}
@@ -468,7 +448,7 @@ ShowLevelTutorial()
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
 						SndMngM.PlaySound(13);
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						Globals.Obj02.animation.Play("Tut_1_Obj02_Positioning3");
 						Globals.Obj03.animation.Play("Tut_1_Obj03_Positioning3");
@@ -503,7 +483,7 @@ ShowLevelTutorial()
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
 						SndMngM.PlaySound(13);
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						tut_01_FinishStep5 = true;
 						Globals.Obj02.animation.Play("aniHIdeTut1");
@@ -542,7 +522,7 @@ ShowLevelTutorial()
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
 						SndMngM.PlaySound(13);
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						tut_01_FinishStep6 = true;
 						Globals.Obj10.animation.Play("aniBlinkTut1");
@@ -581,7 +561,7 @@ ShowLevelTutorial()
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
 						SndMngM.PlaySound(13);
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						tut_01_FinishStep7 = true;
 						Globals.Obj10.animation.Stop();
@@ -679,10 +659,7 @@ ShowLevelTutorial()
 					//Animateicon: Snd play!
 					objectsHidden = true;
 					
-					GameObject oM5 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-					if (oM5 == null) print("Globals(1180): kein Soundmanager gefunden");
-					SoundManager SndMngM5 = oM5.GetComponent("SoundManager") as SoundManager;
-					SndMngM5.PlaySound(11);
+					SndMngM.PlaySound(11);
 				}
 				else if (tut_01_FinishStep1)
 				{
@@ -694,7 +671,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 					
 						SndMngM.PlaySound(13);
 						GameObject oMp = GameObject.Find("Planex");
@@ -745,7 +722,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
@@ -781,7 +758,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
@@ -790,9 +767,9 @@ ShowLevelTutorial()
 						Globals.ObjEditRotator.transform.GetChild(0).renderer.enabled = false;
 						
 						Globals.Obj01.animation.Stop("aniTut2_posNew");
-						{ Vector3 udDummy = Globals.Obj01.transform.position; float fyvNewPos = -0.1186161f; udDummy.x = fyvNewPos; Globals.Obj01.transform.position = udDummy; }
-						{ Vector3 udDummy = Globals.Obj01.transform.position; float fyvNewPos = 2.587082f; udDummy.y = fyvNewPos; Globals.Obj01.transform.position = udDummy; }
-						{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.position; udDummy.x = -0.1186161f; Globals.Obj01.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.position; udDummy.y = 2.587082f; Globals.Obj01.transform.position = udDummy; }
+						{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 
 						Globals.ObjEditScalor.transform.parent = null;
 						
@@ -836,7 +813,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
@@ -845,7 +822,7 @@ ShowLevelTutorial()
 						Globals.ObjEditRotator.transform.GetChild(0).renderer.enabled = true;
 						
 						Globals.ObjEditScalor.animation.Stop("aniTut2ScalorMove");
-						{ Vector3 udDummy = Globals.Obj01.transform.localScale; float fyvNewPos = 16.37135f; udDummy.x = fyvNewPos; Globals.Obj01.transform.localScale = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.localScale; udDummy.x = 16.37135f; Globals.Obj01.transform.localScale = udDummy; }
 						
 						Globals.Obj01.animation.Play("aniTut2_Rotate");
 						
@@ -853,12 +830,12 @@ ShowLevelTutorial()
 						GameObject go = GameObject.Find("Pfeil-Plane");
 						if (go)
 						{
-							{ Vector3 udDummy = go.transform.position; float fyvNewPos = 11.08f; udDummy.x = fyvNewPos; go.transform.position = udDummy; }
-							{ Vector3 udDummy = go.transform.position; float fyvNewPos = 2.3078f; udDummy.y = fyvNewPos; go.transform.position = udDummy; }
+							{ Vector3 udDummy = go.transform.position; udDummy.x = 11.08f; go.transform.position = udDummy; }
+							{ Vector3 udDummy = go.transform.position; udDummy.y = 2.3078f; go.transform.position = udDummy; }
 
-							{ Quaternion udDummy = go.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; float fyvNewPos = -90; udEuler.x = fyvNewPos; udDummy.eulerAngles = udEuler; go.transform.rotation = udDummy; }
-							{ Quaternion udDummy = go.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; float fyvNewPos = 1.52684f; udEuler.y = fyvNewPos; udDummy.eulerAngles = udEuler; go.transform.rotation = udDummy; }
-							{ Quaternion udDummy = go.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; float fyvNewPos = -360; udEuler.z = fyvNewPos; udDummy.eulerAngles = udEuler; go.transform.rotation = udDummy; }
+							{ Quaternion udDummy = go.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; udEuler.x = -90; udDummy.eulerAngles = udEuler; go.transform.rotation = udDummy; }
+							{ Quaternion udDummy = go.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; udEuler.y = 1.52684f; udDummy.eulerAngles = udEuler; go.transform.rotation = udDummy; }
+							{ Quaternion udDummy = go.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; udEuler.z = -360; udDummy.eulerAngles = udEuler; go.transform.rotation = udDummy; }
 							
 							go.renderer.enabled = true;
 							go.animation.Play("aniTut2_Pfeil");
@@ -896,11 +873,11 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						Globals.Obj12.animation.Stop();
-						{ Vector3 udDummy = Globals.Obj12.transform.position; float fyvNewPos = Globals.Obj12.transform.position.z + 10; udDummy.z = fyvNewPos; Globals.Obj12.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj12.transform.position; udDummy.z = Globals.Obj12.transform.position.z + 10; Globals.Obj12.transform.position = udDummy; }
 						_ignoreA = true;
 
 						GameObject go2 = GameObject.Find("Pfeil-Plane");
@@ -917,9 +894,9 @@ ShowLevelTutorial()
 						Globals.ObjEditScalor.transform.GetChild(0).renderer.enabled = true;
 						Globals.ObjEditRotator.transform.GetChild(0).renderer.enabled = false;
 						
-						{ Vector3 udDummy = Globals.Obj01.transform.position; float fyvNewPos = -0.1186161f; udDummy.x = fyvNewPos; Globals.Obj01.transform.position = udDummy; }
-						{ Vector3 udDummy = Globals.Obj01.transform.position; float fyvNewPos = 2.587082f; udDummy.y = fyvNewPos; Globals.Obj01.transform.position = udDummy; }
-						{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.position; udDummy.x = -0.1186161f; Globals.Obj01.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.position; udDummy.y = 2.587082f; Globals.Obj01.transform.position = udDummy; }
+						{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 						
 						Globals.Obj14.renderer.enabled = true;
 						Globals.Obj13.animation["aniClone"].speed = 1.7f;
@@ -954,7 +931,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						StartCoroutine(_yieldTutCurFinishDelay(0.5f, 7));
@@ -986,7 +963,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						
@@ -1024,12 +1001,12 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						Globals.Obj13.animation.Stop();
 						
-						{ Vector3 udDummy = Globals.Obj13.transform.position; float fyvNewPos = 30; udDummy.z = fyvNewPos; Globals.Obj13.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj13.transform.position; udDummy.z = 30; Globals.Obj13.transform.position = udDummy; }
 						Globals.Obj14.renderer.enabled = false;
 						Globals.hideEditHelpers();
 						Globals.ObjEditMover.transform.GetChild(0).renderer.enabled = true;
@@ -1066,7 +1043,7 @@ ShowLevelTutorial()
 				}
 				else if (tut_01_FinishStep9)
 				{
-					{ Vector3 udDummy = Globals.Obj01.transform.localScale; float fyvNewPos = 16.37135f; udDummy.x = fyvNewPos; Globals.Obj01.transform.localScale = udDummy; }
+					{ Vector3 udDummy = Globals.Obj01.transform.localScale; udDummy.x = 16.37135f; Globals.Obj01.transform.localScale = udDummy; }
 
 					GUI.Box(new Rect(myXLabel + myHeight / 2, myYLabel, myWLabel, myHeight), "");
 					GUI.Box(new Rect(myXLabel - myHeight / 2 - 5, myYLabel, myHeight, myHeight), texFragezeichen);
@@ -1074,17 +1051,16 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
 						Globals.Obj01.animation.Stop("aniDrehenBrett");
 
-						{ Vector3 udDummy = Globals.Obj01.transform.localScale; float fyvNewPos = 16.37135f; udDummy.x = fyvNewPos; Globals.Obj01.transform.localScale = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.localScale; udDummy.x = 16.37135f; Globals.Obj01.transform.localScale = udDummy; }
 
 
-						GameObject goLedR = null;
-						goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
+						GameObject goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
 						goLedR.transform.renderer.enabled = true;
 						Globals.Obj01.animation.Play("aniBrettNeu");
 						
@@ -1117,22 +1093,19 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
-						{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+						{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 
-						GameObject goLedR = null;
-						goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
+						GameObject goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
 						goLedR.transform.renderer.enabled = false;
 						
 						Globals.Obj02.animation.Play("aniBalkenHide-L");
 						Globals.Obj03.animation.Play("aniBalkenHide-R");
 						Globals.Obj01.animation.Stop();
 						
-						GameObject goLed;
-						goLed = null;
-						goLed = GameObject.FindGameObjectWithTag("LED_GRUEN");
+						GameObject goLed = GameObject.FindGameObjectWithTag("LED_GRUEN");
 						goLed.transform.renderer.enabled = true;
 						goLed = GameObject.FindGameObjectWithTag("LED_AUS");
 						goLed.transform.renderer.enabled = true;
@@ -1162,7 +1135,7 @@ ShowLevelTutorial()
 				}
 				else if (tut_01_FinishStep11)
 				{
-					{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+					{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 
 					GUI.Box(new Rect(myXLabel + myHeight / 2, myYLabel, myWLabel, myHeight), "");
 					GUI.Box(new Rect(myXLabel - myHeight / 2 - 5, myYLabel, myHeight, myHeight), texFragezeichen);
@@ -1170,13 +1143,11 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						
-						GameObject goLed1;
-						goLed1 = null;
-						goLed1 = GameObject.FindGameObjectWithTag("LED_GRUEN");
+						GameObject goLed1 = GameObject.FindGameObjectWithTag("LED_GRUEN");
 						goLed1.transform.animation.Stop("aniBlinkRotate");
 						goLed1.transform.renderer.enabled = false;
 						goLed1 = GameObject.FindGameObjectWithTag("LED_AUS");
@@ -1212,7 +1183,7 @@ ShowLevelTutorial()
 				}
 				else if (tut_01_FinishStep12)
 				{
-					{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+					{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 
 					GUI.Box(new Rect(myXLabel + myHeight / 2, myYLabel, myWLabel, myHeight), "");
 					GUI.Box(new Rect(myXLabel - myHeight / 2 - 5, myYLabel, myHeight, myHeight), texFragezeichen);
@@ -1220,11 +1191,10 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
-						GameObject goLedR = null;
-						goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
+						GameObject goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
 						goLedR.transform.renderer.enabled = true;
 						Globals.Obj01.animation.Stop();
 						Globals.Obj01.animation.Play("aniBrettDurchschlag");
@@ -1258,13 +1228,13 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
 						Globals.Obj01.animation.Stop();
-						{ Vector3 udDummy = Globals.Obj01.transform.position; float fyvNewPos = 7; udDummy.y = fyvNewPos; Globals.Obj01.transform.position = udDummy; }
-						{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.position; udDummy.y = 7; Globals.Obj01.transform.position = udDummy; }
+						{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 						Globals.Obj01.transform.rigidbody.freezeRotation = true;
 						Globals.Obj01.animation.Play("aniBrettUmfahren");
 
@@ -1299,17 +1269,16 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						Globals.Obj03.animation.Play("aniBalkenHide-R");
 
 						Globals.Obj01.animation.Stop("aniBrettUmfahren");
-						{ Vector3 udDummy = Globals.Obj01.transform.position; float fyvNewPos = -0.1186f; udDummy.x = fyvNewPos; Globals.Obj01.transform.position = udDummy; }
-						{ Vector3 udDummy = Globals.Obj01.transform.position; float fyvNewPos = 7; udDummy.y = fyvNewPos; Globals.Obj01.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.position; udDummy.x = -0.1186f; Globals.Obj01.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj01.transform.position; udDummy.y = 7; Globals.Obj01.transform.position = udDummy; }
 						
-						GameObject goLedR = null;
-						goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
+						GameObject goLedR = GameObject.FindGameObjectWithTag("LED_ROT");
 						goLedR.transform.renderer.enabled = true;
 						
 						StartCoroutine(_yieldTutCurFinishDelay(1.3f, 15));
@@ -1344,13 +1313,11 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
-						GameObject goLed2;
-						goLed2 = null;
-						goLed2 = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
+						GameObject goLed2 = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
 						goLed2.transform.renderer.enabled = true;
 						goLed2.transform.animation.Play("aniBlinkPlusMinus");
 						goLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
@@ -1387,12 +1354,10 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
-						GameObject goLed2;
-						goLed2 = null;
-						goLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+						GameObject goLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
 						goLed2.transform.renderer.enabled = true;
 						goLed2.transform.animation.Play("aniBlinkPlusMinus");
 						goLed2 = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
@@ -1429,12 +1394,10 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
-						GameObject goLed2;
-						goLed2 = null;
-						goLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+						GameObject goLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
 						goLed2.transform.renderer.enabled = true;
 						goLed2.transform.animation["aniBlinkPlusMinus"].speed = 0.5f;
 						goLed2.transform.animation.Play("aniBlinkPlusMinus");
@@ -1475,13 +1438,11 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
-						GameObject goLedTmp;
-						goLedTmp = null;
-						goLedTmp = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+						GameObject goLedTmp = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
 						goLedTmp.transform.animation.Stop("aniBlinkPlusMinus");
 						goLedTmp.animation["aniBlinkPlusMinus"].time = 0.1f;
 						goLedTmp = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
@@ -1525,13 +1486,11 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
-						GameObject oLedLrd;
-						oLedLrd = null;
-						oLedLrd = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+						GameObject oLedLrd = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
 						oLedLrd.animation["aniBlinkPlusMinus"].time = 0.1f;
 						oLedLrd.animation.Stop("aniBlinkPlusMinus");
 						oLedLrd = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
@@ -1540,7 +1499,7 @@ ShowLevelTutorial()
 
 						Globals.Obj01.animation.Stop("aniBrettDrehen");
 						Globals.Obj13.animation.Play("aniCloneAbort");
-						{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+						{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 
 						oLedLrd = GameObject.FindGameObjectWithTag("LED_ROT");
 						oLedLrd.renderer.enabled = false;
@@ -1569,7 +1528,7 @@ ShowLevelTutorial()
 				}
 				else if (tut_01_FinishStep20)
 				{
-					{ Quaternion udDummy = Globals.Obj01.transform.rotation; float fyvNewPos = 0; udDummy.z = fyvNewPos; Globals.Obj01.transform.rotation = udDummy; }
+					{ Quaternion udDummy = Globals.Obj01.transform.rotation; udDummy.z = 0; Globals.Obj01.transform.rotation = udDummy; }
 
 					GUI.Box(new Rect(myXLabel + myHeight / 2, myYLabel, myWLabel, myHeight), "");
 					GUI.Box(new Rect(myXLabel - myHeight / 2 - 5, myYLabel, myHeight, myHeight), texFragezeichen);
@@ -1577,7 +1536,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
@@ -1586,9 +1545,7 @@ ShowLevelTutorial()
 						Globals.Obj13.renderer.enabled = false;
 						Globals.Obj01.animation.Play("aniBrettFallen");
 						
-						GameObject goLedHelpers;
-						goLedHelpers = null;
-						goLedHelpers = GameObject.FindGameObjectWithTag("LED_GRUEN");
+						GameObject goLedHelpers = GameObject.FindGameObjectWithTag("LED_GRUEN");
 						goLedHelpers.renderer.enabled = false;
 						goLedHelpers = GameObject.FindGameObjectWithTag("LED_ROT");
 						goLedHelpers.renderer.enabled = false;
@@ -1629,16 +1586,12 @@ ShowLevelTutorial()
 					{
 						SndMngM.PlaySound(13);
 						enableShowGUI = false;
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						Globals.Obj01.animation.Stop("aniBrettFallen");
 	
 						curTutorialLesson = 0;
 						PlayerPrefs.SetInt("CUR_TUT_INDEX", 3);
-						while(!Application.CanStreamedLevelBeLoaded("ROBOX_TUTORIAL"))
-						{
-						}
-						
 						while(!Application.CanStreamedLevelBeLoaded("ROBOX_TUTORIAL"))
 						{
 						}
@@ -1685,10 +1638,7 @@ ShowLevelTutorial()
 					Globals.Obj08.animation.Play("aniTut3Pause");
 					Globals.Obj07.animation.Play("aniTut3Play");
 					
-					GameObject oM6g2 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-					if (oM6g2 == null) print("Globals(1180): kein Soundmanager gefunden");
-					SoundManager SndMngM6g2 = oM6g2.GetComponent("SoundManager") as SoundManager;
-					SndMngM6g2.PlaySound(11);
+					SndMngM.PlaySound(11);
 				}
 				else if (tut_01_FinishStep1)
 				{
@@ -1698,7 +1648,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						
@@ -1732,7 +1682,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						
@@ -1766,7 +1716,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						
@@ -1806,7 +1756,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						
@@ -1816,7 +1766,7 @@ ShowLevelTutorial()
 						Globals.Obj06.animation.Play("Tut_Obj06_Hide");
 						
 						Globals.Obj08.transform.GetChild(0).renderer.enabled = true; //Spheres
-						{ Vector3 udDummy = Globals.Obj08.transform.position; float fyvNewPos = -1; udDummy.x = fyvNewPos; Globals.Obj08.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj08.transform.position; udDummy.x = -1; Globals.Obj08.transform.position = udDummy; }
 					}
 					GUI.color = Color.white;
 					
@@ -1843,7 +1793,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						Globals.Obj08.transform.GetChild(0).renderer.enabled = false;
@@ -1878,14 +1828,12 @@ ShowLevelTutorial()
 
 						SndMngM.PlaySound(13);
 						
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						curTutorialLesson = 0;
 						objectsHidden = false;
 						
-						GameObject oPlayPfeil;
-						oPlayPfeil = null;
-						oPlayPfeil = GameObject.Find("Play-Gelb");
+						GameObject oPlayPfeil = GameObject.Find("Play-Gelb");
 						oPlayPfeil.renderer.enabled = false;
 						oPlayPfeil = GameObject.Find("Pause-Gelb");
 						oPlayPfeil.renderer.enabled = false;
@@ -1926,10 +1874,7 @@ ShowLevelTutorial()
 					objectsHidden = true;
 					tut_01_FinishStep1 = true;
 					
-					GameObject oM6g1 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-					if (oM6g1 == null) print("Globals(1180): kein Soundmanager gefunden");
-					SoundManager SndMngM6g1 = oM6g1.GetComponent("SoundManager") as SoundManager;
-					SndMngM6g1.PlaySound(11);
+					SndMngM.PlaySound(11);
 				}
 				else if (tut_01_FinishStep1)
 				{
@@ -1939,7 +1884,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						
@@ -1978,7 +1923,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
@@ -2008,17 +1953,16 @@ ShowLevelTutorial()
 					if (curLongSide2 <= 480)
 						myYLabel += 15;
 					
-					GameObject goPtxt4;
-					goPtxt4 = GameObject.Find("Pfeil-Plane");
+					GameObject goPtxt4 = GameObject.Find("Pfeil-Plane");
 					if (goPtxt4)
 					{
 						goPtxt4.animation.Stop("aniTut4_PfeilRound"); //Restaure
-						{ Vector3 udDummy = goPtxt4.transform.position; float fyvNewPos = 0; udDummy.x = fyvNewPos; goPtxt4.transform.position = udDummy; }
-						{ Vector3 udDummy = goPtxt4.transform.position; float fyvNewPos = 2.3078f; udDummy.y = fyvNewPos; goPtxt4.transform.position = udDummy; }
+						{ Vector3 udDummy = goPtxt4.transform.position; udDummy.x = 0; goPtxt4.transform.position = udDummy; }
+						{ Vector3 udDummy = goPtxt4.transform.position; udDummy.y = 2.3078f; goPtxt4.transform.position = udDummy; }
 						
-						{ Quaternion udDummy = goPtxt4.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; float fyvNewPos = -90; udEuler.x = fyvNewPos; udDummy.eulerAngles = udEuler; goPtxt4.transform.rotation = udDummy; }
-						{ Quaternion udDummy = goPtxt4.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; float fyvNewPos = 1.52684f; udEuler.y = fyvNewPos; udDummy.eulerAngles = udEuler; goPtxt4.transform.rotation = udDummy; }
-						{ Quaternion udDummy = goPtxt4.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; float fyvNewPos = 0; udEuler.z = fyvNewPos; udDummy.eulerAngles = udEuler; goPtxt4.transform.rotation = udDummy; }
+						{ Quaternion udDummy = goPtxt4.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; udEuler.x = -90; udDummy.eulerAngles = udEuler; goPtxt4.transform.rotation = udDummy; }
+						{ Quaternion udDummy = goPtxt4.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; udEuler.y = 1.52684f; udDummy.eulerAngles = udEuler; goPtxt4.transform.rotation = udDummy; }
+						{ Quaternion udDummy = goPtxt4.transform.rotation; Vector3 udEuler = udDummy.eulerAngles; udEuler.z = 0; udDummy.eulerAngles = udEuler; goPtxt4.transform.rotation = udDummy; }
 						
 						goPtxt4.animation.Play("aniTut2_Pfeil");
 					}
@@ -2031,7 +1975,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
@@ -2062,7 +2006,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						tut_01_FinishStep5 = true;
 
@@ -2106,7 +2050,7 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						tut_01_FinishStep6 = true;
 						
@@ -2125,9 +2069,7 @@ ShowLevelTutorial()
 							GameObject.Find("Plane-R").renderer.enabled = false;
 						}
 						
-						GameObject goLed2;
-						goLed2 = null;
-						goLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+						GameObject goLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
 						goLed2.transform.renderer.enabled = true;
 						goLed2.transform.animation.Play("aniBlinkPlusMinus");
 						goLed2 = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
@@ -2186,13 +2128,11 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
-						GameObject oLed2;
-						oLed2 = null;
-						oLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+						GameObject oLed2 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
 						oLed2.transform.renderer.enabled = false;
 						oLed2 = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
 						oLed2.transform.renderer.enabled = false;
@@ -2226,15 +2166,13 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						tut_01_FinishStep8 = true;
 						
 						SndMngM.PlaySound(13);
 
-						GameObject oErrS1;
-						oErrS1 = null;
-						oErrS1 = GameObject.FindGameObjectWithTag("ANI_SPIRALE");
+						GameObject oErrS1 = GameObject.FindGameObjectWithTag("ANI_SPIRALE");
 						oErrS1.renderer.enabled = false;
 						oErrS1 = GameObject.FindGameObjectWithTag("ANI_SPIRALE_MITTE");
 						oErrS1.renderer.enabled = false;
@@ -2271,13 +2209,12 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						tut_01_FinishStep9 = true;
 						SndMngM.PlaySound(13);
 
-						GameObject oErrS2 = null;
-						oErrS2 = GameObject.FindGameObjectWithTag("ForbittenCollision");
+						GameObject oErrS2 = GameObject.FindGameObjectWithTag("ForbittenCollision");
 						oErrS2.renderer.enabled = false;
 						oErrS2.animation.Stop();
 						oErrS2 = GameObject.FindGameObjectWithTag("ErrorLight");
@@ -2315,12 +2252,11 @@ ShowLevelTutorial()
 					GUI.color = Color.yellow;
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 
-						GameObject oErrS3 = null;
-						oErrS3 = GameObject.FindGameObjectWithTag("ErrorLight");
+						GameObject oErrS3 = GameObject.FindGameObjectWithTag("ErrorLight");
 						oErrS3.renderer.enabled = false;
 						oErrS3.animation.Stop();
 						
@@ -2328,7 +2264,7 @@ ShowLevelTutorial()
 						StartCoroutine(_yield_ES_Spotlights(5.0f));
 						StartCoroutine(_yield_ES_SpotlightWeiss(6.0f));
 						Globals.Obj00.animation.Stop();
-						{ Vector3 udDummy = Globals.Obj00.transform.position; float fyvNewPos = 30; udDummy.z = fyvNewPos; Globals.Obj00.transform.position = udDummy; }
+						{ Vector3 udDummy = Globals.Obj00.transform.position; udDummy.z = 30; Globals.Obj00.transform.position = udDummy; }
 						
 						StartCoroutine(_yield_ES_Ball(9.5f));
 						StartCoroutine(_yield_ES_BallGelbL(13.5f));
@@ -2365,7 +2301,7 @@ ShowLevelTutorial()
 					if (GUI.Button(new Rect(Screen.width - myXLabel - (90 * cfzoom / 2), myYLabel + myHeight + 20 * cfzoom, 90 * cfzoom, 38 * cfzoom), sOK))
 					{
 						enableShowGUI = false;
-						_d.flushTutSteps();
+						flushTutSteps();
 						
 						SndMngM.PlaySound(13);
 						curTutorialLesson = 0;

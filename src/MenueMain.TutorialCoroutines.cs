@@ -101,10 +101,10 @@ public partial class MenueMain : MonoBehaviour {
 		}
 		else if (tutNumFinish == 21) {
 			
-			GameObject go33;
-			go33 = GameObject.FindGameObjectWithTag ("TUT_ANZAHL");
-			go33.renderer.enabled = true;
-			go33.animation.Play ("aniBlinkAnzahl");
+			GameObject go;
+			go = GameObject.FindGameObjectWithTag ("TUT_ANZAHL");
+			go.renderer.enabled = true;
+			go.animation.Play ("aniBlinkAnzahl");
 			
 			tut_01_FinishStep21 = true;		
 		}
@@ -140,7 +140,7 @@ public partial class MenueMain : MonoBehaviour {
 		
     GameObject go;
     go = GameObject.FindGameObjectWithTag ("TAG_SHOWROOM");
-    if ( (bool)go ) {
+    if ( go ) {
       go.light.enabled = true;
     }
   }
@@ -193,88 +193,6 @@ public partial class MenueMain : MonoBehaviour {
     go.renderer.enabled = true;
 		
 		goFocusCam_InTutorial.animation.Play ("aniFocusCam");
-  }
-
-  public static IEnumerator _yield_MenueMain_Main_16118 (int nLevel) {
-    GameObject goCur;
-    goCur = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-    SoundManager scrSM = goCur.GetComponent("SoundManager") as SoundManager;
-    scrSM.PlaySound(1);
-    
-    goCur = GameObject.FindGameObjectWithTag("MUSIC_MANAGER");
-		MusicManager scrMM = goCur.GetComponent("MusicManager") as MusicManager;
-		scrMM.Mute(true);
-		
-    enableShowGUI=false;
-    Fade scrFad;
-    scrFad = Camera.main.GetComponent("Fade") as Fade;
-    scrFad.fadeOut();
-    yield return new WaitForSeconds (0.2f);
-    Camera.main.audio.volume=0;
-    yield return new WaitForSeconds (1.1f);
-    if ( nLevel<=levelMaxInLevelMenue ) {
-      for (; ; ) {
-        if ( Application.CanStreamedLevelBeLoaded (nLevel) ) {
-          break;
-        }
-        yield return null;
-      }
-      Application.LoadLevel(nLevel);
-    }
-    else {
-      print("unknown Level");
-      for (; ; ) {
-        if ( Application.CanStreamedLevelBeLoaded ("ROBOX_LEVELVIEW") ) {
-          break;
-        }
-        yield return null;
-      }
-      Application.LoadLevel("ROBOX_LEVELVIEW");
-      yield break;
-    }
-  }
-
-  public virtual IEnumerator _yield_MenueMain_Main_16118 () {
-    yield return new WaitForSeconds ( 0.58f);
-    isShowingOptionMenue=false;
-    _seqenceEndOptionMenue=false;
-    GameObject go;
-    go = null;
-    go = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
-    if ( (bool)go ) {
-      go.transform.animation.Play("aniShadowShadow");
-    }
-    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_START");
-    go.transform.animation.Stop();
-    go.transform.animation.Play("aniButtonButlerCall");
-    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_TUTORIAL");
-    go.transform.animation.Stop();
-    go.transform.animation.Play("aniButtonButlerCall");
-    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_OPTIONEN");
-    go.transform.animation.Stop();
-    go.transform.animation.Play("aniButtonButlerCall");
-    go.renderer.material=matButtonUnpressed;
-    go = GameObject.FindGameObjectWithTag("GUI_BUTTON_BEENDEN");
-    go.transform.animation.Stop();
-    go.transform.animation.Play("aniButtonButlerCall");
-    isButtonPressed=false;
-    reVV = new Rect (Screen.width/2-Screen.width/2/2-13+5,0,Screen.width/2+26-10,(Screen.height-6)/5*1.33f);
-    enableBlendeOptionMenue=false;
-    __ut_panelPlayed=false;
-    __playOnceSound=false;
-    initialOptionMenueSectionsHeigths();
-  }
-
-  public static IEnumerator _yield_MenueMain_playOnesSound_1491 () {
-    __ut_panelPlayed=true;
-    yield return new WaitForSeconds ( 0.2f);
-    GameObject go;
-    go = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
-    if ( go==null ) {
-      print("MenueMain(1497): kein Soundmanager gefunden");
-    }
-    SoundManager scrSM = go.GetComponent("SoundManager") as SoundManager;
-    scrSM.PlaySound(2);
   }
 
   public virtual void  Main (  )  {

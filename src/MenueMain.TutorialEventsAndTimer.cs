@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 public partial class MenueMain : MonoBehaviour
@@ -7,9 +6,8 @@ public partial class MenueMain : MonoBehaviour
     {
         if (curTutorialLesson != 3)
         {
-            HoldPositionExtended component = null;
-            component = (HoldPositionExtended)Globals.Obj01.GetComponent(typeof(HoldPositionExtended));
-            if ((bool)component)
+            HoldPositionExtended component = (HoldPositionExtended)Globals.Obj01.GetComponent(typeof(HoldPositionExtended));
+            if (component)
                 component.enableHoldPosition = false;
             tut_01_FinishStep1 = true;
         }
@@ -34,7 +32,6 @@ public partial class MenueMain : MonoBehaviour
 
     public virtual void OnTut_1_FinishStep4()
     {
-        var tut_01_FinishStep53 = true;
         if (curTutorialLesson != 4)
         {
             Globals.Obj01.rigidbody.velocity = Vector3.zero;
@@ -45,7 +42,7 @@ public partial class MenueMain : MonoBehaviour
             ((HoldPositionExtended)Globals.Obj01.GetComponent(typeof (HoldPositionExtended))).hold_position_y_val =
                 Globals.Obj01.transform.position.y;
         }
-        if (tut_01_FinishStep5 != tut_01_FinishStep53)
+        if (!tut_01_FinishStep5)
             tut_01_FinishStep4 = true;
     }
 
@@ -77,13 +74,7 @@ public partial class MenueMain : MonoBehaviour
         GUI.color = Color.black;
         GUI.Label(
             new Rect(x + 3, y, width, height),
-            RuntimeServices.op_Addition(
-                RuntimeServices.op_Addition(
-                    RuntimeServices.op_Addition(
-                        RuntimeServices.op_Addition(
-                            RuntimeServices.op_Addition(
-                                RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, sLevel), ": "),
-                                _curLevelID), ", "), sTime), ": "), FormatSeconds(_secondsCurPlayed)));
+            sLevel + ": " + _curLevelID + ", " + sTime + ": " + FormatSeconds(_secondsCurPlayed));
         GUI.skin.label.fontStyle = FontStyle.Normal;
         GUI.color = Color.white;
     }
@@ -100,9 +91,6 @@ public partial class MenueMain : MonoBehaviour
 
     public virtual string FormatSeconds(int sec)
     {
-        var num = sec;
-        var num2 = num/60;
-        var num3 = num%60;
-        return string.Format("{0:00}:{1:00}", num2, num3);
+        return string.Format("{0:00}:{1:00}", sec/60, sec%60);
     }
 }

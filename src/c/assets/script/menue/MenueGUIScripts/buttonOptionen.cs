@@ -157,7 +157,7 @@ public class buttonOptionen: MonoBehaviour
 			MenueMain.oldSpeedXXXPlaneFrequence = goXXXPlane.animation ["AniShadow2"].speed;
 
 
-		MenueMain.__ut_panelPlayed = false;
+		MenueMain._panelSoundPlayed = false;
 	}
 	
 	
