@@ -78,14 +78,14 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 	public static UnityEngine.GameObject ObjEditable;
 	[System.NonSerialized]
 	private static bool enableTransform = true;
-	public float factorUserMove = (float)10;
-	public float factorUserRotate = (float)10;
-	public float factorUserScale = (float)10;
-	public float factorUserRotateAngle = (float)0.005f;
-	public float MaxScaleUserObject = (float)25;
-	public float MinScaleUserObject = (float)3;
+	public float factorUserMove = 10;
+	public float factorUserRotate = 10;
+	public float factorUserScale = 10;
+	public float factorUserRotateAngle = 0.005f;
+	public float MaxScaleUserObject = 25;
+	public float MinScaleUserObject = 3;
 	[System.NonSerialized]
-	public static float factorVelocity = (float)30;
+	public static float factorVelocity = 30;
 	[System.NonSerialized]
 	public static UnityEngine.GameObject goErrorCollision;
 	[System.NonSerialized]
@@ -94,53 +94,53 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 	// SAVING
 	
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj00 = default(TransformStorage);
+	private static TransformStorage transformStorageObj00;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj01 = default(TransformStorage);
+	private static TransformStorage transformStorageObj01;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj02 = default(TransformStorage);
+	private static TransformStorage transformStorageObj02;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj03 = default(TransformStorage);
+	private static TransformStorage transformStorageObj03;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj04 = default(TransformStorage);
+	private static TransformStorage transformStorageObj04;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj05 = default(TransformStorage);
+	private static TransformStorage transformStorageObj05;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj06 = default(TransformStorage);
+	private static TransformStorage transformStorageObj06;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj07 = default(TransformStorage);
+	private static TransformStorage transformStorageObj07;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj08 = default(TransformStorage);
+	private static TransformStorage transformStorageObj08;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj09 = default(TransformStorage);
+	private static TransformStorage transformStorageObj09;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj10 = default(TransformStorage);
+	private static TransformStorage transformStorageObj10;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj11 = default(TransformStorage);
+	private static TransformStorage transformStorageObj11;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj12 = default(TransformStorage);
+	private static TransformStorage transformStorageObj12;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj13 = default(TransformStorage);
+	private static TransformStorage transformStorageObj13;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj14 = default(TransformStorage);
+	private static TransformStorage transformStorageObj14;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj15 = default(TransformStorage);
+	private static TransformStorage transformStorageObj15;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj16 = default(TransformStorage);
+	private static TransformStorage transformStorageObj16;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj17 = default(TransformStorage);
+	private static TransformStorage transformStorageObj17;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj18 = default(TransformStorage);
+	private static TransformStorage transformStorageObj18;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj19 = default(TransformStorage);
+	private static TransformStorage transformStorageObj19;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObj20 = default(TransformStorage);
+	private static TransformStorage transformStorageObj20;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObjEditMover = default(TransformStorage);
+	private static TransformStorage transformStorageObjEditMover;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObjEditRotator = default(TransformStorage);
+	private static TransformStorage transformStorageObjEditRotator;
 	[System.NonSerialized]
-	private static TransformStorage transformStorageObjEditScalor = default(TransformStorage);
+	private static TransformStorage transformStorageObjEditScalor;
 	
 	[System.NonSerialized]
 	public static bool isAnimEditablesCurRunning = false;
@@ -150,7 +150,7 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 	public static int nAnimEditablesObjIDSubCount = 1;
 	[System.NonSerialized]
 	public static bool enableLevelForEditInPlayMode = false;
-	public float RotationMaxPerFrame = (float)0.79f;
+	public float RotationMaxPerFrame = 0.79f;
 
 	public virtual void  Awake () {
 }
@@ -174,9 +174,8 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 }
 		ObjEditable = UnityEngine.GameObject.FindGameObjectWithTag("ObjEditable");
 		if(ObjEditable){
-		float temp_float_0 = ObjEditable.transform.position.z + 10;
 		UnityEngine.Vector3 temp_Vector3_1 = ObjEditable.transform.position;
-		temp_Vector3_1.z = temp_float_0;
+		temp_Vector3_1.z = ObjEditable.transform.position.z + 10;
 		ObjEditable.transform.position = temp_Vector3_1;
 }
 		Obj00 = UnityEngine.GameObject.FindGameObjectWithTag("Obj00");
@@ -205,7 +204,6 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 
 // Update is called once per frame
 	public virtual void  Update () {
-		Globals_BU ui = this;
 
 		if(isEditMode && curSelectedObjID > 0){
 			if(!enableEditScale)hideScalor();
@@ -224,188 +222,167 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 		if(!isEditMode){
 			bool isGravity;isGravity=true;
 			if(Obj00 && Obj00.transform.rigidbody){
-				float temp_float_2 = Obj00.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_3 = Obj00.transform.rigidbody.velocity;
-				temp_Vector3_3.y = temp_float_2;
+				temp_Vector3_3.y = Obj00.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj00.transform.rigidbody.velocity = temp_Vector3_3;
 			}
-			isGravity = ui._checkGravity(Obj01);
+			isGravity = _checkGravity(Obj01);
 			if(Obj01 && Obj01.transform.rigidbody){
 				if(isGravity){
-				float temp_float_4 = Obj01.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_5 = Obj01.transform.rigidbody.velocity;
-				temp_Vector3_5.y = temp_float_4;
+				temp_Vector3_5.y = Obj01.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj01.transform.rigidbody.velocity = temp_Vector3_5;
 }
 }
-			isGravity = ui._checkGravity(Obj02);
+			isGravity = _checkGravity(Obj02);
 			if(Obj02 && Obj02.transform.rigidbody){
 				if(isGravity){
-				float temp_float_6 = Obj02.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_7 = Obj02.transform.rigidbody.velocity;
-				temp_Vector3_7.y = temp_float_6;
+				temp_Vector3_7.y = Obj02.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj02.transform.rigidbody.velocity = temp_Vector3_7;
 }
 }
-			isGravity = ui._checkGravity(Obj03);
+			isGravity = _checkGravity(Obj03);
 			if(Obj03 && Obj03.transform.rigidbody){
 				if(isGravity){
-				float temp_float_8 = Obj03.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_9 = Obj03.transform.rigidbody.velocity;
-				temp_Vector3_9.y = temp_float_8;
+				temp_Vector3_9.y = Obj03.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj03.transform.rigidbody.velocity = temp_Vector3_9;
 }
 }
-			isGravity = ui._checkGravity(Obj04);
+			isGravity = _checkGravity(Obj04);
 			if(Obj04 && Obj04.transform.rigidbody){
 				if(isGravity){
-				float temp_float_10 = Obj04.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_11 = Obj04.transform.rigidbody.velocity;
-				temp_Vector3_11.y = temp_float_10;
+				temp_Vector3_11.y = Obj04.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj04.transform.rigidbody.velocity = temp_Vector3_11;
 }
 }
-			isGravity = ui._checkGravity(Obj05);
+			isGravity = _checkGravity(Obj05);
 			if(Obj05 && Obj05.transform.rigidbody){
 				if(isGravity){
-				float temp_float_12 = Obj05.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_13 = Obj05.transform.rigidbody.velocity;
-				temp_Vector3_13.y = temp_float_12;
+				temp_Vector3_13.y = Obj05.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj05.transform.rigidbody.velocity = temp_Vector3_13;
 }
 }
-			isGravity = ui._checkGravity(Obj06);
+			isGravity = _checkGravity(Obj06);
 			if(Obj06 && Obj06.transform.rigidbody){
 				if(isGravity){
-				float temp_float_14 = Obj06.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_15 = Obj06.transform.rigidbody.velocity;
-				temp_Vector3_15.y = temp_float_14;
+				temp_Vector3_15.y = Obj06.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj06.transform.rigidbody.velocity = temp_Vector3_15;
 }
 }
-			isGravity = ui._checkGravity(Obj07);
+			isGravity = _checkGravity(Obj07);
 			if(Obj07 && Obj07.transform.rigidbody){
 				if(isGravity){
-				float temp_float_16 = Obj07.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_17 = Obj07.transform.rigidbody.velocity;
-				temp_Vector3_17.y = temp_float_16;
+				temp_Vector3_17.y = Obj07.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj07.transform.rigidbody.velocity = temp_Vector3_17;
 }
 }
-			isGravity = ui._checkGravity(Obj08);
+			isGravity = _checkGravity(Obj08);
 			if(Obj08 && Obj08.transform.rigidbody){
 				if(isGravity){
-				float temp_float_18 = Obj08.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_19 = Obj08.transform.rigidbody.velocity;
-				temp_Vector3_19.y = temp_float_18;
+				temp_Vector3_19.y = Obj08.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj08.transform.rigidbody.velocity = temp_Vector3_19;
 }
 }
-			isGravity = ui._checkGravity(Obj09);
+			isGravity = _checkGravity(Obj09);
 			if(Obj09 && Obj09.transform.rigidbody){
 				if(isGravity){
-				float temp_float_20 = Obj09.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_21 = Obj09.transform.rigidbody.velocity;
-				temp_Vector3_21.y = temp_float_20;
+				temp_Vector3_21.y = Obj09.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj09.transform.rigidbody.velocity = temp_Vector3_21;
 }
 }
-			isGravity = ui._checkGravity(Obj10);
+			isGravity = _checkGravity(Obj10);
 			if(Obj10 && Obj10.transform.rigidbody){
 				if(isGravity){
-				float temp_float_22 = Obj10.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_23 = Obj10.transform.rigidbody.velocity;
-				temp_Vector3_23.y = temp_float_22;
+				temp_Vector3_23.y = Obj10.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj10.transform.rigidbody.velocity = temp_Vector3_23;
 }
 }
-			isGravity = ui._checkGravity(Obj11);
+			isGravity = _checkGravity(Obj11);
 			if(Obj11 && Obj11.transform.rigidbody){
 				if(isGravity){
-				float temp_float_24 = Obj11.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_25 = Obj11.transform.rigidbody.velocity;
-				temp_Vector3_25.y = temp_float_24;
+				temp_Vector3_25.y = Obj11.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj11.transform.rigidbody.velocity = temp_Vector3_25;
 }
 }
-			isGravity = ui._checkGravity(Obj12);
+			isGravity = _checkGravity(Obj12);
 			if(Obj12 && Obj12.transform.rigidbody){
 				if(isGravity){
-				float temp_float_26 = Obj12.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_27 = Obj12.transform.rigidbody.velocity;
-				temp_Vector3_27.y = temp_float_26;
+				temp_Vector3_27.y = Obj12.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj12.transform.rigidbody.velocity = temp_Vector3_27;
 }
 }
-			isGravity = ui._checkGravity(Obj13);
+			isGravity = _checkGravity(Obj13);
 			if(Obj13 && Obj13.transform.rigidbody){
 				if(isGravity){
-				float temp_float_28 = Obj13.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_29 = Obj13.transform.rigidbody.velocity;
-				temp_Vector3_29.y = temp_float_28;
+				temp_Vector3_29.y = Obj13.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj13.transform.rigidbody.velocity = temp_Vector3_29;
 }
 }
-			isGravity = ui._checkGravity(Obj14);
+			isGravity = _checkGravity(Obj14);
 			if(Obj14 && Obj14.transform.rigidbody){
 				if(isGravity){
-				float temp_float_30 = Obj14.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_31 = Obj14.transform.rigidbody.velocity;
-				temp_Vector3_31.y = temp_float_30;
+				temp_Vector3_31.y = Obj14.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj14.transform.rigidbody.velocity = temp_Vector3_31;
 }
 }
-			isGravity = ui._checkGravity(Obj15);
+			isGravity = _checkGravity(Obj15);
 			if(Obj15 && Obj15.transform.rigidbody){
 				if(isGravity){
-				float temp_float_32 = Obj15.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_33 = Obj15.transform.rigidbody.velocity;
-				temp_Vector3_33.y = temp_float_32;
+				temp_Vector3_33.y = Obj15.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj15.transform.rigidbody.velocity = temp_Vector3_33;
 }
 }
-			isGravity = ui._checkGravity(Obj16);
+			isGravity = _checkGravity(Obj16);
 			if(Obj16 && Obj16.transform.rigidbody){
 				if(isGravity){
-				float temp_float_34 = Obj16.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_35 = Obj16.transform.rigidbody.velocity;
-				temp_Vector3_35.y = temp_float_34;
+				temp_Vector3_35.y = Obj16.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj16.transform.rigidbody.velocity = temp_Vector3_35;
 }
 }
-			isGravity = ui._checkGravity(Obj17);
+			isGravity = _checkGravity(Obj17);
 			if(Obj17 && Obj17.transform.rigidbody){
 				if(isGravity){
-				float temp_float_36 = Obj17.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_37 = Obj17.transform.rigidbody.velocity;
-				temp_Vector3_37.y = temp_float_36;
+				temp_Vector3_37.y = Obj17.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj17.transform.rigidbody.velocity = temp_Vector3_37;
 }
 }
-			isGravity = ui._checkGravity(Obj18);
+			isGravity = _checkGravity(Obj18);
 			if(Obj18 && Obj18.transform.rigidbody){
 				if(isGravity){
-				float temp_float_38 = Obj18.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_39 = Obj18.transform.rigidbody.velocity;
-				temp_Vector3_39.y = temp_float_38;
+				temp_Vector3_39.y = Obj18.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj18.transform.rigidbody.velocity = temp_Vector3_39;
 }
 }
-			isGravity = ui._checkGravity(Obj19);
+			isGravity = _checkGravity(Obj19);
 			if(Obj19 && Obj19.transform.rigidbody){
 				if(isGravity){
-				float temp_float_40 = Obj19.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_41 = Obj19.transform.rigidbody.velocity;
-				temp_Vector3_41.y = temp_float_40;
+				temp_Vector3_41.y = Obj19.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj19.transform.rigidbody.velocity = temp_Vector3_41;
 }
 }
-			isGravity = ui._checkGravity(Obj20);
+			isGravity = _checkGravity(Obj20);
 			if(Obj20 && Obj20.transform.rigidbody){
 				if(isGravity){
-				float temp_float_42 = Obj20.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				UnityEngine.Vector3 temp_Vector3_43 = Obj20.transform.rigidbody.velocity;
-				temp_Vector3_43.y = temp_float_42;
+				temp_Vector3_43.y = Obj20.transform.rigidbody.velocity.y - factorVelocity * UnityEngine.Time.deltaTime;
 				Obj20.transform.rigidbody.velocity = temp_Vector3_43;
 }
 }
@@ -419,23 +396,19 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 		
 		float offsetX = UnityEngine.Input.mousePosition.x - lastMouseDownX;
 		lastMouseDownX = UnityEngine.Input.mousePosition.x;
-		UnityEngine.GameObject objSelected = null;
-		objSelected = GetGameObjectByID(curSelectedObjID);
+		UnityEngine.GameObject objSelected = GetGameObjectByID(curSelectedObjID);
 		if(objSelected != null){
-			float temp_float_0 = objSelected.transform.localScale.x + -offsetX * factorUserScale;
 			UnityEngine.Vector3 temp_Vector3_1 = objSelected.transform.localScale;
-			temp_Vector3_1.x = temp_float_0;
+			temp_Vector3_1.x = objSelected.transform.localScale.x + -offsetX * factorUserScale;
 			objSelected.transform.localScale = temp_Vector3_1;
 			if(objSelected.transform.localScale.x > MaxScaleUserObject){
-				float temp_float_2 = MaxScaleUserObject;
 				UnityEngine.Vector3 temp_Vector3_3 = objSelected.transform.localScale;
-				temp_Vector3_3.x = temp_float_2;
+				temp_Vector3_3.x = MaxScaleUserObject;
 				objSelected.transform.localScale = temp_Vector3_3;
 			}
 			if(objSelected.transform.localScale.x < MinScaleUserObject){
-				float temp_float_4 = MinScaleUserObject;
 				UnityEngine.Vector3 temp_Vector3_5 = objSelected.transform.localScale;
-				temp_Vector3_5.x = temp_float_4;
+				temp_Vector3_5.x = MinScaleUserObject;
 				objSelected.transform.localScale = temp_Vector3_5;
 			}
 			objSelected.transform.rigidbody.angularVelocity = UnityEngine.Vector3.zero;
@@ -460,45 +433,36 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 		offsetX /= factorUserMove;
 		offsetY /= factorUserMove;
 		
-		UnityEngine.GameObject objSelected = null;
-		objSelected = GetGameObjectByID(curSelectedObjID);
+		UnityEngine.GameObject objSelected = GetGameObjectByID(curSelectedObjID);
 		if(objSelected != null){
-			float temp_float_0 = objSelected.transform.position.x + offsetX;
 			UnityEngine.Vector3 temp_Vector3_1 = objSelected.transform.position;
-			temp_Vector3_1.x = temp_float_0;
+			temp_Vector3_1.x = objSelected.transform.position.x + offsetX;
 			objSelected.transform.position = temp_Vector3_1;
-			float temp_float_2 = objSelected.transform.position.y + offsetY;
 			UnityEngine.Vector3 temp_Vector3_3 = objSelected.transform.position;
-			temp_Vector3_3.y = temp_float_2;
+			temp_Vector3_3.y = objSelected.transform.position.y + offsetY;
 			objSelected.transform.position = temp_Vector3_3;
 			HoldPositionExtended holdPositionExtended = (objSelected.GetComponent("HoldPositionExtended") as HoldPositionExtended);
 			if(holdPositionExtended){
 				holdPositionExtended.hold_position_x_val = objSelected.transform.position.x;
 				holdPositionExtended.hold_position_y_val = objSelected.transform.position.y;
 			}
-			float temp_float_4 = objSelected.transform.position.x;
 			UnityEngine.Vector3 temp_Vector3_5 = ObjEditMover.transform.position;
-			temp_Vector3_5.x = temp_float_4;
+			temp_Vector3_5.x = objSelected.transform.position.x;
 			ObjEditMover.transform.position = temp_Vector3_5;
-			float temp_float_6 = objSelected.transform.position.x;
 			UnityEngine.Vector3 temp_Vector3_7 = ObjEditRotator.transform.position;
-			temp_Vector3_7.x = temp_float_6;
+			temp_Vector3_7.x = objSelected.transform.position.x;
 			ObjEditRotator.transform.position = temp_Vector3_7;
-			float temp_float_8 = objSelected.transform.position.x;
 			UnityEngine.Vector3 temp_Vector3_9 = ObjEditScalor.transform.position;
-			temp_Vector3_9.x = temp_float_8;
+			temp_Vector3_9.x = objSelected.transform.position.x;
 			ObjEditScalor.transform.position = temp_Vector3_9;
-			float temp_float_10 = objSelected.transform.position.y;
 			UnityEngine.Vector3 temp_Vector3_11 = ObjEditMover.transform.position;
-			temp_Vector3_11.y = temp_float_10;
+			temp_Vector3_11.y = objSelected.transform.position.y;
 			ObjEditMover.transform.position = temp_Vector3_11;
-			float temp_float_12 = objSelected.transform.position.y;
 			UnityEngine.Vector3 temp_Vector3_13 = ObjEditRotator.transform.position;
-			temp_Vector3_13.y = temp_float_12;
+			temp_Vector3_13.y = objSelected.transform.position.y;
 			ObjEditRotator.transform.position = temp_Vector3_13;
-			float temp_float_14 = objSelected.transform.position.y;
 			UnityEngine.Vector3 temp_Vector3_15 = ObjEditScalor.transform.position;
-			temp_Vector3_15.y = temp_float_14;
+			temp_Vector3_15.y = objSelected.transform.position.y;
 			ObjEditScalor.transform.position = temp_Vector3_15;
 			objSelected.transform.rigidbody.angularVelocity = UnityEngine.Vector3.zero;
 			objSelected.transform.rigidbody.velocity = UnityEngine.Vector3.zero;
@@ -523,32 +487,26 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 		if(offsetY < -factorUserRotateAngle){
 			offsetY = -factorUserRotateAngle;
 		}
-		UnityEngine.GameObject objSelected = null;
-		objSelected = GetGameObjectByID(curSelectedObjID);
+		UnityEngine.GameObject objSelected = GetGameObjectByID(curSelectedObjID);
 		if(objSelected != null){
-			float temp_float_0 = objSelected.transform.rotation.z + offsetY;
 			UnityEngine.Quaternion temp_Quaternion_1 = objSelected.transform.rotation;
-			temp_Quaternion_1.z = temp_float_0;
+			temp_Quaternion_1.z = objSelected.transform.rotation.z + offsetY;
 			objSelected.transform.rotation = temp_Quaternion_1;
 			if(objSelected.transform.rotation.z > RotationMaxPerFrame){
-				float temp_float_2 = RotationMaxPerFrame;
 				UnityEngine.Quaternion temp_Quaternion_3 = objSelected.transform.rotation;
-				temp_Quaternion_3.z = temp_float_2;
+				temp_Quaternion_3.z = RotationMaxPerFrame;
 				objSelected.transform.rotation = temp_Quaternion_3;
 			}
 			if(objSelected.transform.rotation.z < -RotationMaxPerFrame){
-				float temp_float_4 = -RotationMaxPerFrame;
 				UnityEngine.Quaternion temp_Quaternion_5 = objSelected.transform.rotation;
-				temp_Quaternion_5.z = temp_float_4;
+				temp_Quaternion_5.z = -RotationMaxPerFrame;
 				objSelected.transform.rotation = temp_Quaternion_5;
 			}
-			float temp_float_6 = objSelected.transform.rotation.z;
 			UnityEngine.Quaternion temp_Quaternion_7 = ObjEditRotator.transform.rotation;
-			temp_Quaternion_7.z = temp_float_6;
+			temp_Quaternion_7.z = objSelected.transform.rotation.z;
 			ObjEditRotator.transform.rotation = temp_Quaternion_7;
-			float temp_float_8 = objSelected.transform.rotation.z;
 			UnityEngine.Quaternion temp_Quaternion_9 = ObjEditScalor.transform.rotation;
-			temp_Quaternion_9.z = temp_float_8;
+			temp_Quaternion_9.z = objSelected.transform.rotation.z;
 			ObjEditScalor.transform.rotation = temp_Quaternion_9;
 			CheckRotationExtra checkRotationExtra = (objSelected.GetComponent("CheckRotationExtra") as CheckRotationExtra);
 			if(checkRotationExtra)checkRotationExtra.rotation_z_cur_val = objSelected.transform.rotation.z;
@@ -597,57 +555,57 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 	}
 
 	public static void  SaveCurrentTransformationOfObjects () {
-		if(ObjEditMover != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditMover, null))transformStorageObjEditMover.StoreFromGameObject(ObjEditMover);
-		if(ObjEditRotator != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditRotator, null))transformStorageObjEditRotator.StoreFromGameObject(ObjEditRotator);
-		if(ObjEditScalor != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditScalor, null))transformStorageObjEditScalor.StoreFromGameObject(ObjEditScalor);
-		if(Obj00 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj00, null))transformStorageObj00.StoreFromGameObject(Obj00);
-		if(Obj01 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj01, null))transformStorageObj01.StoreFromGameObject(Obj01);
-		if(Obj02 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj02, null))transformStorageObj02.StoreFromGameObject(Obj02);
-		if(Obj03 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj03, null))transformStorageObj03.StoreFromGameObject(Obj03);
-		if(Obj04 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj04, null))transformStorageObj04.StoreFromGameObject(Obj04);
-		if(Obj05 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj05, null))transformStorageObj05.StoreFromGameObject(Obj05);
-		if(Obj06 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj06, null))transformStorageObj06.StoreFromGameObject(Obj06);
-		if(Obj07 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj07, null))transformStorageObj07.StoreFromGameObject(Obj07);
-		if(Obj08 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj08, null))transformStorageObj08.StoreFromGameObject(Obj08);
-		if(Obj09 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj09, null))transformStorageObj09.StoreFromGameObject(Obj09);
-		if(Obj10 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj10, null))transformStorageObj10.StoreFromGameObject(Obj10);
-		if(Obj11 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj11, null))transformStorageObj11.StoreFromGameObject(Obj11);
-		if(Obj12 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj12, null))transformStorageObj12.StoreFromGameObject(Obj12);
-		if(Obj13 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj13, null))transformStorageObj13.StoreFromGameObject(Obj13);
-		if(Obj14 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj14, null))transformStorageObj14.StoreFromGameObject(Obj14);
-		if(Obj15 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj15, null))transformStorageObj15.StoreFromGameObject(Obj15);
-		if(Obj16 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj16, null))transformStorageObj16.StoreFromGameObject(Obj16);
-		if(Obj17 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj17, null))transformStorageObj17.StoreFromGameObject(Obj17);
-		if(Obj18 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj18, null))transformStorageObj18.StoreFromGameObject(Obj18);
-		if(Obj19 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj19, null))transformStorageObj19.StoreFromGameObject(Obj19);
-		if(Obj20 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj20, null))transformStorageObj20.StoreFromGameObject(Obj20);
+		if(ObjEditMover != null)transformStorageObjEditMover.StoreFromGameObject(ObjEditMover);
+		if(ObjEditRotator != null)transformStorageObjEditRotator.StoreFromGameObject(ObjEditRotator);
+		if(ObjEditScalor != null)transformStorageObjEditScalor.StoreFromGameObject(ObjEditScalor);
+		if(Obj00 != null)transformStorageObj00.StoreFromGameObject(Obj00);
+		if(Obj01 != null)transformStorageObj01.StoreFromGameObject(Obj01);
+		if(Obj02 != null)transformStorageObj02.StoreFromGameObject(Obj02);
+		if(Obj03 != null)transformStorageObj03.StoreFromGameObject(Obj03);
+		if(Obj04 != null)transformStorageObj04.StoreFromGameObject(Obj04);
+		if(Obj05 != null)transformStorageObj05.StoreFromGameObject(Obj05);
+		if(Obj06 != null)transformStorageObj06.StoreFromGameObject(Obj06);
+		if(Obj07 != null)transformStorageObj07.StoreFromGameObject(Obj07);
+		if(Obj08 != null)transformStorageObj08.StoreFromGameObject(Obj08);
+		if(Obj09 != null)transformStorageObj09.StoreFromGameObject(Obj09);
+		if(Obj10 != null)transformStorageObj10.StoreFromGameObject(Obj10);
+		if(Obj11 != null)transformStorageObj11.StoreFromGameObject(Obj11);
+		if(Obj12 != null)transformStorageObj12.StoreFromGameObject(Obj12);
+		if(Obj13 != null)transformStorageObj13.StoreFromGameObject(Obj13);
+		if(Obj14 != null)transformStorageObj14.StoreFromGameObject(Obj14);
+		if(Obj15 != null)transformStorageObj15.StoreFromGameObject(Obj15);
+		if(Obj16 != null)transformStorageObj16.StoreFromGameObject(Obj16);
+		if(Obj17 != null)transformStorageObj17.StoreFromGameObject(Obj17);
+		if(Obj18 != null)transformStorageObj18.StoreFromGameObject(Obj18);
+		if(Obj19 != null)transformStorageObj19.StoreFromGameObject(Obj19);
+		if(Obj20 != null)transformStorageObj20.StoreFromGameObject(Obj20);
 	}
 
 	public static void  LoadSavedTransformationOfObjects () {
-		if(ObjEditMover != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditMover, null))transformStorageObjEditMover.CopyStorageToGameObject(ObjEditMover);
-		if(ObjEditRotator != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditRotator, null))transformStorageObjEditRotator.CopyStorageToGameObject(ObjEditRotator);
-		if(ObjEditScalor != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditScalor, null))transformStorageObjEditScalor.CopyStorageToGameObject(ObjEditScalor);
-		if(Obj00 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj00, null))transformStorageObj00.CopyStorageToGameObject(Obj00);
-		if(Obj01 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj01, null))transformStorageObj01.CopyStorageToGameObject(Obj01);
-		if(Obj02 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj02, null))transformStorageObj02.CopyStorageToGameObject(Obj02);
-		if(Obj03 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj03, null))transformStorageObj03.CopyStorageToGameObject(Obj03);
-		if(Obj04 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj04, null))transformStorageObj04.CopyStorageToGameObject(Obj04);
-		if(Obj05 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj05, null))transformStorageObj05.CopyStorageToGameObject(Obj05);
-		if(Obj06 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj06, null))transformStorageObj06.CopyStorageToGameObject(Obj06);
-		if(Obj07 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj07, null))transformStorageObj07.CopyStorageToGameObject(Obj07);
-		if(Obj08 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj08, null))transformStorageObj08.CopyStorageToGameObject(Obj08);
-		if(Obj09 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj09, null))transformStorageObj09.CopyStorageToGameObject(Obj09);
-		if(Obj10 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj10, null))transformStorageObj10.CopyStorageToGameObject(Obj10);
-		if(Obj11 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj11, null))transformStorageObj11.CopyStorageToGameObject(Obj11);
-		if(Obj12 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj12, null))transformStorageObj12.CopyStorageToGameObject(Obj12);
-		if(Obj13 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj13, null))transformStorageObj13.CopyStorageToGameObject(Obj13);
-		if(Obj14 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj14, null))transformStorageObj14.CopyStorageToGameObject(Obj14);
-		if(Obj15 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj15, null))transformStorageObj15.CopyStorageToGameObject(Obj15);
-		if(Obj16 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj16, null))transformStorageObj16.CopyStorageToGameObject(Obj16);
-		if(Obj17 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj17, null))transformStorageObj17.CopyStorageToGameObject(Obj17);
-		if(Obj18 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj18, null))transformStorageObj18.CopyStorageToGameObject(Obj18);
-		if(Obj19 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj19, null))transformStorageObj19.CopyStorageToGameObject(Obj19);
-		if(Obj20 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj20, null))transformStorageObj20.CopyStorageToGameObject(Obj20);
+		if(ObjEditMover != null)transformStorageObjEditMover.CopyStorageToGameObject(ObjEditMover);
+		if(ObjEditRotator != null)transformStorageObjEditRotator.CopyStorageToGameObject(ObjEditRotator);
+		if(ObjEditScalor != null)transformStorageObjEditScalor.CopyStorageToGameObject(ObjEditScalor);
+		if(Obj00 != null)transformStorageObj00.CopyStorageToGameObject(Obj00);
+		if(Obj01 != null)transformStorageObj01.CopyStorageToGameObject(Obj01);
+		if(Obj02 != null)transformStorageObj02.CopyStorageToGameObject(Obj02);
+		if(Obj03 != null)transformStorageObj03.CopyStorageToGameObject(Obj03);
+		if(Obj04 != null)transformStorageObj04.CopyStorageToGameObject(Obj04);
+		if(Obj05 != null)transformStorageObj05.CopyStorageToGameObject(Obj05);
+		if(Obj06 != null)transformStorageObj06.CopyStorageToGameObject(Obj06);
+		if(Obj07 != null)transformStorageObj07.CopyStorageToGameObject(Obj07);
+		if(Obj08 != null)transformStorageObj08.CopyStorageToGameObject(Obj08);
+		if(Obj09 != null)transformStorageObj09.CopyStorageToGameObject(Obj09);
+		if(Obj10 != null)transformStorageObj10.CopyStorageToGameObject(Obj10);
+		if(Obj11 != null)transformStorageObj11.CopyStorageToGameObject(Obj11);
+		if(Obj12 != null)transformStorageObj12.CopyStorageToGameObject(Obj12);
+		if(Obj13 != null)transformStorageObj13.CopyStorageToGameObject(Obj13);
+		if(Obj14 != null)transformStorageObj14.CopyStorageToGameObject(Obj14);
+		if(Obj15 != null)transformStorageObj15.CopyStorageToGameObject(Obj15);
+		if(Obj16 != null)transformStorageObj16.CopyStorageToGameObject(Obj16);
+		if(Obj17 != null)transformStorageObj17.CopyStorageToGameObject(Obj17);
+		if(Obj18 != null)transformStorageObj18.CopyStorageToGameObject(Obj18);
+		if(Obj19 != null)transformStorageObj19.CopyStorageToGameObject(Obj19);
+		if(Obj20 != null)transformStorageObj20.CopyStorageToGameObject(Obj20);
 	}
 
 	public static void  SetActivityObject (bool setting, UnityEngine.GameObject obj) {
@@ -664,33 +622,33 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 				ObjEditRotator.rigidbody.velocity = UnityEngine.Vector3.zero;
 				ObjEditScalor.rigidbody.angularVelocity = UnityEngine.Vector3.zero;
 				ObjEditScalor.rigidbody.velocity = UnityEngine.Vector3.zero;
-				identityClick = ((IdentityClick)(obj.gameObject.GetComponent(typeof(IdentityClick))));
+				identityClick = (IdentityClick)obj.gameObject.GetComponent(typeof(IdentityClick));
 				if(identityClick && identityClick.mustReverseAnimByStop){
 					tempObject = UnityEngine.GameObject.FindGameObjectWithTag(identityClick.mustRev1ObjID_Tag);
 					if(tempObject){
 						tempObject.animation.Stop(identityClick.mustRev1ObjID_AniName);
-						tempObject.animation[identityClick.mustRev1ObjID_AniName].speed = (float)(-1);
+						tempObject.animation[identityClick.mustRev1ObjID_AniName].speed = -1;
 						tempObject.animation.Play(identityClick.mustRev1ObjID_AniName);
 					}
 					tempObject = UnityEngine.GameObject.FindGameObjectWithTag(identityClick.mustRev2ObjID_Tag);
 					if(tempObject){
 						tempObject.animation.Stop(identityClick.mustRev2ObjID_AniName);
-						tempObject.animation[identityClick.mustRev2ObjID_AniName].speed = (float)(-1);
+						tempObject.animation[identityClick.mustRev2ObjID_AniName].speed = -1;
 						tempObject.animation.Play(identityClick.mustRev2ObjID_AniName);
 					}
 				}
 			}else{
-				identityClick = ((IdentityClick)(obj.gameObject.GetComponent(typeof(IdentityClick))));
+				identityClick = (IdentityClick)obj.gameObject.GetComponent(typeof(IdentityClick));
 				if(identityClick && identityClick.mustReverseAnimByStop){
 					tempObject = UnityEngine.GameObject.FindGameObjectWithTag(identityClick.mustRev1ObjID_Tag);
 					if(tempObject){
 						tempObject.animation.Stop(identityClick.mustRev1ObjID_AniName);
-						tempObject.animation[identityClick.mustRev1ObjID_AniName].speed = (float)(1);
+						tempObject.animation[identityClick.mustRev1ObjID_AniName].speed = 1;
 					}
 					tempObject = UnityEngine.GameObject.FindGameObjectWithTag(identityClick.mustRev2ObjID_Tag);
 					if(tempObject){
 						tempObject.animation.Stop(identityClick.mustRev2ObjID_AniName);
-						tempObject.animation[identityClick.mustRev2ObjID_AniName].speed = (float)(1);
+						tempObject.animation[identityClick.mustRev2ObjID_AniName].speed = 1;
 					}
 				}
 			}	
@@ -876,43 +834,34 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 	public static void  SetEditMode (bool setMode) {
 		isEditMode = setMode;
 		if(setMode == false){
-			int temp_float_0 = 0;
 			UnityEngine.Vector3 temp_Vector3_1 = ObjEditMover.transform.position;
-			temp_Vector3_1.x = temp_float_0;
+			temp_Vector3_1.x = 0;
 			ObjEditMover.transform.position = temp_Vector3_1;
-			int temp_float_2 = 0;
 			UnityEngine.Vector3 temp_Vector3_3 = ObjEditMover.transform.position;
-			temp_Vector3_3.y = temp_float_2;
+			temp_Vector3_3.y = 0;
 			ObjEditMover.transform.position = temp_Vector3_3;
-			int temp_float_4 = 0;
 			UnityEngine.Vector3 temp_Vector3_5 = ObjEditMover.transform.position;
-			temp_Vector3_5.z = temp_float_4;
+			temp_Vector3_5.z = 0;
 			ObjEditMover.transform.position = temp_Vector3_5;
 			ObjEditMover.rigidbody.freezeRotation = true;
-			int temp_float_6 = 0;
 			UnityEngine.Vector3 temp_Vector3_7 = ObjEditRotator.transform.position;
-			temp_Vector3_7.x = temp_float_6;
+			temp_Vector3_7.x = 0;
 			ObjEditRotator.transform.position = temp_Vector3_7;
-			int temp_float_8 = 0;
 			UnityEngine.Vector3 temp_Vector3_9 = ObjEditRotator.transform.position;
-			temp_Vector3_9.y = temp_float_8;
+			temp_Vector3_9.y = 0;
 			ObjEditRotator.transform.position = temp_Vector3_9;
-			int temp_float_10 = 0;
 			UnityEngine.Vector3 temp_Vector3_11 = ObjEditRotator.transform.position;
-			temp_Vector3_11.z = temp_float_10;
+			temp_Vector3_11.z = 0;
 			ObjEditRotator.transform.position = temp_Vector3_11;
 			ObjEditRotator.rigidbody.freezeRotation = true;
-			int temp_float_12 = 0;
 			UnityEngine.Vector3 temp_Vector3_13 = ObjEditScalor.transform.position;
-			temp_Vector3_13.x = temp_float_12;
+			temp_Vector3_13.x = 0;
 			ObjEditScalor.transform.position = temp_Vector3_13;
-			int temp_float_14 = 0;
 			UnityEngine.Vector3 temp_Vector3_15 = ObjEditScalor.transform.position;
-			temp_Vector3_15.y = temp_float_14;
+			temp_Vector3_15.y = 0;
 			ObjEditScalor.transform.position = temp_Vector3_15;
-			int temp_float_16 = 0;
 			UnityEngine.Vector3 temp_Vector3_17 = ObjEditScalor.transform.position;
-			temp_Vector3_17.z = temp_float_16;
+			temp_Vector3_17.z = 0;
 			ObjEditScalor.transform.position = temp_Vector3_17;
 			ObjEditScalor.rigidbody.freezeRotation = true;
 			isEditMoveDown = false;
@@ -923,23 +872,19 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 
 	public static void  ShowSetEditMover (UnityEngine.GameObject objSelected) {
 		if(objSelected){
-			float temp_float_0 = objSelected.transform.position.x;
 			UnityEngine.Vector3 temp_Vector3_1 = ObjEditMover.transform.position;
-			temp_Vector3_1.x = temp_float_0;
+			temp_Vector3_1.x = objSelected.transform.position.x;
 			ObjEditMover.transform.position = temp_Vector3_1;
-			float temp_float_2 = objSelected.transform.position.y;
 			UnityEngine.Vector3 temp_Vector3_3 = ObjEditMover.transform.position;
-			temp_Vector3_3.y = temp_float_2;
+			temp_Vector3_3.y = objSelected.transform.position.y;
 			ObjEditMover.transform.position = temp_Vector3_3;
-			float temp_float_4 = objSelected.transform.position.z;
 			UnityEngine.Vector3 temp_Vector3_5 = ObjEditMover.transform.position;
-			temp_Vector3_5.z = temp_float_4;
+			temp_Vector3_5.z = objSelected.transform.position.z;
 			ObjEditMover.transform.position = temp_Vector3_5;
 			if(ObjEditMover.animation)ObjEditMover.animation.Play();
 		}
-		float temp_float_6 = ObjEditMover.transform.position.z - 3.5f;
 		UnityEngine.Vector3 temp_Vector3_7 = ObjEditMover.transform.position;
-		temp_Vector3_7.z = temp_float_6;
+		temp_Vector3_7.z = ObjEditMover.transform.position.z - 3.5f;
 		ObjEditMover.transform.position = temp_Vector3_7;
 		ObjEditMover.rigidbody.angularVelocity = UnityEngine.Vector3.zero;
 		ObjEditMover.rigidbody.velocity = UnityEngine.Vector3.zero;
@@ -948,27 +893,22 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 
 	public static void  ShowSetEditRotator (UnityEngine.GameObject objSelected) {
 		if(objSelected){
-			float temp_float_0 = objSelected.transform.position.x;
 			UnityEngine.Vector3 temp_Vector3_1 = ObjEditRotator.transform.position;
-			temp_Vector3_1.x = temp_float_0;
+			temp_Vector3_1.x = objSelected.transform.position.x;
 			ObjEditRotator.transform.position = temp_Vector3_1;
-			float temp_float_2 = objSelected.transform.position.y;
 			UnityEngine.Vector3 temp_Vector3_3 = ObjEditRotator.transform.position;
-			temp_Vector3_3.y = temp_float_2;
+			temp_Vector3_3.y = objSelected.transform.position.y;
 			ObjEditRotator.transform.position = temp_Vector3_3;
-			float temp_float_4 = objSelected.transform.position.z;
 			UnityEngine.Vector3 temp_Vector3_5 = ObjEditRotator.transform.position;
-			temp_Vector3_5.z = temp_float_4;
+			temp_Vector3_5.z = objSelected.transform.position.z;
 			ObjEditRotator.transform.position = temp_Vector3_5;
-			float temp_float_6 = objSelected.transform.rotation.z;
 			UnityEngine.Quaternion temp_Quaternion_7 = ObjEditRotator.transform.rotation;
-			temp_Quaternion_7.z = temp_float_6;
+			temp_Quaternion_7.z = objSelected.transform.rotation.z;
 			ObjEditRotator.transform.rotation = temp_Quaternion_7;
 			if(ObjEditRotator.animation)ObjEditRotator.animation.Play();
 		}
-		float temp_float_8 = ObjEditRotator.transform.position.z - 3.5f;
 		UnityEngine.Vector3 temp_Vector3_9 = ObjEditRotator.transform.position;
-		temp_Vector3_9.z = temp_float_8;
+		temp_Vector3_9.z = ObjEditRotator.transform.position.z - 3.5f;
 		ObjEditRotator.transform.position = temp_Vector3_9;
 		ObjEditRotator.rigidbody.angularVelocity = UnityEngine.Vector3.zero;
 		ObjEditRotator.rigidbody.velocity = UnityEngine.Vector3.zero;
@@ -977,27 +917,22 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 
 	public static void  ShowSetEditScalor (UnityEngine.GameObject objSelected) {
 		if(objSelected){
-			float temp_float_0 = objSelected.transform.position.x;
 			UnityEngine.Vector3 temp_Vector3_1 = ObjEditScalor.transform.position;
-			temp_Vector3_1.x = temp_float_0;
+			temp_Vector3_1.x = objSelected.transform.position.x;
 			ObjEditScalor.transform.position = temp_Vector3_1;
-			float temp_float_2 = objSelected.transform.position.y;
 			UnityEngine.Vector3 temp_Vector3_3 = ObjEditScalor.transform.position;
-			temp_Vector3_3.y = temp_float_2;
+			temp_Vector3_3.y = objSelected.transform.position.y;
 			ObjEditScalor.transform.position = temp_Vector3_3;
-			float temp_float_4 = objSelected.transform.position.z;
 			UnityEngine.Vector3 temp_Vector3_5 = ObjEditScalor.transform.position;
-			temp_Vector3_5.z = temp_float_4;
+			temp_Vector3_5.z = objSelected.transform.position.z;
 			ObjEditScalor.transform.position = temp_Vector3_5;
-			float temp_float_6 = objSelected.transform.rotation.z;
 			UnityEngine.Quaternion temp_Quaternion_7 = ObjEditScalor.transform.rotation;
-			temp_Quaternion_7.z = temp_float_6;
+			temp_Quaternion_7.z = objSelected.transform.rotation.z;
 			ObjEditScalor.transform.rotation = temp_Quaternion_7;
 			if(ObjEditScalor.animation)ObjEditScalor.animation.Play();
 		}
-		float temp_float_8 = ObjEditScalor.transform.position.z - 3.5f;
 		UnityEngine.Vector3 temp_Vector3_9 = ObjEditScalor.transform.position;
-		temp_Vector3_9.z = temp_float_8;
+		temp_Vector3_9.z = ObjEditScalor.transform.position.z - 3.5f;
 		ObjEditScalor.transform.position = temp_Vector3_9;
 		ObjEditScalor.rigidbody.angularVelocity = UnityEngine.Vector3.zero;
 		ObjEditScalor.rigidbody.velocity = UnityEngine.Vector3.zero;
@@ -1021,9 +956,8 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 			nAnimEditablesObjID = 1;
 			nAnimEditablesObjIDSubCount = 1;
 			if(ObjEditable){
-				float temp_float_0 = ObjEditable.transform.position.z - 10;
 				UnityEngine.Vector3 temp_Vector3_1 = ObjEditable.transform.position;
-				temp_Vector3_1.z = temp_float_0;
+				temp_Vector3_1.z = ObjEditable.transform.position.z - 10;
 				ObjEditable.transform.position = temp_Vector3_1;
 				ObjEditable.animation.Play();
 			}
@@ -1035,9 +969,8 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 		nAnimEditablesObjID = 1;
 		nAnimEditablesObjIDSubCount = 1;
 		if(ObjEditable){
-			float temp_float_0 = ObjEditable.transform.position.z + 10;
 			UnityEngine.Vector3 temp_Vector3_1 = ObjEditable.transform.position;
-			temp_Vector3_1.z = temp_float_0;
+			temp_Vector3_1.z = ObjEditable.transform.position.z + 10;
 			ObjEditable.transform.position = temp_Vector3_1;
 			ObjEditable.animation.Stop();
 		}
@@ -1086,16 +1019,13 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 	}
 
 	private static void  _checkExternEditables (UnityEngine.GameObject go) {
-		IdentityClick identityClick = null;
-		identityClick = ((IdentityClick)(go.GetComponentInChildren(typeof(IdentityClick))));
+		IdentityClick identityClick = (IdentityClick)go.GetComponentInChildren(typeof(IdentityClick));
 		if(identityClick && go && ObjEditable){
-			float temp_float_0 = go.transform.position.x;
 			UnityEngine.Vector3 temp_Vector3_1 = ObjEditable.transform.position;
-			temp_Vector3_1.x = temp_float_0;
+			temp_Vector3_1.x = go.transform.position.x;
 			ObjEditable.transform.position = temp_Vector3_1;
-			float temp_float_2 = go.transform.position.y;
 			UnityEngine.Vector3 temp_Vector3_3 = ObjEditable.transform.position;
-			temp_Vector3_3.y = temp_float_2;
+			temp_Vector3_3.y = go.transform.position.y;
 			ObjEditable.transform.position = temp_Vector3_3;
 		}else{
 			nAnimEditablesObjID++;
@@ -1103,13 +1033,12 @@ public class Globals_BU : UnityEngine.MonoBehaviour {
 	}
 
 	private bool  _checkGravity (UnityEngine.GameObject go) {
-		int temp_bool_0;
-		if(go == null)temp_bool_0 = 0; else{
-			Gravity gravity = null;
-			gravity = ((Gravity)(go.GetComponent(typeof(Gravity))));
-			temp_bool_0 = gravity == null ? 1 : !gravity.IsGravity() ? 0 : 1;
+		bool isGravity;
+		if(go == null)isGravity = false; else{
+			Gravity gravity = (Gravity)go.GetComponent(typeof(Gravity));
+			isGravity = gravity == null || gravity.IsGravity();
 		}
-		return temp_bool_0 != 0;
+		return isGravity;
 	}
 
 	public virtual void  OnGUI () {

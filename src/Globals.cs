@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -87,8 +86,8 @@ public class Globals : MonoBehaviour
     [NonSerialized] public static GameObject[] goRuntimeList;
     private Detect3dBall script;
     private bool GravVel;
-    private GameObject go242;
-    private SoundManager soundM242;
+    private GameObject goSoundManager;
+    private SoundManager soundManager;
     private float deltaCX;
     private float deltaCY;
     private float factor;
@@ -136,9 +135,8 @@ public class Globals : MonoBehaviour
         ObjEditable = GameObject.FindGameObjectWithTag("ObjEditable");
         if (ObjEditable)
         {
-            var positionZ = ObjEditable.transform.position.z + 10;
             var position = ObjEditable.transform.position;
-            position.z = positionZ;
+            position.z = ObjEditable.transform.position.z + 10;
             ObjEditable.transform.position = position;
         }
 
@@ -207,169 +205,148 @@ public class Globals : MonoBehaviour
             GravVel = true;
             if (Obj00 && Obj00.transform.rigidbody)
             {
-                var velocityY = Obj00.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj00.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj00.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj00.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj01 && Obj01.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj01.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj01.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj01.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj01.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj02 && Obj02.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj02.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj02.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj02.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj02.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj03 && Obj03.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj03.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj03.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj03.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj03.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj04 && Obj04.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj04.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj04.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj04.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj04.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj05 && Obj05.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj05.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj05.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj05.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj05.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj06 && Obj06.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj06.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj06.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj06.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj06.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj07 && Obj07.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj07.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj07.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj07.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj07.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj08 && Obj08.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj08.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj08.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj08.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj08.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj09 && Obj09.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj09.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj09.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj09.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj09.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj10 && Obj10.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj10.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj10.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj10.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj10.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj11 && Obj11.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj11.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj11.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj11.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj11.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj12 && Obj12.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj12.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj12.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj12.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj12.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj13 && Obj13.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj13.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj13.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj13.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj13.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj14 && Obj14.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj14.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj14.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj14.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj14.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj15 && Obj15.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj15.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj15.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj15.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj15.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj16 && Obj16.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj16.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj16.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj16.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj16.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj17 && Obj17.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj17.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj17.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj17.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj17.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj18 && Obj18.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj18.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj18.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj18.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj18.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj19 && Obj19.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj19.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj19.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj19.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj19.transform.rigidbody.velocity = velocity;
             }
 
             if (Obj20 && Obj20.transform.rigidbody && GravVel)
             {
-                var velocityY = Obj20.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 var velocity = Obj20.transform.rigidbody.velocity;
-                velocity.y = velocityY;
+                velocity.y = Obj20.transform.rigidbody.velocity.y - factorVelocity * Time.deltaTime;
                 Obj20.transform.rigidbody.velocity = velocity;
             }
         }
@@ -404,36 +381,32 @@ public class Globals : MonoBehaviour
         deltaCX = Input.mousePosition.x - lastMouseDownX;
         lastMouseDownX = Input.mousePosition.x;
         {
-            GameObject selectedObj = null;
-            selectedObj = GetGameObjectByID(curSelectedObjID);
+            GameObject selectedObj = GetGameObjectByID(curSelectedObjID);
             if (selectedObj != null)
             {
-                var scaleX = selectedObj.transform.localScale.x + -deltaCX * factorUserScale;
                 Vector3 scale = selectedObj.transform.localScale;
-                scale.x = scaleX;
+                scale.x = selectedObj.transform.localScale.x + -deltaCX * factorUserScale;
                 selectedObj.transform.localScale = scale;
                 if (!(selectedObj.transform.localScale.x <= MaxScaleUserObject))
                 {
-                    var maxScaleX = MaxScaleUserObject;
                     Vector3 maxScale = selectedObj.transform.localScale;
-                    maxScale.x = maxScaleX;
+                    maxScale.x = MaxScaleUserObject;
                     selectedObj.transform.localScale = maxScale;
-                    go242 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-                    if (go242 == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
-                    soundM242 = go242.GetComponent("SoundManager") as SoundManager;
-                    soundM242.PlaySound(16);
+                    goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+                    if (goSoundManager == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
+                    soundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+                    soundManager.PlaySound(16);
                 }
 
                 if (!(selectedObj.transform.localScale.x >= MinScaleUserObject))
                 {
-                    var minScaleX = MinScaleUserObject;
                     Vector3 minScale = selectedObj.transform.localScale;
-                    minScale.x = minScaleX;
+                    minScale.x = MinScaleUserObject;
                     selectedObj.transform.localScale = minScale;
-                    go242 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-                    if (go242 == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
-                    soundM242 = go242.GetComponent("SoundManager") as SoundManager;
-                    soundM242.PlaySound(16);
+                    goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+                    if (goSoundManager == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
+                    soundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+                    soundManager.PlaySound(16);
                 }
 
                 selectedObj.rigidbody.angularVelocity = Vector3.zero;
@@ -461,45 +434,38 @@ public class Globals : MonoBehaviour
         deltaCX /= factor;
         deltaCY /= factor;
         {
-            GameObject selectedObj = null;
-            selectedObj = GetGameObjectByID(curSelectedObjID);
+            GameObject selectedObj = GetGameObjectByID(curSelectedObjID);
             if (selectedObj != null)
             {
-                var movedX = selectedObj.transform.position.x + deltaCX;
                 Vector3 positionMovedX = selectedObj.transform.position;
-                positionMovedX.x = movedX;
+                positionMovedX.x = selectedObj.transform.position.x + deltaCX;
                 selectedObj.transform.position = positionMovedX;
-                var movedY = selectedObj.transform.position.y + deltaCY;
                 Vector3 positionMovedY = selectedObj.transform.position;
-                positionMovedY.y = movedY;
+                positionMovedY.y = selectedObj.transform.position.y + deltaCY;
                 selectedObj.transform.position = positionMovedY;
                 if (!(selectedObj.transform.position.x < 120))
                 {
-                    var limitMaxX = 120;
                     Vector3 positionMaxX = selectedObj.transform.position;
-                    positionMaxX.x = limitMaxX;
+                    positionMaxX.x = 120;
                     selectedObj.transform.position = positionMaxX;
                 }
                 else if (!(selectedObj.transform.position.x > -120))
                 {
-                    var limitMinX = -120;
                     Vector3 positionMinX = selectedObj.transform.position;
-                    positionMinX.x = limitMinX;
+                    positionMinX.x = -120;
                     selectedObj.transform.position = positionMinX;
                 }
 
                 if (!(selectedObj.transform.position.y < 120))
                 {
-                    var limitMaxY = 120;
                     Vector3 positionMaxY = selectedObj.transform.position;
-                    positionMaxY.y = limitMaxY;
+                    positionMaxY.y = 120;
                     selectedObj.transform.position = positionMaxY;
                 }
                 else if (!(selectedObj.transform.position.y > -120))
                 {
-                    var limitMinY = -120;
                     Vector3 positionMinY = selectedObj.transform.position;
-                    positionMinY.y = limitMinY;
+                    positionMinY.y = -120;
                     selectedObj.transform.position = positionMinY;
                 }
 
@@ -512,29 +478,23 @@ public class Globals : MonoBehaviour
                     }
                 }
                 {
-                    float moverX = selectedObj.transform.position.x;
                     Vector3 moverPositionX = ObjEditMover.transform.position;
-                    moverPositionX.x = moverX;
+                    moverPositionX.x = selectedObj.transform.position.x;
                     ObjEditMover.transform.position = moverPositionX;
-                    float rotatorX = selectedObj.transform.position.x;
                     Vector3 rotatorPositionX = ObjEditRotator.transform.position;
-                    rotatorPositionX.x = rotatorX;
+                    rotatorPositionX.x = selectedObj.transform.position.x;
                     ObjEditRotator.transform.position = rotatorPositionX;
-                    float scalorX = selectedObj.transform.position.x;
                     Vector3 scalorPositionX = ObjEditScalor.transform.position;
-                    scalorPositionX.x = scalorX;
+                    scalorPositionX.x = selectedObj.transform.position.x;
                     ObjEditScalor.transform.position = scalorPositionX;
-                    float moverY = selectedObj.transform.position.y;
                     Vector3 moverPositionY = ObjEditMover.transform.position;
-                    moverPositionY.y = moverY;
+                    moverPositionY.y = selectedObj.transform.position.y;
                     ObjEditMover.transform.position = moverPositionY;
-                    float rotatorY = selectedObj.transform.position.y;
                     Vector3 rotatorPositionY = ObjEditRotator.transform.position;
-                    rotatorPositionY.y = rotatorY;
+                    rotatorPositionY.y = selectedObj.transform.position.y;
                     ObjEditRotator.transform.position = rotatorPositionY;
-                    float scalorY = selectedObj.transform.position.y;
                     Vector3 scalorPositionY = ObjEditScalor.transform.position;
-                    scalorPositionY.y = scalorY;
+                    scalorPositionY.y = selectedObj.transform.position.y;
                     ObjEditScalor.transform.position = scalorPositionY;
                 }
 
@@ -557,40 +517,36 @@ public class Globals : MonoBehaviour
         deltaCY = Input.mousePosition.y - lastMouseDownY;
         lastMouseDownY = Input.mousePosition.y;
         {
-            GameObject selectedObj = null;
-            selectedObj = GetGameObjectByID(curSelectedObjID);
+            GameObject selectedObj = GetGameObjectByID(curSelectedObjID);
             if (selectedObj != null)
             {
                 factor = factorUserMove;
                 if (MenueMain._stateCamSmoth == 2) deltaCY /= factorNearCamMove;
                 else deltaCY *= 0.7f;
                 deltaCY = deltaCY * Time.deltaTime * 0.31f;
-                var rotationZ = selectedObj.transform.rotation.z + deltaCY;
                 Quaternion rotation = selectedObj.transform.rotation;
-                rotation.z = rotationZ;
+                rotation.z = selectedObj.transform.rotation.z + deltaCY;
                 selectedObj.transform.rotation = rotation;
                 if (!(selectedObj.transform.rotation.z <= RotationMaxPerFrame))
                 {
-                    var maxRotationZ = RotationMaxPerFrame;
                     Quaternion maxRotation = selectedObj.transform.rotation;
-                    maxRotation.z = maxRotationZ;
+                    maxRotation.z = RotationMaxPerFrame;
                     selectedObj.transform.rotation = maxRotation;
-                    go242 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-                    if (go242 == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
-                    soundM242 = go242.GetComponent("SoundManager") as SoundManager;
-                    soundM242.PlaySound(16);
+                    goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+                    if (goSoundManager == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
+                    soundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+                    soundManager.PlaySound(16);
                 }
 
                 if (!(selectedObj.transform.rotation.z >= -RotationMaxPerFrame))
                 {
-                    var minRotationZ = -RotationMaxPerFrame;
                     Quaternion minRotation = selectedObj.transform.rotation;
-                    minRotation.z = minRotationZ;
+                    minRotation.z = -RotationMaxPerFrame;
                     selectedObj.transform.rotation = minRotation;
-                    go242 = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-                    if (go242 == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
-                    soundM242 = go242.GetComponent("SoundManager") as SoundManager;
-                    soundM242.PlaySound(16);
+                    goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+                    if (goSoundManager == null) Debug.Log("Globals(1180): kein Soundmanager gefunden");
+                    soundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+                    soundManager.PlaySound(16);
                 }
 
                 {
@@ -619,8 +575,7 @@ public class Globals : MonoBehaviour
     public static float GetCamDistanceNearByID(int objID)
     {
         {
-            GameObject obj = null;
-            obj = GetGameObjectByID(objID);
+            GameObject obj = GetGameObjectByID(objID);
             if (obj)
             {
                 if (obj.name == "Brett") return -6.16f;
@@ -648,8 +603,7 @@ public class Globals : MonoBehaviour
     public static float GetCamDistanceFarByID(int objID)
     {
         {
-            GameObject obj = null;
-            obj = GetGameObjectByID(objID);
+            GameObject obj = GetGameObjectByID(objID);
             if (obj)
             {
                 if (obj.name == "Brett") return -10.8f;
@@ -681,58 +635,58 @@ public class Globals : MonoBehaviour
 
     public static void SaveCurrentTransformationOfObjects()
     {
-        if (ObjEditMover != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditMover, null)) transformStorageObjEditMover.StoreFromGameObject(ObjEditMover);
-        if (ObjEditRotator != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditRotator, null)) transformStorageObjEditRotator.StoreFromGameObject(ObjEditRotator);
-        if (ObjEditScalor != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditScalor, null)) transformStorageObjEditScalor.StoreFromGameObject(ObjEditScalor);
-        if (Obj00 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj00, null)) transformStorageObj00.StoreFromGameObject(Obj00);
-        if (Obj01 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj01, null)) transformStorageObj01.StoreFromGameObject(Obj01);
-        if (Obj02 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj02, null)) transformStorageObj02.StoreFromGameObject(Obj02);
-        if (Obj03 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj03, null)) transformStorageObj03.StoreFromGameObject(Obj03);
-        if (Obj04 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj04, null)) transformStorageObj04.StoreFromGameObject(Obj04);
-        if (Obj05 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj05, null)) transformStorageObj05.StoreFromGameObject(Obj05);
-        if (Obj06 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj06, null)) transformStorageObj06.StoreFromGameObject(Obj06);
-        if (Obj07 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj07, null)) transformStorageObj07.StoreFromGameObject(Obj07);
-        if (Obj08 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj08, null)) transformStorageObj08.StoreFromGameObject(Obj08);
-        if (Obj09 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj09, null)) transformStorageObj09.StoreFromGameObject(Obj09);
-        if (Obj10 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj10, null)) transformStorageObj10.StoreFromGameObject(Obj10);
-        if (Obj11 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj11, null)) transformStorageObj11.StoreFromGameObject(Obj11);
-        if (Obj12 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj12, null)) transformStorageObj12.StoreFromGameObject(Obj12);
-        if (Obj13 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj13, null)) transformStorageObj13.StoreFromGameObject(Obj13);
-        if (Obj14 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj14, null)) transformStorageObj14.StoreFromGameObject(Obj14);
-        if (Obj15 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj15, null)) transformStorageObj15.StoreFromGameObject(Obj15);
-        if (Obj16 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj16, null)) transformStorageObj16.StoreFromGameObject(Obj16);
-        if (Obj17 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj17, null)) transformStorageObj17.StoreFromGameObject(Obj17);
-        if (Obj18 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj18, null)) transformStorageObj18.StoreFromGameObject(Obj18);
-        if (Obj19 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj19, null)) transformStorageObj19.StoreFromGameObject(Obj19);
-        if (Obj20 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj20, null)) transformStorageObj20.StoreFromGameObject(Obj20);
+        if (ObjEditMover != null) transformStorageObjEditMover.StoreFromGameObject(ObjEditMover);
+        if (ObjEditRotator != null) transformStorageObjEditRotator.StoreFromGameObject(ObjEditRotator);
+        if (ObjEditScalor != null) transformStorageObjEditScalor.StoreFromGameObject(ObjEditScalor);
+        if (Obj00 != null) transformStorageObj00.StoreFromGameObject(Obj00);
+        if (Obj01 != null) transformStorageObj01.StoreFromGameObject(Obj01);
+        if (Obj02 != null) transformStorageObj02.StoreFromGameObject(Obj02);
+        if (Obj03 != null) transformStorageObj03.StoreFromGameObject(Obj03);
+        if (Obj04 != null) transformStorageObj04.StoreFromGameObject(Obj04);
+        if (Obj05 != null) transformStorageObj05.StoreFromGameObject(Obj05);
+        if (Obj06 != null) transformStorageObj06.StoreFromGameObject(Obj06);
+        if (Obj07 != null) transformStorageObj07.StoreFromGameObject(Obj07);
+        if (Obj08 != null) transformStorageObj08.StoreFromGameObject(Obj08);
+        if (Obj09 != null) transformStorageObj09.StoreFromGameObject(Obj09);
+        if (Obj10 != null) transformStorageObj10.StoreFromGameObject(Obj10);
+        if (Obj11 != null) transformStorageObj11.StoreFromGameObject(Obj11);
+        if (Obj12 != null) transformStorageObj12.StoreFromGameObject(Obj12);
+        if (Obj13 != null) transformStorageObj13.StoreFromGameObject(Obj13);
+        if (Obj14 != null) transformStorageObj14.StoreFromGameObject(Obj14);
+        if (Obj15 != null) transformStorageObj15.StoreFromGameObject(Obj15);
+        if (Obj16 != null) transformStorageObj16.StoreFromGameObject(Obj16);
+        if (Obj17 != null) transformStorageObj17.StoreFromGameObject(Obj17);
+        if (Obj18 != null) transformStorageObj18.StoreFromGameObject(Obj18);
+        if (Obj19 != null) transformStorageObj19.StoreFromGameObject(Obj19);
+        if (Obj20 != null) transformStorageObj20.StoreFromGameObject(Obj20);
     }
 
     public static void LoadSavedTransformationOfObjects()
     {
-        if (ObjEditMover != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditMover, null)) transformStorageObjEditMover.CopyStorageToGameObject(ObjEditMover);
-        if (ObjEditRotator != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditRotator, null)) transformStorageObjEditRotator.CopyStorageToGameObject(ObjEditRotator);
-        if (ObjEditScalor != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObjEditScalor, null)) transformStorageObjEditScalor.CopyStorageToGameObject(ObjEditScalor);
-        if (Obj00 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj00, null)) transformStorageObj00.CopyStorageToGameObject(Obj00);
-        if (Obj01 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj01, null)) transformStorageObj01.CopyStorageToGameObject(Obj01);
-        if (Obj02 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj02, null)) transformStorageObj02.CopyStorageToGameObject(Obj02);
-        if (Obj03 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj03, null)) transformStorageObj03.CopyStorageToGameObject(Obj03);
-        if (Obj04 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj04, null)) transformStorageObj04.CopyStorageToGameObject(Obj04);
-        if (Obj05 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj05, null)) transformStorageObj05.CopyStorageToGameObject(Obj05);
-        if (Obj06 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj06, null)) transformStorageObj06.CopyStorageToGameObject(Obj06);
-        if (Obj07 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj07, null)) transformStorageObj07.CopyStorageToGameObject(Obj07);
-        if (Obj08 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj08, null)) transformStorageObj08.CopyStorageToGameObject(Obj08);
-        if (Obj09 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj09, null)) transformStorageObj09.CopyStorageToGameObject(Obj09);
-        if (Obj10 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj10, null)) transformStorageObj10.CopyStorageToGameObject(Obj10);
-        if (Obj11 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj11, null)) transformStorageObj11.CopyStorageToGameObject(Obj11);
-        if (Obj12 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj12, null)) transformStorageObj12.CopyStorageToGameObject(Obj12);
-        if (Obj13 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj13, null)) transformStorageObj13.CopyStorageToGameObject(Obj13);
-        if (Obj14 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj14, null)) transformStorageObj14.CopyStorageToGameObject(Obj14);
-        if (Obj15 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj15, null)) transformStorageObj15.CopyStorageToGameObject(Obj15);
-        if (Obj16 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj16, null)) transformStorageObj16.CopyStorageToGameObject(Obj16);
-        if (Obj17 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj17, null)) transformStorageObj17.CopyStorageToGameObject(Obj17);
-        if (Obj18 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj18, null)) transformStorageObj18.CopyStorageToGameObject(Obj18);
-        if (Obj19 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj19, null)) transformStorageObj19.CopyStorageToGameObject(Obj19);
-        if (Obj20 != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(transformStorageObj20, null)) transformStorageObj20.CopyStorageToGameObject(Obj20);
+        if (ObjEditMover != null) transformStorageObjEditMover.CopyStorageToGameObject(ObjEditMover);
+        if (ObjEditRotator != null) transformStorageObjEditRotator.CopyStorageToGameObject(ObjEditRotator);
+        if (ObjEditScalor != null) transformStorageObjEditScalor.CopyStorageToGameObject(ObjEditScalor);
+        if (Obj00 != null) transformStorageObj00.CopyStorageToGameObject(Obj00);
+        if (Obj01 != null) transformStorageObj01.CopyStorageToGameObject(Obj01);
+        if (Obj02 != null) transformStorageObj02.CopyStorageToGameObject(Obj02);
+        if (Obj03 != null) transformStorageObj03.CopyStorageToGameObject(Obj03);
+        if (Obj04 != null) transformStorageObj04.CopyStorageToGameObject(Obj04);
+        if (Obj05 != null) transformStorageObj05.CopyStorageToGameObject(Obj05);
+        if (Obj06 != null) transformStorageObj06.CopyStorageToGameObject(Obj06);
+        if (Obj07 != null) transformStorageObj07.CopyStorageToGameObject(Obj07);
+        if (Obj08 != null) transformStorageObj08.CopyStorageToGameObject(Obj08);
+        if (Obj09 != null) transformStorageObj09.CopyStorageToGameObject(Obj09);
+        if (Obj10 != null) transformStorageObj10.CopyStorageToGameObject(Obj10);
+        if (Obj11 != null) transformStorageObj11.CopyStorageToGameObject(Obj11);
+        if (Obj12 != null) transformStorageObj12.CopyStorageToGameObject(Obj12);
+        if (Obj13 != null) transformStorageObj13.CopyStorageToGameObject(Obj13);
+        if (Obj14 != null) transformStorageObj14.CopyStorageToGameObject(Obj14);
+        if (Obj15 != null) transformStorageObj15.CopyStorageToGameObject(Obj15);
+        if (Obj16 != null) transformStorageObj16.CopyStorageToGameObject(Obj16);
+        if (Obj17 != null) transformStorageObj17.CopyStorageToGameObject(Obj17);
+        if (Obj18 != null) transformStorageObj18.CopyStorageToGameObject(Obj18);
+        if (Obj19 != null) transformStorageObj19.CopyStorageToGameObject(Obj19);
+        if (Obj20 != null) transformStorageObj20.CopyStorageToGameObject(Obj20);
     }
 
     public static void SetActivityObject(bool setting, GameObject obj)
@@ -881,7 +835,7 @@ public class Globals : MonoBehaviour
             enableEditRotate = enableRotate;
             {
                 GameObject selectedObj = null;
-                if (objID == (-1))
+                if (objID == -1)
                 {
                     curSelectedObjID = 0;
                     hideEditHelpers();
@@ -893,7 +847,7 @@ public class Globals : MonoBehaviour
                     lastMouseDownTime = Time.realtimeSinceStartup;
                     isMouseUserPerspective = true;
                 }
-                else if (objID == (-2))
+                else if (objID == -2)
                 {
                     if (!MenueMain.enableShowGUI) return;
                     lastMouseDownX = Input.mousePosition.x;
@@ -904,7 +858,7 @@ public class Globals : MonoBehaviour
                     hideScalor();
                     isEditMoveDown = true;
                 }
-                else if (objID == (-3))
+                else if (objID == -3)
                 {
                     if (!MenueMain.enableShowGUI) return;
                     lastMouseDownX = Input.mousePosition.x;
@@ -915,7 +869,7 @@ public class Globals : MonoBehaviour
                     hideScalor();
                     isEditRotateDown = true;
                 }
-                else if (objID == (-4))
+                else if (objID == -4)
                 {
                     if (!MenueMain.enableShowGUI) return;
                     lastMouseDownX = Input.mousePosition.x;
@@ -996,27 +950,23 @@ public class Globals : MonoBehaviour
         if (objSelected)
         {
             {
-                float selectedX = objSelected.transform.position.x;
                 Vector3 withX = ObjEditMover.transform.position;
-                withX.x = selectedX;
+                withX.x = objSelected.transform.position.x;
                 ObjEditMover.transform.position = withX;
                 {
-                    float selectedY = objSelected.transform.position.y;
                     Vector3 withY = ObjEditMover.transform.position;
-                    withY.y = selectedY;
+                    withY.y = objSelected.transform.position.y;
                     ObjEditMover.transform.position = withY;
-                    float selectedZ = objSelected.transform.position.z;
                     Vector3 withZ = ObjEditMover.transform.position;
-                    withZ.z = selectedZ;
+                    withZ.z = objSelected.transform.position.z;
                     ObjEditMover.transform.position = withZ;
                     if (ObjEditMover.animation) ObjEditMover.animation.Play();
                 }
             }
         }
 
-        var offsetZ = ObjEditMover.transform.position.z - spaceEdits;
         Vector3 withOffset = ObjEditMover.transform.position;
-        withOffset.z = offsetZ;
+        withOffset.z = ObjEditMover.transform.position.z - spaceEdits;
         ObjEditMover.transform.position = withOffset;
         ObjEditMover.rigidbody.angularVelocity = Vector3.zero;
         ObjEditMover.rigidbody.velocity = Vector3.zero;
@@ -1028,31 +978,26 @@ public class Globals : MonoBehaviour
         if (objSelected)
         {
             {
-                float selectedX = objSelected.transform.position.x;
                 Vector3 withX = ObjEditRotator.transform.position;
-                withX.x = selectedX;
+                withX.x = objSelected.transform.position.x;
                 ObjEditRotator.transform.position = withX;
                 {
-                    float selectedY = objSelected.transform.position.y;
                     Vector3 withY = ObjEditRotator.transform.position;
-                    withY.y = selectedY;
+                    withY.y = objSelected.transform.position.y;
                     ObjEditRotator.transform.position = withY;
-                    float selectedZ = objSelected.transform.position.z;
                     Vector3 withZ = ObjEditRotator.transform.position;
-                    withZ.z = selectedZ;
+                    withZ.z = objSelected.transform.position.z;
                     ObjEditRotator.transform.position = withZ;
-                    float selectedRotationZ = objSelected.transform.rotation.z;
                     Quaternion withRotationZ = ObjEditRotator.transform.rotation;
-                    withRotationZ.z = selectedRotationZ;
+                    withRotationZ.z = objSelected.transform.rotation.z;
                     ObjEditRotator.transform.rotation = withRotationZ;
                     if (ObjEditRotator.animation) ObjEditRotator.animation.Play();
                 }
             }
         }
 
-        var offsetZ = ObjEditRotator.transform.position.z - spaceEdits;
         Vector3 withOffset = ObjEditRotator.transform.position;
-        withOffset.z = offsetZ;
+        withOffset.z = ObjEditRotator.transform.position.z - spaceEdits;
         ObjEditRotator.transform.position = withOffset;
         ObjEditRotator.rigidbody.angularVelocity = Vector3.zero;
         ObjEditRotator.rigidbody.velocity = Vector3.zero;
@@ -1064,31 +1009,26 @@ public class Globals : MonoBehaviour
         if (objSelected)
         {
             {
-                float selectedX = objSelected.transform.position.x;
                 Vector3 withX = ObjEditScalor.transform.position;
-                withX.x = selectedX;
+                withX.x = objSelected.transform.position.x;
                 ObjEditScalor.transform.position = withX;
                 {
-                    float selectedY = objSelected.transform.position.y;
                     Vector3 withY = ObjEditScalor.transform.position;
-                    withY.y = selectedY;
+                    withY.y = objSelected.transform.position.y;
                     ObjEditScalor.transform.position = withY;
-                    float selectedZ = objSelected.transform.position.z;
                     Vector3 withZ = ObjEditScalor.transform.position;
-                    withZ.z = selectedZ;
+                    withZ.z = objSelected.transform.position.z;
                     ObjEditScalor.transform.position = withZ;
-                    float selectedRotationZ = objSelected.transform.rotation.z;
                     Quaternion withRotationZ = ObjEditScalor.transform.rotation;
-                    withRotationZ.z = selectedRotationZ;
+                    withRotationZ.z = objSelected.transform.rotation.z;
                     ObjEditScalor.transform.rotation = withRotationZ;
                     if (ObjEditScalor.animation) ObjEditScalor.animation.Play();
                 }
             }
         }
 
-        var offsetZ = ObjEditScalor.transform.position.z - spaceEdits;
         Vector3 withOffset = ObjEditScalor.transform.position;
-        withOffset.z = offsetZ;
+        withOffset.z = ObjEditScalor.transform.position.z - spaceEdits;
         ObjEditScalor.transform.position = withOffset;
         ObjEditScalor.rigidbody.angularVelocity = Vector3.zero;
         ObjEditScalor.rigidbody.velocity = Vector3.zero;
@@ -1118,9 +1058,8 @@ public class Globals : MonoBehaviour
             nAnimEditablesObjIDSubCount = 1;
             if (ObjEditable)
             {
-                var positionZ = ObjEditable.transform.position.z - 10;
                 Vector3 position = ObjEditable.transform.position;
-                position.z = positionZ;
+                position.z = ObjEditable.transform.position.z - 10;
                 ObjEditable.transform.position = position;
                 ObjEditable.animation.Play();
             }
@@ -1134,9 +1073,8 @@ public class Globals : MonoBehaviour
         nAnimEditablesObjIDSubCount = 1;
         if (ObjEditable)
         {
-            var positionZ = ObjEditable.transform.position.z + 10;
             Vector3 position = ObjEditable.transform.position;
-            position.z = positionZ;
+            position.z = ObjEditable.transform.position.z + 10;
             ObjEditable.transform.position = position;
             ObjEditable.animation.Stop();
         }
@@ -1186,18 +1124,15 @@ public class Globals : MonoBehaviour
 
     private static void _checkExternEditables(GameObject go)
     {
-        IdentityClick icl = null;
-        icl = (IdentityClick) go.GetComponentInChildren(typeof(IdentityClick));
+        IdentityClick icl = (IdentityClick) go.GetComponentInChildren(typeof(IdentityClick));
         if (icl && go && ObjEditable)
         {
             {
-                float goX = go.transform.position.x;
                 Vector3 withX = ObjEditable.transform.position;
-                withX.x = goX;
+                withX.x = go.transform.position.x;
                 ObjEditable.transform.position = withX;
-                float goY = go.transform.position.y;
                 Vector3 withY = ObjEditable.transform.position;
-                withY.y = goY;
+                withY.y = go.transform.position.y;
                 ObjEditable.transform.position = withY;
             }
         }
