@@ -33,9 +33,8 @@ public class Menu : MonoBehaviour
         objEditMove = GameObject.Find("Edit-Move");
         if(objEditMove != null)
         {
-            int nStandardX = -50;
             Vector3 editPos = objEditMove.transform.position;
-            editPos.x = nStandardX;
+            editPos.x = -50;
             objEditMove.transform.position = editPos;
         }
 	}

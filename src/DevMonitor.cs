@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class DevMonitor : MonoBehaviour
@@ -38,9 +37,8 @@ public class DevMonitor : MonoBehaviour
         {
             monitorCam = (GameObject) Instantiate(Resources.Load("MonitorCam") as GameObject, transform.position, transform.rotation);
             
-            int camDistance = 30;
             Vector3 posMonitorCam = monitorCam.transform.position;
-            posMonitorCam.z = camDistance;
+            posMonitorCam.z = 30;
             monitorCam.transform.position = posMonitorCam;
             
             monitorCam.SetActive(false);
@@ -94,7 +92,7 @@ public class DevMonitor : MonoBehaviour
         GUI.Box(new Rect(rectMonitor.xMin + 3, rectMonitor.yMin + 13, widthMonitor - 6, 19), string.Empty);
         
         if (goCurSelected )
-            GUI.Label(new Rect(rectMonitor.xMin + 5, rectMonitor.yMin + 15, widthMonitor - 10, 15), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("selected.name= [", goCurSelected.name), "], .tag= ["), goCurSelected.tag), "]"));        
+            GUI.Label(new Rect(rectMonitor.xMin + 5, rectMonitor.yMin + 15, widthMonitor - 10, 15), "selected.name= [" + goCurSelected.name + "], .tag= [" + goCurSelected.tag + "]");        
         else
             GUI.Label(new Rect(rectMonitor.xMin + 5, rectMonitor.yMin + 15, widthMonitor - 10, 15), "selected: NONE (with Rigidbody)");
         
@@ -115,7 +113,7 @@ public class DevMonitor : MonoBehaviour
         string distanceCamStr;
         float parsedValue;
         
-        for(;;){if ( useCam = GUI.Toggle(new Rect(x, y, 80, 15), useCam, "DevCam") )
+        if ( useCam = GUI.Toggle(new Rect(x, y, 80, 15), useCam, "DevCam") )
         {
             // V=Vorne
             _camV = GUI.Toggle(new Rect(x + 80, y, 30, 15), _camV, "V");
@@ -131,7 +129,7 @@ public class DevMonitor : MonoBehaviour
                 GUI.Toggle(new Rect(x + 90 + 80, y, 30, 15), false, "O");
                 GUI.Toggle(new Rect(x + 120 + 80, y, 30, 15), false, "U");
                 
-                distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), RuntimeServices.op_Addition(string.Empty, distanceCam));    
+                distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), string.Empty + distanceCam);    
                 if (float.TryParse(distanceCamStr, out parsedValue)) distanceCam = parsedValue;
                 
                 monitorCam.transform.position = goCurSelected.transform.position;
@@ -148,9 +146,8 @@ public class DevMonitor : MonoBehaviour
                     _camRotatedR = false;
                 }
                                 
-                float camDistance = goCurSelected.transform.position.z - distanceCam;
                 Vector3 posMonitorCam = monitorCam.transform.position;
-                posMonitorCam.z = camDistance;
+                posMonitorCam.z = goCurSelected.transform.position.z - distanceCam;
                 monitorCam.transform.position = posMonitorCam;
                 
                 monitorCam.SetActive(true);
@@ -170,14 +167,13 @@ public class DevMonitor : MonoBehaviour
                 GUI.Toggle(new Rect(x + 90 + 80, y, 30, 15), false, "O");
                 GUI.Toggle(new Rect(x + 120 + 80, y, 30, 15), false, "U");
                 
-                distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), RuntimeServices.op_Addition(string.Empty, distanceCam));   
+                distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), string.Empty + distanceCam);   
                 if (float.TryParse(distanceCamStr, out parsedValue)) distanceCam = parsedValue;
                 
                 monitorCam.transform.position = goCurSelected.transform.position;
                 
-                float camDistance = goCurSelected.transform.position.x - distanceCam;
                 Vector3 posMonitorCam = monitorCam.transform.position;
-                posMonitorCam.x = camDistance;
+                posMonitorCam.x = goCurSelected.transform.position.x - distanceCam;
                 monitorCam.transform.position = posMonitorCam;
         
                 if (!_camRotatedL)
@@ -207,14 +203,13 @@ public class DevMonitor : MonoBehaviour
                 GUI.Toggle(new Rect(x + 90 + 80, y, 30, 15), false, "O");
                 GUI.Toggle(new Rect(x + 120 + 80, y, 30, 15), false, "U");
                 
-                distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), RuntimeServices.op_Addition(string.Empty, distanceCam));   
+                distanceCamStr = GUI.TextField(new Rect(x + 150 + 80, y, 50, 20), string.Empty + distanceCam);   
                 if (float.TryParse(distanceCamStr, out parsedValue)) distanceCam = parsedValue;
                 
                 monitorCam.transform.position = goCurSelected.transform.position;
                 
-                float camDistance = goCurSelected.transform.position.x + distanceCam;
                 Vector3 posMonitorCam = monitorCam.transform.position;
-                posMonitorCam.x = camDistance;
+                posMonitorCam.x = goCurSelected.transform.position.x + distanceCam;
                 monitorCam.transform.position = posMonitorCam;
         
                 if (!_camRotatedR)
@@ -238,7 +233,6 @@ public class DevMonitor : MonoBehaviour
                 // activate MainCamera
                 GameObject.FindGameObjectWithTag("MainCamera").SetActive(true);
             }
-        break;}
         
         /* select object for transform
         ----------------------------------------------------*/
@@ -247,8 +241,8 @@ public class DevMonitor : MonoBehaviour
         // BG - position and rotation
         GUI.skin.label.fontSize = 12;
         GUI.Box(new Rect(rectMonitor.xMin + 3, y + 5 + 18, widthMonitor - 6, 38), string.Empty);
-        GUI.Label(new Rect(rectMonitor.xMin + 5, y + 5 + 17, widthMonitor - 10, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Position: ", goCurSelected.transform.position.ToString()), ", Rotation: "), goCurSelected.transform.rotation.ToString()));
-        GUI.Label(new Rect(rectMonitor.xMin + 5, y + 5 + 34, widthMonitor - 10, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Velocity: ", goCurSelected.transform.rigidbody.velocity.ToString()), ", angularVelocity: "), goCurSelected.transform.rigidbody.angularVelocity.ToString()));
+        GUI.Label(new Rect(rectMonitor.xMin + 5, y + 5 + 17, widthMonitor - 10, 20), "Position: " + goCurSelected.transform.position.ToString() + ", Rotation: " + goCurSelected.transform.rotation.ToString());
+        GUI.Label(new Rect(rectMonitor.xMin + 5, y + 5 + 34, widthMonitor - 10, 20), "Velocity: " + goCurSelected.transform.rigidbody.velocity.ToString() + ", angularVelocity: " + goCurSelected.transform.rigidbody.angularVelocity.ToString());
         
         // TRANSFORM GameObject - selct X,Y,Z with the keys
         if (Input.GetKeyUp("x")) _axis = "X";
@@ -259,12 +253,12 @@ public class DevMonitor : MonoBehaviour
         GUI.Label(new Rect(rectMonitor.xMin + 5 + 100, y + 10 + 51, 40, 20), "value: ");
                 
         GUI.skin.label.fontSize = 14;
-        GUI.Label(new Rect(rectMonitor.xMin + 5 + 200, y + 10 + 51+2, 40, 20), RuntimeServices.op_Addition("axis: ", _axis));
+        GUI.Label(new Rect(rectMonitor.xMin + 5 + 200, y + 10 + 51+2, 40, 20), "axis: " + _axis);
          
         GUI.skin.label.fontSize = 12;
 
         string lenghtTransformStr;
-        lenghtTransformStr = GUI.TextField(new Rect(rectMonitor.xMin + 5 + 100 + 40, y + 10 + 51+1, 50, 20), RuntimeServices.op_Addition(string.Empty, _lenghtTransform));
+        lenghtTransformStr = GUI.TextField(new Rect(rectMonitor.xMin + 5 + 100 + 40, y + 10 + 51+1, 50, 20), string.Empty + _lenghtTransform);
         if (float.TryParse(lenghtTransformStr, out parsedValue)) _lenghtTransform = parsedValue;  
                
         GUI.Box(new Rect(rectMonitor.xMin + 3, y + 15 + 68, widthMonitor - 6, 60), string.Empty);
@@ -275,22 +269,19 @@ public class DevMonitor : MonoBehaviour
             if (_axis == "X")
             {   
                 Vector3 setGOPositionX = goCurSelected.transform.position;
-                float setGOPositionXFloat = goCurSelected.transform.position.x + _lenghtTransform;
-                setGOPositionX.x = setGOPositionXFloat;
+                setGOPositionX.x = goCurSelected.transform.position.x + _lenghtTransform;
                 goCurSelected.transform.position = setGOPositionX;
             }
             else if (_axis == "Y")
             {
                 Vector3 setGOPositionY = goCurSelected.transform.position;
-                float setGOPositionYFloat = goCurSelected.transform.position.y + _lenghtTransform;
-                setGOPositionY.y = setGOPositionYFloat;
+                setGOPositionY.y = goCurSelected.transform.position.y + _lenghtTransform;
                 goCurSelected.transform.position = setGOPositionY;
             }
             else if (_axis == "Z")
             {
                 Vector3 setGOPositionZ = goCurSelected.transform.position;
-                float setGOPositionZFloat = goCurSelected.transform.position.z + _lenghtTransform;
-                setGOPositionZ.z = setGOPositionZFloat;
+                setGOPositionZ.z = goCurSelected.transform.position.z + _lenghtTransform;
                 goCurSelected.transform.position = setGOPositionZ;
             }
         }   
@@ -299,22 +290,19 @@ public class DevMonitor : MonoBehaviour
             if (_axis == "X")
             {   
                 Vector3 setGOPositionX = goCurSelected.transform.position;
-                float setGOPositionXFloat = goCurSelected.transform.position.x + (_lenghtTransform * 3);
-                setGOPositionX.x = setGOPositionXFloat;
+                setGOPositionX.x = goCurSelected.transform.position.x + (_lenghtTransform * 3);
                 goCurSelected.transform.position = setGOPositionX;
             }
             else if (_axis == "Y")
             {
                 Vector3 setGOPositionY = goCurSelected.transform.position;
-                float setGOPositionYFloat = goCurSelected.transform.position.y + (_lenghtTransform * 3);
-                setGOPositionY.y = setGOPositionYFloat;
+                setGOPositionY.y = goCurSelected.transform.position.y + (_lenghtTransform * 3);
                 goCurSelected.transform.position = setGOPositionY;
             }
             else if (_axis == "Z")
             {
                 Vector3 setGOPositionZ = goCurSelected.transform.position;
-                float setGOPositionZFloat = goCurSelected.transform.position.z + (_lenghtTransform * 3);
-                setGOPositionZ.z = setGOPositionZFloat;
+                setGOPositionZ.z = goCurSelected.transform.position.z + (_lenghtTransform * 3);
                 goCurSelected.transform.position = setGOPositionZ;
             }
         }
@@ -323,22 +311,19 @@ public class DevMonitor : MonoBehaviour
             if (_axis == "X")
             {   
                 Vector3 setGOPositionX = goCurSelected.transform.position;
-                float setGOPositionXFloat = goCurSelected.transform.position.x + (_lenghtTransform * 5);
-                setGOPositionX.x = setGOPositionXFloat;
+                setGOPositionX.x = goCurSelected.transform.position.x + (_lenghtTransform * 5);
                 goCurSelected.transform.position = setGOPositionX;
             }
             else if (_axis == "Y")
             {
                 Vector3 setGOPositionY = goCurSelected.transform.position;
-                float setGOPositionYFloat = goCurSelected.transform.position.y + (_lenghtTransform * 5);
-                setGOPositionY.y = setGOPositionYFloat;
+                setGOPositionY.y = goCurSelected.transform.position.y + (_lenghtTransform * 5);
                 goCurSelected.transform.position = setGOPositionY;
             }
             else if (_axis == "Z")
             {
                 Vector3 setGOPositionZ = goCurSelected.transform.position;
-                float setGOPositionZFloat = goCurSelected.transform.position.z + (_lenghtTransform * 5);
-                setGOPositionZ.z = setGOPositionZFloat;
+                setGOPositionZ.z = goCurSelected.transform.position.z + (_lenghtTransform * 5);
                 goCurSelected.transform.position = setGOPositionZ;
             }                       
         }
@@ -347,22 +332,19 @@ public class DevMonitor : MonoBehaviour
             if (_axis == "X")
             {   
                 Vector3 setGOPositionX = goCurSelected.transform.position;
-                float setGOPositionXFloat = goCurSelected.transform.position.x - _lenghtTransform;
-                setGOPositionX.x = setGOPositionXFloat;
+                setGOPositionX.x = goCurSelected.transform.position.x - _lenghtTransform;
                 goCurSelected.transform.position = setGOPositionX;
             }
             else if (_axis == "Y")
             {
                 Vector3 setGOPositionY = goCurSelected.transform.position;
-                float setGOPositionYFloat = goCurSelected.transform.position.y - _lenghtTransform;
-                setGOPositionY.y = setGOPositionYFloat;
+                setGOPositionY.y = goCurSelected.transform.position.y - _lenghtTransform;
                 goCurSelected.transform.position = setGOPositionY;
             }
             else if (_axis == "Z")
             {
                 Vector3 setGOPositionZ = goCurSelected.transform.position;
-                float setGOPositionZFloat = goCurSelected.transform.position.z - _lenghtTransform;
-                setGOPositionZ.z = setGOPositionZFloat;
+                setGOPositionZ.z = goCurSelected.transform.position.z - _lenghtTransform;
                 goCurSelected.transform.position = setGOPositionZ;
             }
         }   
@@ -371,22 +353,19 @@ public class DevMonitor : MonoBehaviour
             if (_axis == "X")
             {   
                 Vector3 setGOPositionX = goCurSelected.transform.position;
-                float setGOPositionXFloat = goCurSelected.transform.position.x - (_lenghtTransform * 3);
-                setGOPositionX.x = setGOPositionXFloat;
+                setGOPositionX.x = goCurSelected.transform.position.x - (_lenghtTransform * 3);
                 goCurSelected.transform.position = setGOPositionX;
             }
             else if (_axis == "Y")
             {
                 Vector3 setGOPositionY = goCurSelected.transform.position;
-                float setGOPositionYFloat = goCurSelected.transform.position.y - (_lenghtTransform * 3);
-                setGOPositionY.y = setGOPositionYFloat;
+                setGOPositionY.y = goCurSelected.transform.position.y - (_lenghtTransform * 3);
                 goCurSelected.transform.position = setGOPositionY;
             }
             else if (_axis == "Z")
             {
                 Vector3 setGOPositionZ = goCurSelected.transform.position;
-                float setGOPositionZFloat = goCurSelected.transform.position.z - (_lenghtTransform * 3);
-                setGOPositionZ.z = setGOPositionZFloat;
+                setGOPositionZ.z = goCurSelected.transform.position.z - (_lenghtTransform * 3);
                 goCurSelected.transform.position = setGOPositionZ;
             }
         }
@@ -395,22 +374,19 @@ public class DevMonitor : MonoBehaviour
             if (_axis == "X")
             {   
                 Vector3 setGOPositionX = goCurSelected.transform.position;
-                float setGOPositionXFloat = goCurSelected.transform.position.x - (_lenghtTransform * 5);
-                setGOPositionX.x = setGOPositionXFloat;
+                setGOPositionX.x = goCurSelected.transform.position.x - (_lenghtTransform * 5);
                 goCurSelected.transform.position = setGOPositionX;
             }
             else if (_axis == "Y")
             {
                 Vector3 setGOPositionY = goCurSelected.transform.position;
-                float setGOPositionYFloat = goCurSelected.transform.position.y - (_lenghtTransform * 5);
-                setGOPositionY.y = setGOPositionYFloat;
+                setGOPositionY.y = goCurSelected.transform.position.y - (_lenghtTransform * 5);
                 goCurSelected.transform.position = setGOPositionY;
             }
             else if (_axis == "Z")
             {
                 Vector3 setGOPositionZ = goCurSelected.transform.position;
-                float setGOPositionZFloat = goCurSelected.transform.position.z - (_lenghtTransform * 5);
-                setGOPositionZ.z = setGOPositionZFloat;
+                setGOPositionZ.z = goCurSelected.transform.position.z - (_lenghtTransform * 5);
                 goCurSelected.transform.position = setGOPositionZ;
             }             
         }

@@ -39,8 +39,7 @@ public class Logo2 : MonoBehaviour
         yield return new WaitForSeconds(secondsFadeOut);
 
         //load the fade from Camera and call methods of it
-        Fade scr = null;
-        scr = (Fade)Camera.main.GetComponent("Fade");
+        Fade scr = (Fade)Camera.main.GetComponent("Fade");
         scr.fadeOutTexture = (Texture2D)Resources.Load("texBlackFadeScences");
         scr.fadeOut();
     }
@@ -51,8 +50,7 @@ public class Logo2 : MonoBehaviour
         yield return new WaitForSeconds(secondsFadeInLogo);
 
         //load the fade from Camera and call methods of it
-        Fade scr = null;
-        scr = (Fade)Camera.main.GetComponent("Fade");
+        Fade scr = (Fade)Camera.main.GetComponent("Fade");
         scr.fadeOutTexture = (Texture2D)Resources.Load("X-Physic");
         scr.fadeIn();
     }
@@ -60,8 +58,7 @@ public class Logo2 : MonoBehaviour
 
     public void OnGUI()
     {
-        Fade scr = null;
-        scr = (Fade)Camera.main.GetComponent("Fade");
+        Fade scr = (Fade)Camera.main.GetComponent("Fade");
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), scr.fadeOutTexture);
     }
 }
