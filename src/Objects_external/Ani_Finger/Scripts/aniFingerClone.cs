@@ -18,7 +18,7 @@ public class aniFingerClone : MonoBehaviour
 	private bool oldZSet;
 	
 	//for show/hide
-	private GameObject gogo31;
+	private GameObject goLed;
 	
 	public aniFingerClone()
 	{
@@ -77,24 +77,24 @@ public class aniFingerClone : MonoBehaviour
 	
 	public virtual void OnShowSet()
 	{
-		gogo31 = GameObject.FindGameObjectWithTag("LED_GRUEN");
-		gogo31.renderer.enabled = true;
-		gogo31 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
-		gogo31.renderer.enabled = true;
-		gogo31 = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
-		gogo31.renderer.enabled = true;
+		goLed = GameObject.FindGameObjectWithTag("LED_GRUEN");
+		goLed.renderer.enabled = true;
+		goLed = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+		goLed.renderer.enabled = true;
+		goLed = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
+		goLed.renderer.enabled = true;
 	}
 	
 	public virtual void OnHideSet()
 	{
-		gogo31 = GameObject.FindGameObjectWithTag("LED_GRUEN");
-		gogo31.renderer.enabled = false;
-		gogo31 = GameObject.FindGameObjectWithTag("LED_ROT");
-		gogo31.renderer.enabled = false;
-		gogo31 = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
-		gogo31.renderer.enabled = false;
-		gogo31 = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
-		gogo31.renderer.enabled = false;
+		goLed = GameObject.FindGameObjectWithTag("LED_GRUEN");
+		goLed.renderer.enabled = false;
+		goLed = GameObject.FindGameObjectWithTag("LED_ROT");
+		goLed.renderer.enabled = false;
+		goLed = GameObject.FindGameObjectWithTag("LED_GRUEN_EXT");
+		goLed.renderer.enabled = false;
+		goLed = GameObject.FindGameObjectWithTag("LED_ROT_EXT");
+		goLed.renderer.enabled = false;
 	}
 	
 	//obligatory

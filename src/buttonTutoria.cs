@@ -109,7 +109,7 @@ public class buttonTutoria : MonoBehaviour
 
 	public virtual void Update()
 	{
-		RaycastHit hit = default(RaycastHit);
+		RaycastHit hit;
 		Ray r = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (tm)
 		{
@@ -147,12 +147,10 @@ public class buttonTutoria : MonoBehaviour
 
 	private void PlayButtonSound()
 	{
-		GameObject go = null;
-		go = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
+		GameObject go = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
 		if ((bool)(UnityEngine.Object)go)
 		{
-			SoundManager sc = null;
-			sc = (SoundManager)go.GetComponent("SoundManager");
+			SoundManager sc = (SoundManager)go.GetComponent("SoundManager");
 			if ((bool)(UnityEngine.Object)sc)
 			{
 				sc.PlaySound(0);
@@ -171,14 +169,12 @@ public class buttonTutoria : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		Camera.main.GetComponent<Animation>()["aniCamHautMenueBack"].speed = 0.75f;
 		Camera.main.GetComponent<Animation>().Play("aniCamHautMenueBack");
-		GameObject goPlane = null;
-		goPlane = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
+		GameObject goPlane = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
 		if ((bool)(UnityEngine.Object)goPlane)
 		{
 			goPlane.GetComponent<Animation>().Play("aniShadowShadowBack");
 		}
-		Fade scrFad = null;
-		scrFad = (Fade)Camera.main.GetComponent("Fade");
+		Fade scrFad = (Fade)Camera.main.GetComponent("Fade");
 		scrFad.fadeOut();
 		StartCoroutine(MenueMain._yieldTutorial());
 	}

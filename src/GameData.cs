@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -48,7 +47,7 @@ public class GameData : MonoBehaviour
 	
 	public static bool IsLevelFinished(int levID)
 	{
-		return IsKey(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, FINISH_LEVEL), (object)levID));
+		return IsKey(FINISH_LEVEL + levID);
 	}
 	
 	public static int GetCurHighestFinishedLevel()
@@ -63,28 +62,28 @@ public class GameData : MonoBehaviour
 	
 	public static void SaveFinishLevel(int levID)
 	{
-		SaveInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, FINISH_LEVEL), (object)levID), 1);
+		SaveInt(FINISH_LEVEL + levID, 1);
 	}
 	
 	public static void CountFinishLevel()
 	{
 		int count;
 		
-		if (IsKey(RuntimeServices.op_Addition(string.Empty, FIN_LEV_COUNT)))
+		if (IsKey(FIN_LEV_COUNT))
 		{
-			count = LoadInt(RuntimeServices.op_Addition(string.Empty, FIN_LEV_COUNT));
+			count = LoadInt(FIN_LEV_COUNT);
 			count++;
-			SaveInt(RuntimeServices.op_Addition(string.Empty, FIN_LEV_COUNT), count);
+			SaveInt(FIN_LEV_COUNT, count);
 		}
 		else
 		{
-			SaveInt(RuntimeServices.op_Addition(string.Empty, FIN_LEV_COUNT), 1);
+			SaveInt(FIN_LEV_COUNT, 1);
 		}
 	}
 	
 	public static void SaveCurHighestFinishedLevel(int curMaxLevID)
 	{
-		SaveInt(RuntimeServices.op_Addition(string.Empty, CUR_MAX_LEVEL), curMaxLevID);
+		SaveInt(CUR_MAX_LEVEL, curMaxLevID);
 	}
 	
 	public static int GetCountFinishedLevel()

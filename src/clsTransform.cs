@@ -136,28 +136,22 @@ public class clsTransform : MonoBehaviour
 				{
 					xPos = targetTransformList[indexTargetList].position.x;
 					posNew = transform.position;
-					float mv;
-					posNew.x = (mv = xPos);
-					Vector3 mw;
-					transform.position = (mw = posNew);
+					posNew.x = xPos;
+					transform.position = posNew;
 				}
 				else
 				{
 					ss = transform.position.x + ((targetTransformList[indexTargetList].localScale.x * 50) * UnityEngine.Time.deltaTime) / basicInternFactor * tmpDynamicSpeedMax;
 					posNew2 = transform.position;
-					float mz;
-					posNew2.x = (mz = ss);
-					Vector3 na;
-					transform.position = (na = posNew2);
+					posNew2.x = ss;
+					transform.position = posNew2;
 				}
 				if (!(transform.position.x <= targetTransformList[indexTargetList].position.x))
 				{
 					ss2 = targetTransformList[indexTargetList].position.x;
 					posNew3 = transform.position;
-					float ne;
-					posNew3.x = (ne = ss2);
-					Vector3 nf;
-					transform.position = (nf = posNew3);
+					posNew3.x = ss2;
+					transform.position = posNew3;
 				}
 			}
 			else
@@ -166,28 +160,22 @@ public class clsTransform : MonoBehaviour
 				{
 					ss3 = targetTransformList[indexTargetList].position.x;
 					posNew4 = transform.position;
-					float nh;
-					posNew4.x = (nh = ss3);
-					Vector3 ni;
-					transform.position = (ni = posNew4);
+					posNew4.x = ss3;
+					transform.position = posNew4;
 				}
 				else
 				{
 					ss4 = transform.position.x - ((targetTransformList[indexTargetList].localScale.x * 50) * UnityEngine.Time.deltaTime) / basicInternFactor * tmpDynamicSpeedMax;
 					posNew5 = transform.position;
-					float nl;
-					posNew5.x = (nl = ss4);
-					Vector3 nm;
-					transform.position = (nm = posNew5);
+					posNew5.x = ss4;
+					transform.position = posNew5;
 				}
 				if (!(transform.position.x >= targetTransformList[indexTargetList].position.x))
 				{
 					ss5 = targetTransformList[indexTargetList].position.x;
 					posNew6 = transform.position;
-					float nq;
-					posNew6.x = (nq = ss5);
-					Vector3 nr;
-					transform.position = (nr = posNew6);
+					posNew6.x = ss5;
+					transform.position = posNew6;
 				}
 			}
 		}
@@ -237,28 +225,22 @@ public class clsTransform : MonoBehaviour
 				{
 					yPos = targetTransformList[indexTargetList].position.y;
 					posNew = transform.position;
-					float mv;
-					posNew.y = (mv = yPos);
-					Vector3 mw;
-					transform.position = (mw = posNew);
+					posNew.y = yPos;
+					transform.position = posNew;
 				}
 				else
 				{
 					ss = transform.position.y + ((targetTransformList[indexTargetList].localScale.y * 50) * UnityEngine.Time.deltaTime) / basicInternFactor * tmpDynamicSpeedMax;
 					posNew2 = transform.position;
-					float mz;
-					posNew2.y = (mz = ss);
-					Vector3 na;
-					transform.position = (na = posNew2);
+					posNew2.y = ss;
+					transform.position = posNew2;
 				}
 				if (!(transform.position.y <= targetTransformList[indexTargetList].position.y))
 				{
 					ss2 = targetTransformList[indexTargetList].position.y;
 					posNew3 = transform.position;
-					float ne;
-					posNew3.y = (ne = ss2);
-					Vector3 nf;
-					transform.position = (nf = posNew3);
+					posNew3.y = ss2;
+					transform.position = posNew3;
 				}
 			}
 			else
@@ -267,28 +249,22 @@ public class clsTransform : MonoBehaviour
 				{
 					ss3 = targetTransformList[indexTargetList].position.y;
 					posNew4 = transform.position;
-					float nh;
-					posNew4.y = (nh = ss3);
-					Vector3 ni;
-					transform.position = (ni = posNew4);
+					posNew4.y = ss3;
+					transform.position = posNew4;
 				}
 				else
 				{
 					ss4 = transform.position.y - ((targetTransformList[indexTargetList].localScale.y * 50) * UnityEngine.Time.deltaTime) / basicInternFactor * tmpDynamicSpeedMax;
 					posNew5 = transform.position;
-					float nl;
-					posNew5.y = (nl = ss4);
-					Vector3 nm;
-					transform.position = (nm = posNew5);
+					posNew5.y = ss4;
+					transform.position = posNew5;
 				}
 				if (!(transform.position.y >= targetTransformList[indexTargetList].position.y))
 				{
 					ss5 = targetTransformList[indexTargetList].position.y;
 					posNew6 = transform.position;
-					float nq;
-					posNew6.y = (nq = ss5);
-					Vector3 nr;
-					transform.position = (nr = posNew6);
+					posNew6.y = ss5;
+					transform.position = posNew6;
 				}
 			}
 		}
@@ -338,28 +314,22 @@ public class clsTransform : MonoBehaviour
 				{
 					zPos = targetTransformList[indexTargetList].position.z;
 					posNew = transform.position;
-					float mv;
-					posNew.z = (mv = zPos);
-					Vector3 mw;
-					transform.position = (mw = posNew);
+					posNew.z = zPos;
+					transform.position = posNew;
 				}
 				else
 				{
 					ss = transform.position.z + ((targetTransformList[indexTargetList].localScale.z * 50) * UnityEngine.Time.deltaTime) / basicInternFactor * tmpDynamicSpeedMax;
 					posNew2 = transform.position;
-					float mz;
-					posNew2.z = (mz = ss);
-					Vector3 na;
-					transform.position = (na = posNew2);
+					posNew2.z = ss;
+					transform.position = posNew2;
 				}
 				if (!(transform.position.z <= targetTransformList[indexTargetList].position.z))
 				{
 					ss2 = targetTransformList[indexTargetList].position.z;
 					posNew3 = transform.position;
-					float ne;
-					posNew3.z = (ne = ss2);
-					Vector3 nf;
-					transform.position = (nf = posNew3);
+					posNew3.z = ss2;
+					transform.position = posNew3;
 				}
 			}
 			else
@@ -368,28 +338,22 @@ public class clsTransform : MonoBehaviour
 				{
 					ss3 = targetTransformList[indexTargetList].position.z;
 					posNew4 = transform.position;
-					float nh;
-					posNew4.z = (nh = ss3);
-					Vector3 ni;
-					transform.position = (ni = posNew4);
+					posNew4.z = ss3;
+					transform.position = posNew4;
 				}
 				else
 				{
 					ss4 = transform.position.z - ((targetTransformList[indexTargetList].localScale.z * 50) * UnityEngine.Time.deltaTime) / basicInternFactor * tmpDynamicSpeedMax;
 					posNew5 = transform.position;
-					float nl;
-					posNew5.z = (nl = ss4);
-					Vector3 nm;
-					transform.position = (nm = posNew5);
+					posNew5.z = ss4;
+					transform.position = posNew5;
 				}
 				if (!(transform.position.z >= targetTransformList[indexTargetList].position.z))
 				{
 					ss5 = targetTransformList[indexTargetList].position.z;
 					posNew6 = transform.position;
-					float nq;
-					posNew6.z = (nq = ss5);
-					Vector3 nr;
-					transform.position = (nr = posNew6);
+					posNew6.z = ss5;
+					transform.position = posNew6;
 				}
 			}
 		}
@@ -401,7 +365,6 @@ public class clsTransform : MonoBehaviour
 
 	public virtual void Update()
 	{
-		clsTransform @as = this;
 		if (indexTargetList == -1)
 		{
 			return;
@@ -412,15 +375,15 @@ public class clsTransform : MonoBehaviour
 		}
 		if (constraintsPosition.x == 1 && !ignorePositionAxisX)
 		{
-			@as.transformPositionX();
+			transformPositionX();
 		}
 		if (constraintsPosition.y == 1 && !ignorePositionAxisY)
 		{
-			@as.transformPositionY();
+			transformPositionY();
 		}
 		if (constraintsPosition.z == 1 && !ignorePositionAxisZ)
 		{
-			@as.transformPositionZ();
+			transformPositionZ();
 		}
 		if (updatePositionRealtime)
 		{
@@ -441,10 +404,10 @@ public class clsTransform : MonoBehaviour
 		{
 			if (autoIndexList)
 			{
-				if (@as.proofTargetPositionX() && @as.proofTargetPositionY() && @as.proofTargetPositionZ())
+				if (proofTargetPositionX() && proofTargetPositionY() && proofTargetPositionZ())
 				{
 					Interrupt("TARGET_REACHED");
-					StartCoroutine(@as.yieldSetTargetTransform(indexTargetList));
+					StartCoroutine(yieldSetTargetTransform(indexTargetList));
 				}
 				else
 				{
@@ -606,11 +569,10 @@ public class clsTransform : MonoBehaviour
 
 	public virtual void SetTargetTransform(int listIndex)
 	{
-		clsTransform @as = this;
 		if (listIndex < targetTransformList.Length)
 		{
 			indexTargetList = listIndex;
-			@as.checkConstraints();
+			checkConstraints();
 			if (useDynamicSpeed)
 			{
 				startPosition = transform.position;

@@ -95,16 +95,14 @@ public class ButtonLevelViewAds : MonoBehaviour
 		renderer.enabled = true;
 		goText.renderer.enabled = true;
 		countBlinkButtonPressed = 0;
-		TextMesh tm = null;
-		tm = goText.GetComponent("TextMesh") as TextMesh;
+		TextMesh tm = goText.GetComponent("TextMesh") as TextMesh;
 		tm.text = nText.ToString();
 		tm.text = tm.text.ToLower();
 	}
 
 	public virtual void Update()
 	{
-		RaycastHit ray_hit;
-		ray_hit = new RaycastHit();
+		RaycastHit ray_hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (!MenueMain.enableShowGUI)
 		{
@@ -158,8 +156,7 @@ public class ButtonLevelViewAds : MonoBehaviour
 	{
 		animation.Stop();
 		nText += MenueMain.levelSetCount;
-		TextMesh tm = null;
-		tm = goText.GetComponent("TextMesh") as TextMesh;
+		TextMesh tm = goText.GetComponent("TextMesh") as TextMesh;
 		tm.text = nText.ToString();
 		if (nText > MenueMain.levelMaxInLevelMenue)
 		{
@@ -176,8 +173,7 @@ public class ButtonLevelViewAds : MonoBehaviour
 	{
 		animation.Stop();
 		nText -= MenueMain.levelSetCount;
-		TextMesh tm = null;
-		tm = goText.GetComponent("TextMesh") as TextMesh;
+		TextMesh tm = goText.GetComponent("TextMesh") as TextMesh;
 		tm.text = nText.ToString();
 		if (nText > MenueMain.levelMaxInLevelMenue)
 		{

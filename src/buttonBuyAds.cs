@@ -75,13 +75,11 @@ public class buttonBuyAds : MonoBehaviour {
 
     private void PlayButtonSound() {
         // Sound Manager raussuchen
-        GameObject goSoundManager = null;
-        goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+        GameObject goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
 
         // Sound "Button gedrückt" abspieln
         if (goSoundManager) {
-            SoundManager scrSoundManager = null;
-            scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+            SoundManager scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
 
             if (scrSoundManager)
                 scrSoundManager.PlaySound((int)enuSound.ButtonClick);

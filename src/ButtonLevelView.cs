@@ -75,16 +75,14 @@ public class ButtonLevelView : MonoBehaviour
 		renderer.enabled = true;
 		goText.renderer.enabled = true;
 		countBlinkButtonPressed = 0;
-		TextMesh tm = null;
-		tm = goText.GetComponent("TextMesh") as TextMesh;
+		TextMesh tm = goText.GetComponent("TextMesh") as TextMesh;
 		tm.text = nText.ToString();
 		tm.text = tm.text.ToLower();
 	}
 
 	public virtual void Update()
 	{
-		RaycastHit ray_hit;
-		ray_hit = new RaycastHit();
+		RaycastHit ray_hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (!MenueMain.enableShowGUI)
 		{
@@ -134,8 +132,7 @@ public class ButtonLevelView : MonoBehaviour
 	{
 		animation.Stop();
 		nText += MenueMain.levelSetCount;
-		TextMesh tm = null;
-		tm = goText.GetComponent("TextMesh") as TextMesh;
+		TextMesh tm = goText.GetComponent("TextMesh") as TextMesh;
 		tm.text = nText.ToString();
 		if (nText > MenueMain.levelMaxInLevelMenue)
 		{
@@ -152,8 +149,7 @@ public class ButtonLevelView : MonoBehaviour
 	{
 		animation.Stop();
 		nText -= MenueMain.levelSetCount;
-		TextMesh tm = null;
-		tm = goText.GetComponent("TextMesh") as TextMesh;
+		TextMesh tm = goText.GetComponent("TextMesh") as TextMesh;
 		tm.text = nText.ToString();
 		if (nText > MenueMain.levelMaxInLevelMenue)
 		{

@@ -67,8 +67,7 @@ public class buttonMoreAds: MonoBehaviour
 			
 		if(goSoundManger)
 		{
-			SoundManager scrSoundManager = null;
-			scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
+			SoundManager scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
 			if(scrSoundManager)
 					scrSoundManager.PlaySound(0);
 		}

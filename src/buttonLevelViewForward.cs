@@ -103,16 +103,13 @@ public class buttonLevelViewForward : MonoBehaviour
         this.renderer.enabled = true;
         this.goText.renderer.enabled = true;
         this.countBlinkButtonPressed = 0;
-        TextMesh a = null;
-        a = this.goText.GetComponent("TextMesh") as TextMesh;
-        a.text = this.sText.ToString();
-        a.text = a.text.ToLower();
+        TextMesh tm = this.goText.GetComponent("TextMesh") as TextMesh;
+        tm.text = this.sText.ToString();
+        tm.text = tm.text.ToLower();
     }
 
     public virtual void Update()
     {
-        bool r = true;
-        buttonLevelViewForward g = this;
         if (MenueMain.enableShowGUI == false)
             return;
         if (MenueMain.levelSetCurr >= MenueMain.levelMaxInLevelMenue / MenueMain.levelSetCount)
@@ -124,16 +121,16 @@ public class buttonLevelViewForward : MonoBehaviour
         {
             this.renderer.enabled = true;
             this.goText.renderer.enabled = true;
-            if (this.blockingClick == r)
+            if (this.blockingClick)
                 return;
-            RaycastHit a = default(RaycastHit);
-            Ray b = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (Input.GetButtonDown("Fire1") == true && Physics.Raycast(b, out a) == true && a.rigidbody && a.rigidbody == this.rigidbody)
+            RaycastHit hit;
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            if (Input.GetButtonDown("Fire1") && Physics.Raycast(ray, out hit) && hit.rigidbody && hit.rigidbody == this.rigidbody)
             {
                 this.blockingClick = true;
-                StartCoroutine_Auto(g.BlockClicking());
+                StartCoroutine_Auto(BlockClicking());
                 this.animation.Play("aniLevelButtonForward");
-                g.OnButtonClicked();
+                OnButtonClicked();
             }
         }
     }
@@ -147,11 +144,9 @@ public class buttonLevelViewForward : MonoBehaviour
     private void OnButtonClicked()
     {
         MenueMain.levelSetCurr++;
-        GameObject a = null;
-        SoundManager b = null;
-        a = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-        b = a.GetComponent("SoundManager") as SoundManager;
-        b.PlaySound(5);
+        GameObject goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+        SoundManager scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+        scrSoundManager.PlaySound(5);
         if (this.goLockingStation)
             this.scrLockingStation.ResetTemporaryUnlocks();
         if (this._isAdsLevelView == false)

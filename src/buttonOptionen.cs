@@ -122,8 +122,7 @@ public class buttonOptionen: MonoBehaviour
 			
 		if(goSoundManger)
 		{
-			SoundManager scrSoundManager = null;
-			scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
+			SoundManager scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
 			if(scrSoundManager)
 					scrSoundManager.PlaySound(0);
 		}
@@ -140,8 +139,7 @@ public class buttonOptionen: MonoBehaviour
 		MenueMain.isShowingOptionMenue = true;
 		
 		
-		GameObject goPlane4 = null;
-		goPlane4 = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
+		GameObject goPlane4 = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
 		if(goPlane4)
 			goPlane4.animation.Play("aniShadowShadowBack");
 		

@@ -89,13 +89,11 @@ public class buttonBeenden : MonoBehaviour {
 
     private void PlayButtonSound() {
         // Sound Manager raussuchen
-        GameObject goSoundManager = null;
-        goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
+        GameObject goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
 
         // Sound "Button gedrückt" abspieln
         if (goSoundManager) {
-            SoundManager scrSoundManager = null;
-            scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+            SoundManager scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
 
             if (scrSoundManager)
                 scrSoundManager.PlaySound((int)enuSound.ButtonClick);
@@ -136,8 +134,7 @@ public class buttonBeenden : MonoBehaviour {
         goButtonStart.animation.Play("aniButtonMoveTopDown");
 
         // Fader starten
-        Fade scrFad = null;
-        scrFad = Camera.main.GetComponent("Fade") as Fade;
+        Fade scrFad = Camera.main.GetComponent("Fade") as Fade;
 
         // damit er bei App Restart wieder angezeigt wird
         PlayerPrefs.DeleteKey("LOGO_SHOWED_SESSION");

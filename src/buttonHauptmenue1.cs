@@ -43,15 +43,14 @@ public class buttonHauptmenue1 : MonoBehaviour
 
     public virtual void Update()
     {
-        buttonHauptmenue1 g = this;
-        RaycastHit a = default(RaycastHit);
-        Ray b = Camera.main.ScreenPointToRay(Input.mousePosition);
-        if (Input.GetButtonDown("Fire1") == true && MenueMain.isButtonPressed == false && Physics.Raycast(b, out a) == true && a.rigidbody && a.rigidbody == this.rigidbody)
+        RaycastHit hit;
+        Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        if (Input.GetButtonDown("Fire1") && !MenueMain.isButtonPressed && Physics.Raycast(ray, out hit) && hit.rigidbody && hit.rigidbody == this.rigidbody)
         {
             MenueMain.isButtonPressed = true;
             this.animation.Play("aniButtonPressedNeu");
             this.renderer.material.color = Color.red;
-            StartCoroutine_Auto(g.OnButtonClicked());
+            StartCoroutine_Auto(OnButtonClicked());
         }
         else if (this.started == false && MenueMain.enableShowGUI == true)
         {
@@ -64,14 +63,12 @@ public class buttonHauptmenue1 : MonoBehaviour
 
     private void PlayButtonSound()
     {
-        GameObject a = null;
-        a = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
-        if (a)
+        GameObject goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+        if (goSoundManager)
         {
-            SoundManager b = null;
-            b = a.GetComponent("SoundManager") as SoundManager;
-            if (b)
-                b.PlaySound(0);
+            SoundManager scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+            if (scrSoundManager)
+                scrSoundManager.PlaySound(0);
         }
         else
             print("Finde SOUND_MANAGER nicht");

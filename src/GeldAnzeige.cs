@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -32,7 +31,7 @@ public class GeldAnzeige : MonoBehaviour
 		}
 		
 		tm = goText.GetComponent("TextMesh") as TextMesh;
-		tm.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(MenueMain.s_sellDuHast, " "), scrLockingStation.getPunktestand().ToString()), " "), MenueMain.s_sellCoins);
+		tm.text = MenueMain.s_sellDuHast + " " + scrLockingStation.getPunktestand().ToString() + " " + MenueMain.s_sellCoins;
 		
 		tm.renderer.material.color = Color.yellow;
 		renderer.enabled = false;
@@ -56,7 +55,7 @@ public class GeldAnzeige : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		RaycastHit hit = default(RaycastHit);
+		RaycastHit hit;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		
 		if (Input.GetButtonDown("Fire1") && !(MenueMain.isButtonPressed) && Physics.Raycast(ray, out hit) && hit.rigidbody && hit.rigidbody == rigidbody)
@@ -76,15 +75,13 @@ public class GeldAnzeige : MonoBehaviour
 	
 	private void PlayButtonSound()
 	{
-		GameObject go = null;
-		go = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
+		GameObject go = GameObject.FindGameObjectWithTag("SOUND_MANAGER");
 		
-		if ((bool)go)
+		if (go)
 		{
-			SoundManager sm = null;
-			sm = go.GetComponent("SoundManager") as SoundManager;
+			SoundManager sm = go.GetComponent("SoundManager") as SoundManager;
 			
-			if ((bool)sm)
+			if (sm)
 			{
 				sm.PlaySound(0);
 			}
@@ -112,7 +109,7 @@ public class GeldAnzeige : MonoBehaviour
 	public virtual void UpdateCoins()
 	{
 		tm = goText.GetComponent("TextMesh") as TextMesh;
-		tm.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(MenueMain.s_sellDuHast, " "), scrLockingStation.getPunktestand().ToString()), " "), MenueMain.s_sellCoins);
+		tm.text = MenueMain.s_sellDuHast + " " + scrLockingStation.getPunktestand().ToString() + " " + MenueMain.s_sellCoins;
 	}
 	
 	public virtual void ShowGameObjects(bool show)

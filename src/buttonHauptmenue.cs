@@ -63,13 +63,11 @@ public class buttonHauptmenue : MonoBehaviour {
 
     private void PlayButtonSound() {
         // Sound Manager raussuchen
-        GameObject goSoundManager = null;
-        goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
+        GameObject goSoundManager = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
 
         // Sound "Button gedrückt" abspieln
         if (goSoundManager) {
-            SoundManager scrSoundManager = null;
-            scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
+            SoundManager scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
 
             if (scrSoundManager)
                 scrSoundManager.PlaySound((int)enuSound.ButtonClick);
@@ -90,14 +88,12 @@ public class buttonHauptmenue : MonoBehaviour {
         Camera.main.animation.Play("aniCamHautMenueBack");
 
 
-        GameObject goPlane2 = null;
-        goPlane2 = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
+        GameObject goPlane2 = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
         if (goPlane2)
             goPlane2.animation.Play("aniShadowShadowBack");
 
         // Fader Object holen und fadeOut starten
-        Fade scrFad = null;
-        scrFad = Camera.main.GetComponent("Fade") as Fade;
+        Fade scrFad = Camera.main.GetComponent("Fade") as Fade;
         scrFad.fadeOut();
 
         // Warten bis der Fader bei 1.0f angekommen ist

@@ -55,8 +55,7 @@ public class buttonStart: MonoBehaviour
 	{
 		yield return new WaitForSeconds(seconds);
 		GameObject go = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
-        	SoundManager sm = null;
-        	sm = go.GetComponent("SoundManager") as SoundManager;
+        	SoundManager sm = go.GetComponent("SoundManager") as SoundManager;
         	sm.PlaySound(10, false, pitching);
 	}
 	
@@ -135,8 +134,7 @@ public class buttonStart: MonoBehaviour
 			
 		if(goSoundManger)
 		{
-			SoundManager scrSoundManager = null;
-			scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
+			SoundManager scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
 			if(scrSoundManager)
 					scrSoundManager.PlaySound(0);
 		}
@@ -158,8 +156,7 @@ public class buttonStart: MonoBehaviour
 		Camera.main.animation["aniCamHautMenueBack"].speed = 0.75f;
 		Camera.main.animation.Play("aniCamHautMenueBack");
 		
-		Fade scrFad = null;
-		scrFad = Camera.main.GetComponent("Fade") as Fade;
+		Fade scrFad = Camera.main.GetComponent("Fade") as Fade;
 		
 		yield return new WaitForSeconds (0.7f);
 		

@@ -74,8 +74,7 @@ public class buttonTrailerAds: MonoBehaviour
 			
 		if(goSoundManger)
 		{
-			SoundManager scrSoundManager = null;
-			scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
+			SoundManager scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
 			if(scrSoundManager)
 					scrSoundManager.PlaySound(0);
 		}
