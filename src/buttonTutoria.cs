@@ -148,10 +148,10 @@ public class buttonTutoria : MonoBehaviour
 	private void PlayButtonSound()
 	{
 		GameObject go = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
-		if ((bool)(UnityEngine.Object)go)
+		if (go)
 		{
 			SoundManager sc = (SoundManager)go.GetComponent("SoundManager");
-			if ((bool)(UnityEngine.Object)sc)
+			if (sc)
 			{
 				sc.PlaySound(0);
 			}
@@ -170,7 +170,7 @@ public class buttonTutoria : MonoBehaviour
 		Camera.main.GetComponent<Animation>()["aniCamHautMenueBack"].speed = 0.75f;
 		Camera.main.GetComponent<Animation>().Play("aniCamHautMenueBack");
 		GameObject goPlane = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
-		if ((bool)(UnityEngine.Object)goPlane)
+		if (goPlane)
 		{
 			goPlane.GetComponent<Animation>().Play("aniShadowShadowBack");
 		}
