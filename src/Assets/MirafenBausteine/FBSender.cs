@@ -536,8 +536,7 @@ public class FBSender : MonoBehaviour
 		// oder ist das eine direkte oder indirekte Unterkomponente?
 		if (this.isFilterChildsFromReceiverObject)
 		{
-			Transform tmpTransform = null;
-			tmpTransform = this.goReceiver.transform.Find(hit.transform.gameObject.name);
+			Transform tmpTransform = this.goReceiver.transform.Find(hit.transform.gameObject.name);
 		
 			if (tmpTransform != null)
 			{

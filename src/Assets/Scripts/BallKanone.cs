@@ -52,35 +52,23 @@ public class BallKanone : MonoBehaviour
 		{
 			if(this.goKanoneGrundplatte)
 			{
-				float x = this.goKanoneGrundplatte.transform.position.x ;
-				Vector3 temp_vector3_01 = this.gameObject.transform.position ;
-				float  temp_float_01;
-				temp_vector3_01.x=temp_float_01= x;
-				Vector3  temp_vector3_02;
-				this.gameObject.transform.position=temp_vector3_02= temp_vector3_01;
-				float y = this.goKanoneGrundplatte.transform.position.y ;
-				Vector3 temp_vector3_03 = this.gameObject.transform.position ;
-				float  temp_float_02;
-				temp_vector3_03.y=temp_float_02= y;
-				Vector3  temp_vector3_04;
-				this.gameObject.transform.position=temp_vector3_04= temp_vector3_03;
+				Vector3 positionX = this.gameObject.transform.position ;
+				positionX.x = this.goKanoneGrundplatte.transform.position.x ;
+				this.gameObject.transform.position = positionX;
+				Vector3 positionY = this.gameObject.transform.position ;
+				positionY.y = this.goKanoneGrundplatte.transform.position.y ;
+				this.gameObject.transform.position = positionY;
 			}
 			else Debug.Log("goKanoneGrundplatte wurde noch nicht zugewiesen! (BallKanone.js.goKanoneGrundplatte)");
 		
 			if(this.goKanoneSaugrohr)
 			{
-				float x = this.goKanoneSaugrohr.transform.position.x ;
-				Vector3 temp_vector3_06 = this.gameObject.transform.position ;
-				float  temp_float_03;
-				temp_vector3_06.x=temp_float_03= x;
-				Vector3  temp_vector3_07;
-				this.gameObject.transform.position=temp_vector3_07= temp_vector3_06;
-				float y = this.goKanoneSaugrohr.transform.position.y ;
-				Vector3 temp_vector3_08 = this.gameObject.transform.position ;
-				float  temp_float_04;
-				temp_vector3_08.y=temp_float_04= y;
-				Vector3  temp_vector3_09;
-				this.gameObject.transform.position=temp_vector3_09= temp_vector3_08;
+				Vector3 positionX = this.gameObject.transform.position ;
+				positionX.x = this.goKanoneSaugrohr.transform.position.x ;
+				this.gameObject.transform.position = positionX;
+				Vector3 positionY = this.gameObject.transform.position ;
+				positionY.y = this.goKanoneSaugrohr.transform.position.y ;
+				this.gameObject.transform.position = positionY;
 			}
 			else Debug.Log("goKanoneSaugrohr wurde noch nicht zugewiesen! (BallKanone.js.goKanoneSaugrohr)");
 		
@@ -188,24 +176,15 @@ public class BallKanone : MonoBehaviour
 			this.goBallCur = goDetected;
 			if(this.goBallCur && this.goBallAufnahme)
 			{
-				float x = this.goBallAufnahme.transform.position.x ;
-				Vector3 temp_vector3_11 = this.goBallCur.transform.position ;
-				float  temp_float_05;
-				temp_vector3_11.x=temp_float_05= x;
-				Vector3  temp_vector3_12;
-				this.goBallCur.transform.position=temp_vector3_12= temp_vector3_11;
-				float y = this.goBallAufnahme.transform.position.y ;
-				Vector3 temp_vector3_13 = this.goBallCur.transform.position ;
-				float  temp_float_06;
-				temp_vector3_13.y=temp_float_06= y;
-				Vector3  temp_vector3_14;
-				this.goBallCur.transform.position=temp_vector3_14= temp_vector3_13;
-				float z = this.goBallAufnahme.transform.position.z ;
-				Vector3 temp_vector3_15 = this.goBallCur.transform.position ;
-				float  temp_float_07;
-				temp_vector3_15.z=temp_float_07= z;
-				Vector3  temp_vector3_16;
-				this.goBallCur.transform.position=temp_vector3_16= temp_vector3_15;
+				Vector3 positionX = this.goBallCur.transform.position ;
+				positionX.x = this.goBallAufnahme.transform.position.x ;
+				this.goBallCur.transform.position = positionX;
+				Vector3 positionY = this.goBallCur.transform.position ;
+				positionY.y = this.goBallAufnahme.transform.position.y ;
+				this.goBallCur.transform.position = positionY;
+				Vector3 positionZ = this.goBallCur.transform.position ;
+				positionZ.z = this.goBallAufnahme.transform.position.z ;
+				this.goBallCur.transform.position = positionZ;
 			}
 		
 			this.gameObject.animation.Play("Ani_BallKanoneShoot");
@@ -222,12 +201,9 @@ public class BallKanone : MonoBehaviour
 		{
 			if(this.goBallCur && this.goBallAufnahme)
 			{
-				float z = this.goBallCur.transform.position.z + 10 ;
-				Vector3 temp_vector3_18 = this.goBallCur.transform.position ;
-				float  temp_float_08;
-				temp_vector3_18.z=temp_float_08= z;
-				Vector3  temp_vector3_19;
-				this.goBallCur.transform.position=temp_vector3_19= temp_vector3_18;
+				Vector3 positionZ = this.goBallCur.transform.position ;
+				positionZ.z = this.goBallCur.transform.position.z + 10 ;
+				this.goBallCur.transform.position = positionZ;
 			}
 		}
 		
@@ -237,48 +213,34 @@ public class BallKanone : MonoBehaviour
 			{
 				Detect3dBall scrDetect3dBall  = null as Detect3dBall;
 				float x = 0 ;
-				Vector3 temp_vector3_21 = this.goBallCur.rigidbody.velocity ;
-				float  temp_float_09;
-				temp_vector3_21.x=temp_float_09= x;
-				Vector3  temp_vector3_22;
-				this.goBallCur.rigidbody.velocity=temp_vector3_22= temp_vector3_21;
+				Vector3 velocityX = this.goBallCur.rigidbody.velocity ;
+				velocityX.x = x;
+				this.goBallCur.rigidbody.velocity = velocityX;
 				float y = 0 ;
-				Vector3 temp_vector3_23 = this.goBallCur.rigidbody.velocity ;
-				float  temp_float_10;
-				temp_vector3_23.y=temp_float_10= y;
-				Vector3  temp_vector3_24;
-				this.goBallCur.rigidbody.velocity=temp_vector3_24= temp_vector3_23;
+				Vector3 velocityY = this.goBallCur.rigidbody.velocity ;
+				velocityY.y = y;
+				this.goBallCur.rigidbody.velocity = velocityY;
 				float z = 0 ;
-				Vector3 temp_vector3_25 = this.goBallCur.rigidbody.velocity ;
-				float  temp_float_11;
-				temp_vector3_25.z=temp_float_11= z;
-				Vector3  temp_vector3_26;
-				this.goBallCur.rigidbody.velocity=temp_vector3_26= temp_vector3_25;
+				Vector3 velocityZ = this.goBallCur.rigidbody.velocity ;
+				velocityZ.z = z;
+				this.goBallCur.rigidbody.velocity = velocityZ;
 				x = 0 ;
-				Vector3 temp_vector3_27 = this.goBallCur.rigidbody.angularVelocity ;
-				float  temp_float_12;
-				temp_vector3_27.x=temp_float_12= x;
-				Vector3  temp_vector3_28;
-				this.goBallCur.rigidbody.angularVelocity=temp_vector3_28= temp_vector3_27;
+				Vector3 angularVelocityX = this.goBallCur.rigidbody.angularVelocity ;
+				angularVelocityX.x = x;
+				this.goBallCur.rigidbody.angularVelocity = angularVelocityX;
 				y = 0 ;
-				Vector3 temp_vector3_29 = this.goBallCur.rigidbody.angularVelocity ;
-				float  temp_float_13;
-				temp_vector3_29.y=temp_float_13= y;
-				Vector3  temp_vector3_30;
-				this.goBallCur.rigidbody.angularVelocity=temp_vector3_30= temp_vector3_29;
+				Vector3 angularVelocityY = this.goBallCur.rigidbody.angularVelocity ;
+				angularVelocityY.y = y;
+				this.goBallCur.rigidbody.angularVelocity = angularVelocityY;
 				z = 0 ;
-				Vector3 temp_vector3_31 = this.goBallCur.rigidbody.angularVelocity ;
-				float  temp_float_14;
-				temp_vector3_31.z=temp_float_14= z;
-				Vector3  temp_vector3_32;
-				this.goBallCur.rigidbody.angularVelocity=temp_vector3_32= temp_vector3_31;
+				Vector3 angularVelocityZ = this.goBallCur.rigidbody.angularVelocity ;
+				angularVelocityZ.z = z;
+				this.goBallCur.rigidbody.angularVelocity = angularVelocityZ;
 		
 				z = this.goBallAbgabe.transform.position.z ;
-				Vector3 temp_vector3_33 = this.goBallCur.transform.position ;
-				float  temp_float_15;
-				temp_vector3_33.z=temp_float_15= z;
-				Vector3  temp_vector3_34;
-				this.goBallCur.transform.position=temp_vector3_34= temp_vector3_33;
+				Vector3 positionZ = this.goBallCur.transform.position ;
+				positionZ.z = z;
+				this.goBallCur.transform.position = positionZ;
 				scrDetect3dBall = this.goBallCur.GetComponent(typeof(Detect3dBall)) as Detect3dBall;
 				if(scrDetect3dBall)
 					scrDetect3dBall.OnTimeOutGravityVelocity();
@@ -287,8 +249,7 @@ public class BallKanone : MonoBehaviour
 		
 				if(this.isQuestBallkanone)
 				{
-					QuestBallkanone scrQuestBallkanone ;
-					scrQuestBallkanone = Camera.main.GetComponent(typeof(QuestBallkanone)) as QuestBallkanone;
+					QuestBallkanone scrQuestBallkanone = Camera.main.GetComponent(typeof(QuestBallkanone)) as QuestBallkanone;
 					scrQuestBallkanone.OnShootBall();
 				}
 			}
@@ -298,18 +259,12 @@ public class BallKanone : MonoBehaviour
 		{
 			if(this.goBallCur && this.goBallAbgabe)
 			{
-				float x = this.goBallAbgabe.transform.position.x ;
-				Vector3 temp_vector3_36 = this.goBallCur.transform.position ;
-				float  temp_float_16;
-				temp_vector3_36.x=temp_float_16= x;
-				Vector3  temp_vector3_37;
-				this.goBallCur.transform.position=temp_vector3_37= temp_vector3_36;
-				float y = this.goBallAbgabe.transform.position.y ;
-				Vector3 temp_vector3_38 = this.goBallCur.transform.position ;
-				float  temp_float_17;
-				temp_vector3_38.y=temp_float_17= y;
-				Vector3  temp_vector3_39;
-				this.goBallCur.transform.position=temp_vector3_39= temp_vector3_38;
+				Vector3 positionX = this.goBallCur.transform.position ;
+				positionX.x = this.goBallAbgabe.transform.position.x ;
+				this.goBallCur.transform.position = positionX;
+				Vector3 positionY = this.goBallCur.transform.position ;
+				positionY.y = this.goBallAbgabe.transform.position.y ;
+				this.goBallCur.transform.position = positionY;
 			}
 		}
 		

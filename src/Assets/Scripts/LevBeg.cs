@@ -5,8 +5,7 @@ public class LevBeg : MonoBehaviour {
 	public bool useClipAlternative;
 	public AnimationClip aniClipAlternative;
 	public virtual void  Start (){
-		GameObject MainCamera = null;
-		MainCamera = GameObject.FindGameObjectWithTag("MainCamera");
+		GameObject MainCamera = GameObject.FindGameObjectWithTag("MainCamera");
 		if (MainCamera && MainCamera.animation) {
 			if (useClipAlternative)
 			MainCamera.animation.Play(aniClipAlternative.name);
@@ -16,8 +15,7 @@ public class LevBeg : MonoBehaviour {
 	}
 	public virtual void  OnEndAniLevBegShowGUI (){
 		GameObject TAG_SHOWROOM = null;
-		MenueMain menueMain = null;
-		menueMain = Camera.main.GetComponent("MenueMain") as MenueMain;
+		MenueMain menueMain = Camera.main.GetComponent("MenueMain") as MenueMain;
 		if (menueMain) {
 			if (MenueMain._curLevelID == -2) {
 				TAG_SHOWROOM = GameObject.FindGameObjectWithTag("TAG_SHOWROOM");

@@ -51,11 +51,9 @@ public class LockUpLevelProgressing : MonoBehaviour {
 		else
 			PlayerPrefs.SetInt("KEY_ENABLE_LEVEL_PROGRESS", 0);
 		// Einführungs-SOUND
-		GameObject goSM = null;
-		goSM = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
+		GameObject goSM = GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
 		if (goSM) {
-			SoundManager scrSM = null;
-			scrSM = goSM.GetComponent("SoundManager") as SoundManager;
+			SoundManager scrSM = goSM.GetComponent("SoundManager") as SoundManager;
 			if (scrSM)
 				scrSM.PlaySound(0);
 		} else
@@ -63,11 +61,9 @@ public class LockUpLevelProgressing : MonoBehaviour {
 		Camera.main.audio.volume = 0;	// alten Level-BeginnSound langsam ausblenden; hier sofort ausschalten
 		Camera.main.animation["aniCamHautMenueBack"].speed = 0.75f;
 		Camera.main.animation.Play("aniCamHautMenueBack");
-		GameObject goPlane2 = null;
-		goPlane2 = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
+		GameObject goPlane2 = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
 		goPlane2.animation.Play("aniShadowShadowBack");
-		Fade scrFad2 = null;
-		scrFad2 = Camera.main.GetComponent("Fade") as Fade;
+		Fade scrFad2 = Camera.main.GetComponent("Fade") as Fade;
 		scrFad2.fadeOut();
 		yield return new WaitForSeconds(1);
 		Application.LoadLevel(0);

@@ -30,58 +30,58 @@ public class MouseUserPerspective : UnityEngine.MonoBehaviour
 							
 							if (!(delta < 0))
 							{
-								Quaternion _tmpQuat202 = this.transform.rotation;
-								_tmpQuat202.y = this.transform.rotation.y + this.factorRotationCamView;
-								this.transform.rotation = _tmpQuat202;
+								Quaternion rotationY = this.transform.rotation;
+								rotationY.y = this.transform.rotation.y + this.factorRotationCamView;
+								this.transform.rotation = rotationY;
 							}
 							else
 							{
-								Quaternion _tmpQuat203 = this.transform.rotation;
-								_tmpQuat203.y = this.transform.rotation.y - this.factorRotationCamView;
-								this.transform.rotation = _tmpQuat203;
+								Quaternion rotationY = this.transform.rotation;
+								rotationY.y = this.transform.rotation.y - this.factorRotationCamView;
+								this.transform.rotation = rotationY;
 							}
 							
 							if (!(this.transform.rotation.y <= this.factorMaxRotationAngleCamView))
 							{
-								Quaternion _tmpQuat204 = this.transform.rotation;
-								_tmpQuat204.y = this.factorMaxRotationAngleCamView;
-								this.transform.rotation = _tmpQuat204;
+								Quaternion rotationY = this.transform.rotation;
+								rotationY.y = this.factorMaxRotationAngleCamView;
+								this.transform.rotation = rotationY;
 							}
 							
 							if (!(this.transform.rotation.y >= -this.factorMaxRotationAngleCamView))
 							{
-								Quaternion _tmpQuat205 = this.transform.rotation;
-								_tmpQuat205.y = -this.factorMaxRotationAngleCamView;
-								this.transform.rotation = _tmpQuat205;
+								Quaternion rotationY = this.transform.rotation;
+								rotationY.y = -this.factorMaxRotationAngleCamView;
+								this.transform.rotation = rotationY;
 							}
 							
 							delta = Input.mousePosition.y - Globals.lastMouseDownY;
 							if (!(delta < 0))
 							{
-								Quaternion _tmpQuat206 = this.transform.rotation;
-								_tmpQuat206.x = this.transform.rotation.x - this.factorRotationCamView;
-								this.transform.rotation = _tmpQuat206;
+								Quaternion rotationX = this.transform.rotation;
+								rotationX.x = this.transform.rotation.x - this.factorRotationCamView;
+								this.transform.rotation = rotationX;
 							}
 							else
 							{
-								Quaternion _tmpQuat207 = this.transform.rotation;
-								_tmpQuat207.x = this.transform.rotation.x + this.factorRotationCamView;
-								this.transform.rotation = _tmpQuat207;
+								Quaternion rotationX = this.transform.rotation;
+								rotationX.x = this.transform.rotation.x + this.factorRotationCamView;
+								this.transform.rotation = rotationX;
 							}
 							
 							
 							if (!(this.transform.rotation.x <= this.factorMaxRotationAngleCamView))
 							{
-								Quaternion _tmpQuat208 = this.transform.rotation;
-								_tmpQuat208.x = this.factorMaxRotationAngleCamView;
-								this.transform.rotation = _tmpQuat208;
+								Quaternion rotationX = this.transform.rotation;
+								rotationX.x = this.factorMaxRotationAngleCamView;
+								this.transform.rotation = rotationX;
 							}
 							
 							if (!(this.transform.rotation.x >= -this.factorMaxRotationAngleCamView))
 							{
-								Quaternion _tmpQuat209 = this.transform.rotation;
-								_tmpQuat209.x = -this.factorMaxRotationAngleCamView;
-								this.transform.rotation = _tmpQuat209;
+								Quaternion rotationX = this.transform.rotation;
+								rotationX.x = -this.factorMaxRotationAngleCamView;
+								this.transform.rotation = rotationX;
 							}
 					
 							

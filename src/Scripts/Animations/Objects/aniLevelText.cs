@@ -40,8 +40,7 @@ public class aniLevelText : MonoBehaviour
 	
 	public virtual void OnEndShowLevelText()
 	{		
-		MenueMain tmpMenueMain = null;
-		tmpMenueMain = (Camera.main.GetComponent("MenueMain") as MenueMain);
+		MenueMain tmpMenueMain = (Camera.main.GetComponent("MenueMain") as MenueMain);
 		if(tmpMenueMain) MenueMain.enableShowGUI = true;
 	}
 	

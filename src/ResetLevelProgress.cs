@@ -15,7 +15,7 @@ public class ResetLevelProgress : MonoBehaviour {
 	public virtual void Update () {
 		RaycastHit hit = new RaycastHit();
 		Ray ray = Camera.main.ScreenPointToRay( Input.mousePosition );
-		if( Input.GetButtonDown("Fire1") && Physics.Raycast (ray, out hit) && (bool)hit.rigidbody && hit.rigidbody == this.rigidbody ) {
+		if( Input.GetButtonDown("Fire1") && Physics.Raycast (ray, out hit) && hit.rigidbody && hit.rigidbody == this.rigidbody ) {
 			
 			if ( _messeZeit==false ) {
 				_messeZeit = true;
@@ -58,12 +58,10 @@ public class ResetLevelProgress : MonoBehaviour {
 		Camera.main.audio.volume = 0;
 		Camera.main.animation["aniCamHautMenueBack"].speed = 0.75f;
 		Camera.main.animation.Play ("aniCamHautMenueBack");
-		GameObject goPlane;
-		goPlane = null;
+		GameObject goPlane = null;
 		goPlane = GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
 		goPlane.transform.animation.Play("aniShadowShadowBack");
-		Fade scrFad;
-		scrFad = null;
+		Fade scrFad = null;
 		scrFad = Camera.main.GetComponent("Fade") as Fade;
 		scrFad.fadeOut();
 		yield return new WaitForSeconds ( 1);

@@ -29,10 +29,9 @@ if(this.rotateTargetSinList.Length != this.rotateSpeedList.Length)
 }
 public virtual void Start ()
 {
-myRotation __self__ = this;
 if(this.autoModeList)
 	{
-	__self__.RotateToListIndex(0);
+	RotateToListIndex(0);
 	}
 }
 private void RotateToListIndex (int indexList)
@@ -59,7 +58,6 @@ UnityEngine.MonoBehaviour.print("curIndex: " + indexList + ", rotation: " + this
 }
 private void update_X()
 {
-myRotation __self__ = this;
 UnityEngine.Quaternion curRotation;
 if(this.rotateSpeed.x != 0)
 	{
@@ -70,7 +68,7 @@ if(this.rotateSpeed.x != 0)
 			curRotation = this.transform.rotation;
 			curRotation.x = this.rotateTargetSin.x;
 			this.transform.rotation = curRotation;
-			__self__.OnEndAnimation_X();
+			OnEndAnimation_X();
 			return;
 			}
 		curRotation = this.transform.rotation;
@@ -78,7 +76,7 @@ if(this.rotateSpeed.x != 0)
 		this.transform.rotation = curRotation;
 		if(this.transform.rotation.x >= this.rotateTargetSin.x)
 			{
-			__self__.OnEndAnimation_X();
+			OnEndAnimation_X();
 			}
 		}
 	else
@@ -89,7 +87,7 @@ if(this.rotateSpeed.x != 0)
 				curRotation = this.transform.rotation;
 				curRotation.x = this.rotateTargetSin.x;
 				this.transform.rotation = curRotation;
-				__self__.OnEndAnimation_X();
+				OnEndAnimation_X();
 				return;
 				}
 			curRotation = this.transform.rotation;
@@ -97,22 +95,21 @@ if(this.rotateSpeed.x != 0)
 			this.transform.rotation = curRotation;
 			if(this.transform.rotation.x <= this.rotateTargetSin.x)
 				{
-				__self__.OnEndAnimation_X();
+				OnEndAnimation_X();
 				}
 			}
 		else
 			{
-			__self__.OnEndAnimation_X();
+			OnEndAnimation_X();
 			}
 	}
 else
 	{
-	__self__.OnEndAnimation_X();
+	OnEndAnimation_X();
 	}
 }
 private void update_Y()
 {
-myRotation __self__ = this;
 UnityEngine.Quaternion curRotation;
 if(this.rotateSpeed.y != 0)
 	{
@@ -123,7 +120,7 @@ if(this.rotateSpeed.y != 0)
 		this.transform.rotation = curRotation;
 		if(this.transform.rotation.y >= this.rotateTargetSin.y)
 			{
-			__self__.OnEndAnimation_Y();
+			OnEndAnimation_Y();
 			}
 		}
 	else
@@ -134,22 +131,21 @@ if(this.rotateSpeed.y != 0)
 			this.transform.rotation = curRotation;
 			if(this.transform.rotation.y <= this.rotateTargetSin.y)
 				{
-				__self__.OnEndAnimation_Y();
+				OnEndAnimation_Y();
 				}
 			}
 		else
 			{
-			__self__.OnEndAnimation_Y();
+			OnEndAnimation_Y();
 			}
 	}
 else
 	{
-	__self__.OnEndAnimation_Y();
+	OnEndAnimation_Y();
 	}
 }
 private void update_Z()
 {
-myRotation __self__ = this;
 UnityEngine.Quaternion curRotation;
 if(this.rotateSpeed.z != 0)
 	{
@@ -160,7 +156,7 @@ if(this.rotateSpeed.z != 0)
 		this.transform.rotation = curRotation;
 		if(this.transform.rotation.z >= this.rotateTargetSin.z)
 			{
-			__self__.OnEndAnimation_Z();
+			OnEndAnimation_Z();
 			}
 		}
 	else
@@ -171,33 +167,32 @@ if(this.rotateSpeed.z != 0)
 			this.transform.rotation = curRotation;
 			if(this.transform.rotation.z <= this.rotateTargetSin.z)
 				{
-				__self__.OnEndAnimation_Z();
+				OnEndAnimation_Z();
 				}
 			}
 		else
 			{
-			__self__.OnEndAnimation_Z();
+			OnEndAnimation_Z();
 			}
 	}
 else
 	{
-	__self__.OnEndAnimation_Z();
+	OnEndAnimation_Z();
 	}
 }
 public virtual void Update ()
 {
-myRotation __self__ = this;
 if(this.isCurrentRotationAnimation_X)
 	{
-	__self__.update_X();
+	update_X();
 	}
 if(this.isCurrentRotationAnimation_Y)
 	{
-	__self__.update_Y();
+	update_Y();
 	}
 if(this.isCurrentRotationAnimation_Z)
 	{
-	__self__.update_Z();
+	update_Z();
 	}
 }
 public virtual void Rotate_To (UnityEngine.Vector3 sin_targets, UnityEngine.Vector3 speedRotations)
@@ -238,44 +233,40 @@ this.rotateSpeed.z = speedRotation;
 }
 private void OnEndAnimation_X()
 {
-myRotation __self__ = this;
 this.rotateSpeed.x = 0;
 this.rotateTargetSin.x = this.transform.rotation.x;
 this.isCurrentRotationAnimation_X = false;
 if(this.autoModeList)
 	{
-	__self__.checkAutoMode();
+	checkAutoMode();
 	}
 }
 private void OnEndAnimation_Y()
 {
-myRotation __self__ = this;
 this.rotateSpeed.y = 0;
 this.rotateTargetSin.y = this.transform.rotation.y;
 this.isCurrentRotationAnimation_Y = false;
 if(this.autoModeList)
 	{
-	__self__.checkAutoMode();
+	checkAutoMode();
 	}
 }
 private void OnEndAnimation_Z()
 {
-myRotation __self__ = this;
 this.rotateSpeed.z = 0;
 this.rotateTargetSin.z = this.transform.rotation.z;
 this.isCurrentRotationAnimation_Z = false;
 if(this.autoModeList)
 	{
-	__self__.checkAutoMode();
+	checkAutoMode();
 	}
 }
 private void checkAutoMode()
 {
-myRotation __self__ = this;
 if(!this.isCurrentRotationAnimation_X && !this.isCurrentRotationAnimation_Y && !this.isCurrentRotationAnimation_Z)
 	{
 	this.indexList += 1;
-	__self__.RotateToListIndex(this.indexList);
+	RotateToListIndex(this.indexList);
 	}
 }
 	}

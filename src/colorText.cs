@@ -40,7 +40,7 @@ this.color.g = 1;
 this.color.b = 1;
 if(this.isYellow)
 	{
-	this.color = UnityEngine.Color.@yellow;
+	this.color = UnityEngine.Color.yellow;
 	}
 this.color.a = this.alpha;
 if(this.useFadeIn)

@@ -45,8 +45,7 @@ public partial class startLevelView : MonoBehaviour {
 			}
 			if (counter > 0) {
 				var soundMan= GameObject.FindGameObjectWithTag ("SOUND_MANAGER");
-				SoundManager sm= null;
-				sm = soundMan.GetComponent ("SoundManager") as SoundManager;
+				SoundManager sm = soundMan.GetComponent ("SoundManager") as SoundManager;
 				sm.PlaySound (4, false, 1.3f);
 			}
 		}

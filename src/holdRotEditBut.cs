@@ -11,9 +11,8 @@ if(!Globals.isEditMode)
 	{
 	return;
 	}
-int nullRotButton = 0;
 UnityEngine.Vector3 curEuler = this.transform.eulerAngles;
-curEuler.z = nullRotButton;
+curEuler.z = 0;
 this.transform.eulerAngles = curEuler;
 UnityEngine.Vector3 curScale = this.transform.localScale;
 if(MenueMain._stateCamSmoth == 2)

@@ -27,26 +27,23 @@ this.tm = this.goText.GetComponent("TextMesh") as UnityEngine.TextMesh;
 }
 public virtual void Update ()
 {
-nextTranslevel __self__ = this;
-UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
+UnityEngine.RaycastHit hit;
 UnityEngine.Ray ray_mp = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-if(UnityEngine.Input.GetButtonDown("Fire1") && !MenueMain.isButtonPressed && UnityEngine.Physics.Raycast(ray_mp, out hit) && (bool)hit.rigidbody && hit.rigidbody == this.rigidbody)
+if(UnityEngine.Input.GetButtonDown("Fire1") && !MenueMain.isButtonPressed && UnityEngine.Physics.Raycast(ray_mp, out hit) && hit.rigidbody && hit.rigidbody == this.rigidbody)
 	{
 	MenueMain.isButtonPressed = true;
 	this.animation.Play("aniButtonPressed");
-	this.renderer.material.color = UnityEngine.Color.@red;
-	this.StartCoroutine_Auto(__self__.OnButtonClicked());
+	this.renderer.material.color = UnityEngine.Color.red;
+	this.StartCoroutine_Auto(OnButtonClicked());
 	}
 }
 private void PlayButtonSound()
 {
-UnityEngine.GameObject goSound = null;
-goSound = UnityEngine.GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
-if((bool)goSound)
+UnityEngine.GameObject goSound = UnityEngine.GameObject.FindGameObjectWithTag("SOUND_MANAGER2");
+if(goSound)
 	{
-	SoundManager scrSoundManager = null;
-	scrSoundManager = goSound.GetComponent("SoundManager") as SoundManager;
-	if((bool)scrSoundManager)
+	SoundManager scrSoundManager = goSound.GetComponent("SoundManager") as SoundManager;
+	if(scrSoundManager)
 		{
 		scrSoundManager.PlaySound(0);
 		}
@@ -62,11 +59,9 @@ this.PlayButtonSound();
 UnityEngine.Camera.main.audio.volume = 0;
 UnityEngine.Camera.main.animation["aniCamHautMenueBack"].speed = 0.75f;
 UnityEngine.Camera.main.animation.Play("aniCamHautMenueBack");
-UnityEngine.GameObject goPlane2 = null;
-goPlane2 = UnityEngine.GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
+UnityEngine.GameObject goPlane2 = UnityEngine.GameObject.FindGameObjectWithTag("GUI_MASK_PLANE");
 goPlane2.animation.Play("aniShadowShadowBack");
-Fade scrFad2 = null;
-scrFad2 = UnityEngine.Camera.main.GetComponent("Fade") as Fade;
+Fade scrFad2 = UnityEngine.Camera.main.GetComponent("Fade") as Fade;
 scrFad2.fadeOut();
 yield return new UnityEngine.WaitForSeconds(1);
 UnityEngine.Application.LoadLevel(UnityEngine.PlayerPrefs.GetInt("KEY_TRANSLEVEL_NEXT", 0));

@@ -28,8 +28,7 @@ this.audio.volume = this.volumePrefabBasic * 2 * this.volumeUserOptionmenue / 10
 public virtual IEnumerator Start ()
 {
 yield return new UnityEngine.WaitForSeconds(40);
-Fade scrFad2 = null;
-scrFad2 = UnityEngine.Camera.main.GetComponent("Fade") as Fade;
+Fade scrFad2 = UnityEngine.Camera.main.GetComponent("Fade") as Fade;
 scrFad2.fadeOut();
 yield return new UnityEngine.WaitForSeconds(3.7f);
 this.StartCoroutine_Auto(MenueMain._yieldStartmenue());
