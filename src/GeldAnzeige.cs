@@ -83,7 +83,7 @@ public class GeldAnzeige : MonoBehaviour
 			
 			if (sm)
 			{
-				sm.PlaySound(0);
+				sm.PlaySound((int)enuSound.ButtonClick);
 			}
 		}
 		else

@@ -68,7 +68,7 @@ public class buttonHauptmenue1 : MonoBehaviour
         {
             SoundManager scrSoundManager = goSoundManager.GetComponent("SoundManager") as SoundManager;
             if (scrSoundManager)
-                scrSoundManager.PlaySound(0);
+                scrSoundManager.PlaySound((int)enuSound.ButtonClick);
         }
         else
             print("Finde SOUND_MANAGER nicht");

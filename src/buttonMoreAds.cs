@@ -69,7 +69,7 @@ public class buttonMoreAds: MonoBehaviour
 		{
 			SoundManager scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
 			if(scrSoundManager)
-					scrSoundManager.PlaySound(0);
+					scrSoundManager.PlaySound((int)enuSound.ButtonClick);
 		}
 		else
 			print ("Finde SOUND_MANAGER nicht");

@@ -124,7 +124,7 @@ public class buttonOptionen: MonoBehaviour
 		{
 			SoundManager scrSoundManager = goSoundManger.GetComponent("SoundManager") as SoundManager;
 			if(scrSoundManager)
-					scrSoundManager.PlaySound(0);
+					scrSoundManager.PlaySound((int)enuSound.ButtonClick);
 		}
 		else
 			print ("Finde SOUND_MANAGER2 nicht");

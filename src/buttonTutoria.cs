@@ -153,7 +153,7 @@ public class buttonTutoria : MonoBehaviour
 			SoundManager sc = (SoundManager)go.GetComponent("SoundManager");
 			if (sc)
 			{
-				sc.PlaySound(0);
+				sc.PlaySound((int)enuSound.ButtonClick);
 			}
 		}
 		else

@@ -45,7 +45,7 @@ if(goSound)
 	SoundManager scrSoundManager = goSound.GetComponent("SoundManager") as SoundManager;
 	if(scrSoundManager)
 		{
-		scrSoundManager.PlaySound(0);
+		scrSoundManager.PlaySound((int)enuSound.ButtonClick);
 		}
 	}
 else
